@@ -10,7 +10,7 @@ namespace App_Code
     /// 控件帮助类
     /// 主要用于获取comboBox等控件的绑定数据
     /// </summary>
-    public class ControlsHelper
+    public static class ControlsHelper
     {
         /// <summary>
         /// 获取时区表
@@ -254,7 +254,7 @@ namespace App_Code
         /// <param name="val"></param>
         /// <param name="list"></param>
         /// <returns></returns>
-        public static string GetTxt(string val, List<ComboboxItem> list)
+        public static string GetTxt(this string val, List<ComboboxItem> list)
         {
             string txt = "";
             foreach (var item in list)

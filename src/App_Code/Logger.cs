@@ -39,10 +39,10 @@ namespace App_Code
 
         /// <summary>
         /// Each typeName gets its own log, created on first use. logDirectory only counts on that
-        /// first call; later calls with the same typeName write to the first directory. A null
-        /// typeName throws from Hashtable.
+        /// first call; later calls with the same typeName write to the first directory ("" is the
+        /// Log folder beside the program). A null typeName throws from Hashtable.
         /// </summary>
-        public static void AddLog(string log, string typeName, string logDirectory,bool startWithDateTime = true)
+        public static void AddLog(string log, string typeName = "Log", string logDirectory = "", bool startWithDateTime = true)
         {
             lock (myAdvanceLogList)
             {

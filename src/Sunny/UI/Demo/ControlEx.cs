@@ -21,5 +21,25 @@ namespace Sunny.UI.Demo
             }
             return controlList;
         }
+
+        /// <summary>
+        /// The control named name among the container's descendants, or null.
+        /// </summary>
+        public static System.Windows.Forms.Control GetControl(System.Windows.Forms.Control container, string name)
+        {
+            return GetAllControls(container).Find(c => c.Name == name);
+        }
+
+        /// <summary>
+        /// Draws the control as it shows and writes the picture to path.
+        /// </summary>
+        public static void SaveToImage(System.Windows.Forms.Control control, string path, System.Drawing.Imaging.ImageFormat format)
+        {
+            using (var bitmap = new System.Drawing.Bitmap(control.Width, control.Height))
+            {
+                control.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, control.Width, control.Height));
+                bitmap.Save(path, format);
+            }
+        }
     }
 }

@@ -338,9 +338,9 @@ namespace Sunny.UI.Demo
                 cb.SetFontAndSize(bfNormal, 8);
                 // A status of 0 or 2 prints red, and 2 also shows ERR in place of the value.
                 if (group.MaxTempIsNormal == 0 || group.MaxTempIsNormal == 2)
-                    cb.SetColorFill(iTextSharp.text.BaseColor.RED);
+                    cb.SetColorFill(iTextSharp.text.BaseColor.Red);
                 else
-                    cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                    cb.SetColorFill(iTextSharp.text.BaseColor.Black);
                 cb.SetTextMatrix(220, 605);
                 cb.ShowText("Highest");
                 cb.SetTextMatrix(280, 605);
@@ -350,9 +350,9 @@ namespace Sunny.UI.Demo
                     cb.ShowText(StringHelper.GetStrValue(group.MaxTemperature) + currTempUnit);
 
                 if (group.MinTempIsNormal == 0 || group.MinTempIsNormal == 2)
-                    cb.SetColorFill(iTextSharp.text.BaseColor.RED);
+                    cb.SetColorFill(iTextSharp.text.BaseColor.Red);
                 else
-                    cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                    cb.SetColorFill(iTextSharp.text.BaseColor.Black);
                 cb.SetTextMatrix(220, 595);
                 cb.ShowText("Lowest");
                 cb.SetTextMatrix(280, 595);
@@ -362,9 +362,9 @@ namespace Sunny.UI.Demo
                     cb.ShowText(StringHelper.GetStrValue(group.MinTemperature) + currTempUnit);
 
                 if (group.AvgTempIsNormal == 0 || group.AvgTempIsNormal == 2)
-                    cb.SetColorFill(iTextSharp.text.BaseColor.RED);
+                    cb.SetColorFill(iTextSharp.text.BaseColor.Red);
                 else
-                    cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                    cb.SetColorFill(iTextSharp.text.BaseColor.Black);
                 cb.SetTextMatrix(220, 585);
                 cb.ShowText("Average");
                 cb.SetTextMatrix(280, 585);
@@ -374,9 +374,9 @@ namespace Sunny.UI.Demo
                     cb.ShowText(StringHelper.GetStrValue(group.AvgTemperature) + currTempUnit);
 
                 if (group.AvgKTempIsNormal == 0 || group.AvgKTempIsNormal == 2)
-                    cb.SetColorFill(iTextSharp.text.BaseColor.RED);
+                    cb.SetColorFill(iTextSharp.text.BaseColor.Red);
                 else
-                    cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                    cb.SetColorFill(iTextSharp.text.BaseColor.Black);
                 cb.SetTextMatrix(220, 575);
                 cb.ShowText("MKT");
                 cb.SetTextMatrix(280, 575);
@@ -385,7 +385,7 @@ namespace Sunny.UI.Demo
                 else
                     cb.ShowText(StringHelper.GetStrValue(group.AvgKinticTemperature) + currTempUnit);
 
-                cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                cb.SetColorFill(iTextSharp.text.BaseColor.Black);
                 cb.SetTextMatrix(220, 565);
                 cb.ShowText("Alarm At");
                 if (group.TempFirstOverLimit > -1)
@@ -413,9 +413,9 @@ namespace Sunny.UI.Demo
                     //这里是湿度信息
                     cb.SetFontAndSize(bfNormal, 8);
                     if (group.MaxHumiIsNormal == 0 || group.MaxHumiIsNormal == 2)
-                        cb.SetColorFill(iTextSharp.text.BaseColor.RED);
+                        cb.SetColorFill(iTextSharp.text.BaseColor.Red);
                     else
-                        cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                        cb.SetColorFill(iTextSharp.text.BaseColor.Black);
                     cb.SetTextMatrix(393, 605);
                     cb.ShowText("Highest");
                     cb.SetTextMatrix(453, 605);
@@ -425,9 +425,9 @@ namespace Sunny.UI.Demo
                         cb.ShowText(StringHelper.GetStrValue(group.MaxHumidity) + HumiUnit);
 
                     if (group.MinHumiIsNormal == 0 || group.MinHumiIsNormal == 2)
-                        cb.SetColorFill(iTextSharp.text.BaseColor.RED);
+                        cb.SetColorFill(iTextSharp.text.BaseColor.Red);
                     else
-                        cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                        cb.SetColorFill(iTextSharp.text.BaseColor.Black);
                     cb.SetTextMatrix(393, 595);
                     cb.ShowText("Lowest");
                     cb.SetTextMatrix(453, 595);
@@ -437,9 +437,9 @@ namespace Sunny.UI.Demo
                         cb.ShowText(StringHelper.GetStrValue(group.MinHumidity) + HumiUnit);
 
                     if (group.AvgHumiIsNormal == 0 || group.AvgHumiIsNormal == 2)
-                        cb.SetColorFill(iTextSharp.text.BaseColor.RED);
+                        cb.SetColorFill(iTextSharp.text.BaseColor.Red);
                     else
-                        cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                        cb.SetColorFill(iTextSharp.text.BaseColor.Black);
                     cb.SetTextMatrix(393, 585);
                     cb.ShowText("Average");
                     cb.SetTextMatrix(453, 585);
@@ -448,7 +448,7 @@ namespace Sunny.UI.Demo
                     else
                         cb.ShowText(StringHelper.GetStrValue(group.AvgHumidity) + HumiUnit);
 
-                    cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                    cb.SetColorFill(iTextSharp.text.BaseColor.Black);
                     cb.SetTextMatrix(393, 575);
                     cb.ShowText("Alarm At");
                     if (group.HumiFirstOverLimit > -1)
@@ -519,7 +519,7 @@ namespace Sunny.UI.Demo
 
                         if (alarm.AlarmStatus == 1)  // 有报警
                         {
-                            cb.SetColorFill(iTextSharp.text.BaseColor.RED);
+                            cb.SetColorFill(iTextSharp.text.BaseColor.Red);
                             cb.SetTextMatrix(335, 500 - seq * 10);
                             TimeSpan timeSpan_max = TimeSpan.FromSeconds(alarm.OverLimitDuration);
                             // Days are padded to two digits only when below 10. For example, 93784
@@ -531,11 +531,11 @@ namespace Sunny.UI.Demo
                             cb.ShowText(alarm.OverLimitTimes.ToString());
                         }
                         else
-                            cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                            cb.SetColorFill(iTextSharp.text.BaseColor.Black);
 
                         cb.SetTextMatrix(475, 500 - seq * 10);
                         cb.ShowText(alarm.AlarmStatus == 1 ? "Alarm" : "OK");
-                        cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                        cb.SetColorFill(iTextSharp.text.BaseColor.Black);
                     }
 
                 }
@@ -557,7 +557,7 @@ namespace Sunny.UI.Demo
 
                         if (alarm.AlarmStatus == 1)  // 有报警
                         {
-                            cb.SetColorFill(iTextSharp.text.BaseColor.RED);
+                            cb.SetColorFill(iTextSharp.text.BaseColor.Red);
                             cb.SetTextMatrix(335, 500 - seq * 10);
                             TimeSpan timeSpan_max = TimeSpan.FromSeconds(alarm.OverLimitDuration);
                             string maxTimeS = (timeSpan_max.Days < 10 ? timeSpan_max.Days.ToString().PadLeft(2, '0') : timeSpan_max.Days.ToString())
@@ -567,11 +567,11 @@ namespace Sunny.UI.Demo
                             cb.ShowText(alarm.OverLimitTimes.ToString());
                         }
                         else
-                            cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                            cb.SetColorFill(iTextSharp.text.BaseColor.Black);
 
                         cb.SetTextMatrix(475, 500 - seq * 10);
                         cb.ShowText(alarm.AlarmStatus == 1 ? "Alarm" : "OK");
-                        cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                        cb.SetColorFill(iTextSharp.text.BaseColor.Black);
                     }
                 }
                 else if (highAlarms.Count == 1)
@@ -590,7 +590,7 @@ namespace Sunny.UI.Demo
 
                     if (alarm.AlarmStatus == 1)  // 有报警
                     {
-                        cb.SetColorFill(iTextSharp.text.BaseColor.RED);
+                        cb.SetColorFill(iTextSharp.text.BaseColor.Red);
                         cb.SetTextMatrix(335, 500 - seq * 10);
                         TimeSpan timeSpan_max = TimeSpan.FromSeconds(alarm.OverLimitDuration);
                         string maxTimeS = (timeSpan_max.Days < 10 ? timeSpan_max.Days.ToString().PadLeft(2, '0') : timeSpan_max.Days.ToString())
@@ -600,11 +600,11 @@ namespace Sunny.UI.Demo
                         cb.ShowText(alarm.OverLimitTimes.ToString());
                     }
                     else
-                        cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                        cb.SetColorFill(iTextSharp.text.BaseColor.Black);
 
                     cb.SetTextMatrix(475, 500 - seq * 10);
                     cb.ShowText(alarm.AlarmStatus == 1 ? "Alarm" : "OK");
-                    cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                    cb.SetColorFill(iTextSharp.text.BaseColor.Black);
                 }
 
                 List<AlarmConfig> lowAlarms = alarmConfigList.FindAll(a => a.IsHeighAlarm == 0).OrderBy(a => a.Index).ToList();
@@ -627,7 +627,7 @@ namespace Sunny.UI.Demo
 
                         if (alarm.AlarmStatus == 1)  // 有报警
                         {
-                            cb.SetColorFill(iTextSharp.text.BaseColor.RED);
+                            cb.SetColorFill(iTextSharp.text.BaseColor.Red);
                             cb.SetTextMatrix(335, 500 - seq * 10);
                             TimeSpan timeSpan_max = TimeSpan.FromSeconds(alarm.OverLimitDuration);
                             string maxTimeS = (timeSpan_max.Days < 10 ? timeSpan_max.Days.ToString().PadLeft(2, '0') : timeSpan_max.Days.ToString())
@@ -637,11 +637,11 @@ namespace Sunny.UI.Demo
                             cb.ShowText(alarm.OverLimitTimes.ToString());
                         }
                         else
-                            cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                            cb.SetColorFill(iTextSharp.text.BaseColor.Black);
 
                         cb.SetTextMatrix(475, 500 - seq * 10);
                         cb.ShowText(alarm.AlarmStatus == 1 ? "Alarm" : "OK");
-                        cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                        cb.SetColorFill(iTextSharp.text.BaseColor.Black);
                     }
                 }
                 else if (lowAlarms.Count == 2)
@@ -662,7 +662,7 @@ namespace Sunny.UI.Demo
 
                         if (alarm.AlarmStatus == 1)  // 有报警
                         {
-                            cb.SetColorFill(iTextSharp.text.BaseColor.RED);
+                            cb.SetColorFill(iTextSharp.text.BaseColor.Red);
                             cb.SetTextMatrix(335, 500 - seq * 10);
                             TimeSpan timeSpan_max = TimeSpan.FromSeconds(alarm.OverLimitDuration);
                             string maxTimeS = (timeSpan_max.Days < 10 ? timeSpan_max.Days.ToString().PadLeft(2, '0') : timeSpan_max.Days.ToString())
@@ -672,11 +672,11 @@ namespace Sunny.UI.Demo
                             cb.ShowText(alarm.OverLimitTimes.ToString());
                         }
                         else
-                            cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                            cb.SetColorFill(iTextSharp.text.BaseColor.Black);
 
                         cb.SetTextMatrix(475, 500 - seq * 10);
                         cb.ShowText(alarm.AlarmStatus == 1 ? "Alarm" : "OK");
-                        cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                        cb.SetColorFill(iTextSharp.text.BaseColor.Black);
                     }
                 }
                 else if (lowAlarms.Count == 1)
@@ -694,7 +694,7 @@ namespace Sunny.UI.Demo
 
                     if (alarm.AlarmStatus == 1)  // 有报警
                     {
-                        cb.SetColorFill(iTextSharp.text.BaseColor.RED);
+                        cb.SetColorFill(iTextSharp.text.BaseColor.Red);
                         cb.SetTextMatrix(335, 500 - seq * 10);
                         TimeSpan timeSpan_max = TimeSpan.FromSeconds(alarm.OverLimitDuration);
                         string maxTimeS = (timeSpan_max.Days < 10 ? timeSpan_max.Days.ToString().PadLeft(2, '0') : timeSpan_max.Days.ToString())
@@ -704,11 +704,11 @@ namespace Sunny.UI.Demo
                         cb.ShowText(alarm.OverLimitTimes.ToString());
                     }
                     else
-                        cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                        cb.SetColorFill(iTextSharp.text.BaseColor.Black);
 
                     cb.SetTextMatrix(475, 500 - seq * 10);
                     cb.ShowText(alarm.AlarmStatus == 1 ? "Alarm" : "OK");
-                    cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                    cb.SetColorFill(iTextSharp.text.BaseColor.Black);
                 }
 
                 long IdealSeconds = 0;
@@ -720,7 +720,7 @@ namespace Sunny.UI.Demo
                 string IdealTime = (ts2.Days < 10 ? ts2.Days.ToString().PadLeft(2, '0') : ts2.Days.ToString())
                + "d" + ts2.Hours.ToString().PadLeft(2, '0') + "h" + ts2.Minutes.ToString().PadLeft(2, '0') + "m" + ts2.Seconds.ToString().PadLeft(2, '0') + "s";
 
-                cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                cb.SetColorFill(iTextSharp.text.BaseColor.Black);
                 cb.SetTextMatrix(335, 470);
                 cb.ShowText(IdealTime);
 
@@ -778,7 +778,9 @@ namespace Sunny.UI.Demo
                 // The chart is stretched to the page width minus 30 and a height of 270. It is
                 // placed with its lower-left corner at (15, 135), between the summary frame and
                 // the footer.
-                iTextSharp.text.Image tpl = iTextSharp.text.Image.GetInstance(img, System.Drawing.Imaging.ImageFormat.Png);
+                MemoryStream imgStream = new MemoryStream();
+                img.Save(imgStream, System.Drawing.Imaging.ImageFormat.Png);
+                iTextSharp.text.Image tpl = iTextSharp.text.Image.GetInstance(imgStream.ToArray());
                 tpl.ScaleAbsolute(PageSize.A4.Width - 30, 270);
                 // 图片在PDF页面的绝对位置，参考坐标系与Excel不同，是左下角为原点
                 tpl.SetAbsolutePosition(15, 135);
@@ -991,7 +993,7 @@ namespace Sunny.UI.Demo
 
             cb.Stroke();
 
-            cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+            cb.SetColorFill(iTextSharp.text.BaseColor.Black);
 
             CreateFooter(cb, bfNormal, pageIndex);
         }
@@ -1085,7 +1087,7 @@ namespace Sunny.UI.Demo
             }
             cb.EndText();
 
-            cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+            cb.SetColorFill(iTextSharp.text.BaseColor.Black);
 
             CreateFooter(cb, bfNormal, pageIndex);
         }
@@ -1170,7 +1172,7 @@ namespace Sunny.UI.Demo
             }
             cb.EndText();
 
-            cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+            cb.SetColorFill(iTextSharp.text.BaseColor.Black);
 
             CreateFooter(cb, bfNormal, pageIndex);
         }
@@ -1187,7 +1189,7 @@ namespace Sunny.UI.Demo
                 string time = recordModel.TheTime.ToString(timeFormatS[1]);
 
                 // 对应序号的数据列表
-                cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                cb.SetColorFill(iTextSharp.text.BaseColor.Black);
                 // Wrapping both the mark list and the ID in commas means only whole IDs match. For
                 // example, ",3,12,-1," contains ",12," but not ",1,".
                 if (("," + group.Mark + ",").Contains("," + recordModel.ID + ","))
@@ -1225,12 +1227,12 @@ namespace Sunny.UI.Demo
                 cb.SetTextMatrix(60 + 5 + 90 * c, 753 - i * 6);
                 if (recordModel.Temperature == pauseVal)
                 {
-                    cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                    cb.SetColorFill(iTextSharp.text.BaseColor.Black);
                     cb.ShowText("PAUSE");
                 }
                 else if (recordModel.Temperature == wrongVal)
                 {
-                    cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                    cb.SetColorFill(iTextSharp.text.BaseColor.Black);
                     cb.ShowText("ERROR");
                 }
                 else
@@ -1239,27 +1241,27 @@ namespace Sunny.UI.Demo
                     // printed blue, and a normal humidity uses the same 0,153,230 blue as
                     // colorNormal.
                     if (CheckValueIsNormal(recordModel.Temperature, 0) != 0)
-                        cb.SetColorFill(iTextSharp.text.BaseColor.RED);
+                        cb.SetColorFill(iTextSharp.text.BaseColor.Red);
                     else
-                        cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                        cb.SetColorFill(iTextSharp.text.BaseColor.Black);
                     cb.ShowText(recordModel.Temperature.ToString("f1"));
                     if (group.CollectionType > 0)
                     {
                         cb.SetTextMatrix(85 + 5 + 90 * c, 753 - i * 6);
                         if (recordModel.Humidity == pauseVal)
                         {
-                            cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                            cb.SetColorFill(iTextSharp.text.BaseColor.Black);
                             cb.ShowText("PAUSE");
                         }
                         else if (recordModel.Humidity == wrongVal)
                         {
-                            cb.SetColorFill(iTextSharp.text.BaseColor.BLACK);
+                            cb.SetColorFill(iTextSharp.text.BaseColor.Black);
                             cb.ShowText("ERROR");
                         }
                         else
                         {
                             if (CheckValueIsNormal(recordModel.Humidity, 1) != 0)
-                                cb.SetColorFill(iTextSharp.text.BaseColor.BLUE);
+                                cb.SetColorFill(iTextSharp.text.BaseColor.Blue);
                             else
                                 cb.SetColorFill(new iTextSharp.text.BaseColor(0, 153, 230));
                             cb.ShowText(recordModel.Humidity.ToString("f1") + "%");
@@ -1401,7 +1403,9 @@ namespace Sunny.UI.Demo
             System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(clor);
             g.FillRectangle(brush, 0, 0, 90, 8);
             System.Drawing.Image image = bitmap;
-            iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance(image, new BaseColor(0xCC, 0xCC, 0xCC));
+            MemoryStream imgStream = new MemoryStream();
+            image.Save(imgStream, System.Drawing.Imaging.ImageFormat.Png);
+            iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance(imgStream.ToArray());
             img.SetAbsolutePosition(x, y);
             cb.AddImage(img);
         }

@@ -1,6 +1,5 @@
-using Obnelor.Frame.Helper;
 using Models;
-using Sunny.UI.Demo.Common;
+using Common;
 using Sunny.UI.Win32;
 using System;
 using System.Collections.Generic;

@@ -5,8 +5,8 @@ using System.Threading;
 using System.Windows.Forms;
 using Common;
 using Sunny.UI;
-using Sunny.UI.Demo.App_Code;
-using Sunny.UI.Demo.Models;
+using App_Code;
+using Models;
 using USB_HID;
 
 namespace Sunny.UI.Demo

@@ -1,6 +1,6 @@
-using Sunny.UI.Demo.App_Code;
-using Sunny.UI.Demo.Common;
-using Sunny.UI.Demo.Models;
+using App_Code;
+using Common;
+using Models;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -6,9 +6,9 @@ using System.Drawing.Design;
 using System.Drawing.Drawing2D;
 using Sunny.UI;
 using Sunny.UI.Win32;
-using Obnelor_Tools.Common;
-using Obnelor_Tools.App_Code;
-using Obnelor_Tools.Models;
+using Common;
+using App_Code;
+using Models;
 using System.Data;
 using Dapper;
 using System.Net.Mail;
@@ -475,7 +475,7 @@ namespace Sunny.UI.Demo
                             string currUserID = DataCache.GetCache("CurrUserID").ToString();
                             // An audit entry is written only when FDASwitch is on. The {dmodel}
                             // placeholder is replaced with the device type.
-                            UserOpeate uqUm = LogHelper.GetAOperate((int)EnumLogOperate.DownloadTxt, FMain.CurrLanguage);
+                            UserOpeate uqUm = LogHelper.GetAOperate((int)SType.OperateLogType.DownloadedSaved, FMain.CurrLanguage);
                             string detailStr = uqUm.detail.Replace("{dmodel}", baseEnableModel.DeviceType);
                             Log log = new Log()
                             {

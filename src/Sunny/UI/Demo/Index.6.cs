@@ -51,7 +51,7 @@ namespace Sunny.UI.Demo
                 FMain.newGroup.StartUpDelayed = baseModel.Delayed;
                 FMain.newGroup.RepeatStartUp = baseModel.RepeatUse;
                 FMain.newGroup.TimeZone = baseModel.TimeZone;
-                FMain.newGroup.TripDes = this.tripDescription.Trim('\0');
+                FMain.newGroup.TripDes = tripDescription.Trim('\0');
                 FMain.newGroup.TemperatureUnit = baseModel.TemperatureUnit;
                 FMain.newGroup.StartTime = start;
                 FMain.newGroup.EndTime = end;

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using Sunny.UI.Demo.App_Code;
+using App_Code;
 using Models;
 using Common;
 using System.Xml;

@@ -4,12 +4,12 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
-using Sunny.UI.Demo.Models;
+using Models;
 using USB_HID;
 using Sunny.UI;
 using Dapper;
-using Sunny.UI.Demo.App_Code;
-using Sunny.UI.Demo.Common;
+using App_Code;
+using Common;
 
 namespace Sunny.UI.Demo
 {

@@ -1,5 +1,4 @@
 using Common;
-using Exceptions;
 using Models;
 using Sunny.UI;
 using System;
@@ -231,6 +230,8 @@ namespace Sunny.UI.Demo
         private UILabel uiLabel86;
         private System.Windows.Forms.Timer timer5;
         private UITextBox uiTextBox4;
+        // Its font is the one UIUnit gives the main window's tagged controls.
+        public UILabel labTitle1 = new UILabel();
         private IContainer components = null;
 
         public IndexEn()

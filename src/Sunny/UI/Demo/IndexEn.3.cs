@@ -38,31 +38,31 @@ namespace Sunny.UI.Demo
                     DateTime.TryParseExact(baseModel.StartTime, FMain.standardDateTimeFormat.Replace("yyyy", "yy"), null, DateTimeStyles.None, out startTime);
                     // The span is RecordCount - 1 intervals. 100 records at 60 s give 5940 s,
                     // shown as 1H 39M.
-                    DateTime endTime = startTime.AddSeconds((baseModel.RecordCount - 1) * this.secondInterval);
-                    TimeSpan ts2 = TimeSpan.FromSeconds((baseModel.RecordCount - 1) * this.secondInterval);
+                    DateTime endTime = startTime.AddSeconds((baseModel.RecordCount - 1) * secondInterval);
+                    TimeSpan ts2 = TimeSpan.FromSeconds((baseModel.RecordCount - 1) * secondInterval);
 
                     //保存分组信息
                     //判断是否为温湿，只有温度，但插头湿温度外置，修改分组记录类型
                     int collType = baseModel.CollectionType;
                     // With these external sensor settings the group is stored as collection type
                     // 0, whatever the device reports.
-                    if (((this.baseEnableModel.ExternalSensorEnable == 1) && (baseModel.SensorType == 2)) || (this.baseEnableModel.ExternalSensorEnable == 17))
+                    if (((baseEnableModel.ExternalSensorEnable == 1) && (baseModel.SensorType == 2)) || (baseEnableModel.ExternalSensorEnable == 17))
                         collType = 0;
                     FMain.newGroup = new RecordGroup()
                     {
-                        GroupID = this.groupID,
-                        DeviceType = this.baseEnableModel.DeviceType,
-                        DeviceNo = this.baseModel.DeviceNo,
+                        GroupID = groupID,
+                        DeviceType = baseEnableModel.DeviceType,
+                        DeviceNo = baseModel.DeviceNo,
                         CreateTime = DateTime.Now,
                         SensorType = baseModel.SensorType,
                         CollectionType = collType,
                         StartUpMode = baseModel.StartUpType,
                         ShutDownMode = baseModel.DeviceState,
-                        RecordInterval = this.secondInterval,
+                        RecordInterval = secondInterval,
                         StartUpDelayed = baseModel.Delayed,
                         RepeatStartUp = baseModel.RepeatUse,
                         TimeZone = baseModel.TimeZone,
-                        TripDes = this.tripDescription.Trim('\0'),
+                        TripDes = tripDescription.Trim('\0'),
                         TemperatureUnit = baseModel.TemperatureUnit,
                         StartTime = startTime,
                         EndTime = endTime,
@@ -158,8 +158,8 @@ namespace Sunny.UI.Demo
                             this.uiMarkLabel4.Text = $"{FMain.newGroup.AvgHumidity.GetStrValue()}%";
                         }
 
-                        this.uiMarkLabel20.Text = startTime.ToString(this.currDateFormat);
-                        this.uiMarkLabel21.Text = endTime.ToString(this.currDateFormat);
+                        this.uiMarkLabel20.Text = startTime.ToString(currDateFormat);
+                        this.uiMarkLabel21.Text = endTime.ToString(currDateFormat);
 
                         // PackageRecordModel must be a reference type, since its Temperature is
                         // set through the list indexer. recordList and relRecelList share these
@@ -221,7 +221,7 @@ namespace Sunny.UI.Demo
                         {
                             // The first over-limit time is start time plus ID times the interval,
                             // so ID 0 is the start time.
-                            this.uiMarkLabel26.Text = startTime.AddSeconds(overrunRecordList[0].ID * secondInterval).ToString(this.currDateFormat);
+                            this.uiMarkLabel26.Text = startTime.AddSeconds(overrunRecordList[0].ID * secondInterval).ToString(currDateFormat);
                             FMain.newGroup.TempFirstOverLimit = overrunRecordList[0].ID;
                         }
                         else
@@ -257,7 +257,7 @@ namespace Sunny.UI.Demo
                             FMain.newGroup.AvgHumiIsNormal = CheckValueIsNormal(FMain.newGroup.AvgHumidity, hhVal, hlVal, type);
                             if (hoverrunRecordList.Count > 0)
                             {
-                                this.uiMarkLabel6.Text = startTime.AddSeconds(hoverrunRecordList[0].ID * secondInterval).ToString(this.currDateFormat);
+                                this.uiMarkLabel6.Text = startTime.AddSeconds(hoverrunRecordList[0].ID * secondInterval).ToString(currDateFormat);
                                 FMain.newGroup.HumiFirstOverLimit = hoverrunRecordList[0].ID;
                             }
                             else
@@ -398,15 +398,15 @@ namespace Sunny.UI.Demo
                         Thread thread = new Thread(SaveAllRecords);
                         thread.Start(tempList);
                         //先删除分组，根据分组列表显示分组记录，然后就是添加该记录
-                        SqLiteExt.DeleteByWhere<RecordGroup>(" where GroupID = " + this.groupID.ToString());
+                        SqLiteExt.DeleteByWhere<RecordGroup>(" where GroupID = " + groupID.ToString());
                         SqLiteExt.Insert(FMain.newGroup);
                         //保存超限设置
-                        SqLiteExt.DeleteByWhere<AlarmConfig>(" where GroupID = " + this.groupID.ToString());
+                        SqLiteExt.DeleteByWhere<AlarmConfig>(" where GroupID = " + groupID.ToString());
                         SqLiteExt.InsertBatch(FMain.alarmConfigList);
                     }
                     catch (Exception ex)
                     {
-                        LoggerAdvance.AddLog("添加分组数据 " + this.groupID.ToString() + " " + ex.Message);
+                        LoggerAdvance.AddLog("添加分组数据 " + groupID.ToString() + " " + ex.Message);
                     }
                     // The flag is set even after a logged failure, so later ticks do not process
                     // the same download again.
@@ -448,7 +448,7 @@ namespace Sunny.UI.Demo
             {
                 List<PackageRecordModel> newRecordList = (List<PackageRecordModel>)tempList;
                 //先删除分组记录
-                SqLiteExt.DeleteByWhere<RecordSaveModel>(" where GroupID = " + this.groupID.ToString());
+                SqLiteExt.DeleteByWhere<RecordSaveModel>(" where GroupID = " + groupID.ToString());
                 // Each record is written as "ID temperature humidity", and records are joined by
                 // commas, for example "0 25.3 60,1 25.4 61".
                 string records = "";
@@ -460,7 +460,7 @@ namespace Sunny.UI.Demo
                 }
                 // This drops the trailing comma; an empty list stores an empty string.
                 if (records.Length > 0) records = records.Substring(0, records.Length - 1);
-                var saveModel = new RecordSaveModel() { GroupID = this.groupID, Records = records };
+                var saveModel = new RecordSaveModel() { GroupID = groupID, Records = records };
                 SqLiteExt.Insert(saveModel);
             }
             catch (Exception ex)

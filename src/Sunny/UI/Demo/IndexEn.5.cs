@@ -1,5 +1,5 @@
 using Common;
-using Sunny.UI.Demo.App_Code;
+using App_Code;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -15,8 +15,6 @@ namespace Sunny.UI.Demo
 {
     public partial class IndexEn : UIPage
     {
-        private UIRichTextBox uiRichTextBox2;
-
         /// <summary>
         /// 检查数据
         /// </summary>

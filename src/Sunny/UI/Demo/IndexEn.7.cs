@@ -2,12 +2,10 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Sunny.UI;
-using HIDDClass;
 using System.IO.Ports;
 using System.Runtime.CompilerServices;
 using System.Dynamic;
 using System.Collections.Concurrent;
-using WindowsFormsApp1;
 
 
 

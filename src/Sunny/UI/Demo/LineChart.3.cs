@@ -1,6 +1,6 @@
 using DBHelper;
 using Models;
-using Sunny.UI.Demo.App_Code;
+using App_Code;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -702,6 +702,21 @@ namespace Sunny.UI.Demo
         {
             timer1.Enabled = false;
             ReLoad();
+        }
+
+        /// <summary>
+        /// 重新载入当前分组的全部数据（取消筛选）
+        /// </summary>
+        public override void ReLoad()
+        {
+            // Only a filtered page differs from the whole trip; a page with no data stays empty.
+            if (!isScreened) return;
+            ReSetPage();
+            BindChart(group.StartTime, group.EndTime);
+            BindDataGridView(group.StartTime, group.EndTime);
+            BindTxt(group);
+            partGroup = new RecordGroup();
+            alarmConfigList = GetPartAlarmConfigList(GetRecordModelsByString(group.StartTime, group.EndTime));
         }
 
         private void uiLineChart1_MouseMove(object sender, MouseEventArgs e)

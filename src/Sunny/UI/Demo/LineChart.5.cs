@@ -13,7 +13,7 @@ namespace Sunny.UI.Demo
 	/// a change is seen by all readers at once. Screener reads DateTimeFormat and group from here.
 	/// DateTimeFormat is copied into a Screener's pickers only when that Screener is constructed.
 	/// </summary>
-	public class LineChart : UIPage
+	public partial class LineChart : UIPage
 	{
 		#region 变量
 		/// <summary>

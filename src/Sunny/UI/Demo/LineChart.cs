@@ -5,8 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using DBHelper;
 using Models;
-using Sunny.UI.App_Code;
-using Sunny.UI.Demo.Common;
+using App_Code;
+using Common;
 
 namespace Sunny.UI.Demo
 {

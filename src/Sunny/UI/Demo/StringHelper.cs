@@ -1,9 +1,9 @@
 using System;
 using System.Text;
 
-namespace Sunny.UI.Demo
+namespace Common
 {
-    public class StringHelper
+    public static class StringHelper
     {
         /// <summary>
         /// 将16进制字符串，转成byte[]
@@ -135,6 +135,53 @@ namespace Sunny.UI.Demo
                 b[1] = (byte)n;
             }
             return b;
+        }
+
+        /// <summary>
+        /// 摄氏转华氏, e.g. 25 gives 77.
+        /// </summary>
+        public static float C2F(this float celsius)
+        {
+            return celsius * 9 / 5 + 32;
+        }
+
+        /// <summary>
+        /// A reading or figure as shown: one decimal, e.g. 23.46 gives "23.5".
+        /// </summary>
+        public static string GetStrValue(this float value)
+        {
+            return value.ToString("f1");
+        }
+
+        /// <summary>
+        /// Seconds as a duration: type 0 as the device page writes it ("1D 2H 3M 4S", days only
+        /// when there are some), type 1 as the chart page writes it ("1day 2hour 3min 4sec").
+        /// </summary>
+        public static string GetString4Second(int second, int type = 0)
+        {
+            TimeSpan ts = TimeSpan.FromSeconds(second);
+            if (type == 1)
+                return (ts.Days > 0 ? ts.Days + "day " : "") + ts.Hours + "hour " + ts.Minutes + "min " + ts.Seconds + "sec";
+            return (ts.Days > 0 ? ts.Days + "D " : "") + ts.Hours + "H " + ts.Minutes + "M " + ts.Seconds + "S";
+        }
+
+        /// <summary>
+        /// True when the text holds a Chinese character.
+        /// </summary>
+        public static bool HasChinese(string str)
+        {
+            return System.Text.RegularExpressions.Regex.IsMatch(str, @"[\u4e00-\u9fa5]");
+        }
+
+        /// <summary>
+        /// The number a message key ends with, e.g. "msg12" and "Temp_Message12" give "12".
+        /// </summary>
+        public static string subMsgString(string name)
+        {
+            int start = name.Length;
+            while (start > 0 && char.IsDigit(name[start - 1]))
+                start--;
+            return name.Substring(start);
         }
     }
 }

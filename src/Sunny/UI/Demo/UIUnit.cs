@@ -1,11 +1,14 @@
 using Sunny.UI.Demo;
-using Sunny.UI.Demo.Common;
+using Common;
 using System;
 using System.Collections.Generic;
 using System.Text;
 
 namespace Sunny.UI.Demo
 {
+    // A tab control whose pages UIUnit translates.
+    public class Notebook : System.Windows.Forms.TabControl { }
+
     public class UIUnit
     {
         /// <summary>

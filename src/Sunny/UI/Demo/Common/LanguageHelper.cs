@@ -2,7 +2,7 @@ using Sunny.UI.Demo;
 using System;
 using System.Linq;
 using System.Text;
-namespace Sunny.UI.Demo.Common
+namespace Common
 {
     public class LanguageHelper
     {
@@ -66,6 +66,44 @@ namespace Sunny.UI.Demo.Common
             }
             return getMessage(currName, filter, FMain.systemLanguage);
         }
+        // Language.xml beside the program: /Languages/Language[@code]/<node>/<child elements>.
+        private static readonly string languageFile = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language.xml");
+        private static System.Xml.XmlDocument cachedFile;
+
+        private static System.Xml.XmlDocument LoadFile()
+        {
+            var doc = new System.Xml.XmlDocument();
+            doc.Load(languageFile);
+            return doc;
+        }
+
+        /// <summary>
+        /// The child elements of node nodeName for the language code, read from the file anew.
+        /// </summary>
+        public static System.Xml.XmlNodeList GetNodeList(string language, string nodeName)
+        {
+            return LoadFile().SelectNodes("/Languages/Language[@code='" + language + "']/" + nodeName + "/*");
+        }
+
+        /// <summary>
+        /// As GetNodeList, from the file as the first cached lookup read it.
+        /// </summary>
+        public static System.Xml.XmlNodeList GetNodeListFromCache(string language, string nodeName)
+        {
+            if (cachedFile == null) cachedFile = LoadFile();
+            return cachedFile.SelectNodes("/Languages/Language[@code='" + language + "']/" + nodeName + "/*");
+        }
+
+        /// <summary>
+        /// The text of element nodeName in node pageTxtName for the language code, or "" when it is missing.
+        /// </summary>
+        public static string GetPageTxt(string language, string pageTxtName, string nodeName)
+        {
+            if (cachedFile == null) cachedFile = LoadFile();
+            var node = cachedFile.SelectSingleNode("/Languages/Language[@code='" + language + "']/" + pageTxtName + "/" + nodeName);
+            return node == null ? "" : node.InnerText;
+        }
+
         public static string GetNextName(string currName, string filter)
         {
             int id = int.Parse(StringHelper.subMsgString(currName));

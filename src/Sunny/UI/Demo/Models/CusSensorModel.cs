@@ -1,7 +1,7 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
-namespace Sunny.UI.Demo.Models
+namespace Models
 {
     /// <summary>
     /// 外部传感器

@@ -1,7 +1,7 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
-namespace Sunny.UI.Demo.Models
+namespace Models
 {
     /// <summary>
     /// 数据包记录
@@ -11,7 +11,7 @@ namespace Sunny.UI.Demo.Models
     {
         /// <summary>
         /// Built as PackageNo × 14 + RecordIdx when packages are parsed, so package 3, record 5
-        /// gives 47. Temperature and Humidity are nullable, though the parser always sets both.
+        /// gives 47. The parser always sets Temperature and Humidity.
         /// </summary>
         public long ID { get; set; }
         /// <summary>
@@ -32,11 +32,11 @@ namespace Sunny.UI.Demo.Models
         /// <summary>
         /// 温度
         /// </summary>
-        public float? Temperature { get; set; }
+        public float Temperature { get; set; }
 
         /// <summary>
         /// 湿度
         /// </summary>
-        public float? Humidity { get; set; }
+        public float Humidity { get; set; }
     }
 }

@@ -2,113 +2,97 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
-namespace Sunny.UI.Demo.Models
+namespace Models
 {
     /// <summary>
-    /// 记录组
+    /// 记录组: one downloaded trip, its settings and its summary.
     /// </summary>
     [Table("RecordGroup")]
     public class RecordGroup
     {
         /// <summary>
-        /// 分组ID
+        /// 分组ID: the logger's trip number, given by the program.
         /// </summary>
         [Key]
         public long GroupID { get; set; }
-
-        /// <summary>
-        /// 设备编码
-        /// </summary>
+        public string DeviceType { get; set; }
         public string DeviceNo { get; set; }
-
+        public DateTime CreateTime { get; set; }
+        public int SensorType { get; set; }
         /// <summary>
-        /// 设备电量
-        /// </summary>
-        public int RemainingPower { get; set; }
-
-        /// <summary>
-        /// 工作日期
-        /// </summary>
-        public int WorkDays { get; set; }
-
-        /// <summary>
-        /// 记录总个数
-        /// </summary>
-        public int RecordCount { get; set; }
-
-        /// <summary>
-        /// 时区
-        /// </summary>
-        public int TimeZone { get; set; }
-
-        /// <summary>
-        /// 报警温度 大的
-        /// </summary>
-        public int AlarmHigh { get; set; }
-
-        /// <summary>
-        /// 报警温度 小的
-        /// </summary>
-        public int AlarmLow { get; set; }
-
-        /// <summary>
-        /// 启动方式
-        /// </summary>
-        public int StartUpType { get; set; }
-
-       
-        public int Interval { get; set; }
-
-        /// <summary>
-        /// 延迟启动
-        /// </summary>
-        public int Delayed { get; set; }
-
-        /// <summary>
-        /// 温度关闭方式
-        /// </summary>
-        public int ShutdownType { get; set; }
-
-        /// <summary>
-        /// 温度单位
-        /// </summary>
-        public int TemperatureUnit { get; set; }
-
-        /// <summary>
-        /// Collection type code. The download parser treats 0, 1 and 2 differently when choosing
-        /// which missing readings to skip.
+        /// 0 temperature only; above 0 humidity too (2 temperature and humidity).
         /// </summary>
         public int CollectionType { get; set; }
+        public int StartUpMode { get; set; }
         /// <summary>
-        /// Time format, report format and language hold option codes that the device frame carries
-        /// in one byte each.
+        /// The device state at download.
         /// </summary>
-        public int TimeFormat { get; set; }
-        public int ReportFormat { get; set; }
-        public int Language { get; set; }
-
+        public int ShutDownMode { get; set; }
         /// <summary>
-        /// 温度报告是否允许
+        /// Seconds between readings.
         /// </summary>
-        public int TempReport { get; set; }
+        public int RecordInterval { get; set; }
         /// <summary>
-        /// Pause function flag; the settings frame only ever carries 00 or 01 for it.
+        /// Minutes.
         /// </summary>
-        public int PauseFunction { get; set; }
-
+        public int StartUpDelayed { get; set; }
+        public int RepeatStartUp { get; set; }
+        public int TimeZone { get; set; }
+        public string TripDes { get; set; }
         /// <summary>
-        /// 重复使用
+        /// 0 Celsius, 1 Fahrenheit.
         /// </summary>
-        public int RepeatUse { get; set; }
-
-        /// <summary>
-        /// 传感器类型
-        /// </summary>
-        public int SensorType { get; set; }
-
-        /// <summary>
-        /// 时间（启动时间）
-        /// </summary>
+        public int TemperatureUnit { get; set; }
         public DateTime StartTime { get; set; }
+        public DateTime EndTime { get; set; }
+        public int RecordCount { get; set; }
+        /// <summary>
+        /// Seconds from the first to the last reading.
+        /// </summary>
+        public double RecordPeriods { get; set; }
+        /// <summary>
+        /// Value of ControlsHelper.GetAllTimeFormat.
+        /// </summary>
+        public int DateTimeFormat { get; set; }
+        public int SecondEnable { get; set; }
+        public int UsageCounter { get; set; }
+        /// <summary>
+        /// Marked record IDs joined with ",", -1 for an unused mark.
+        /// </summary>
+        public string Mark { get; set; }
+        /// <summary>
+        /// 1 when downloaded while recording (a user document), 2 otherwise.
+        /// </summary>
+        public int DocumentMode { get; set; }
+        public float MaxTemperature { get; set; }
+        public float MinTemperature { get; set; }
+        public float AvgTemperature { get; set; }
+        public float AvgKinticTemperature { get; set; }
+        public float MaxHumidity { get; set; }
+        public float MinHumidity { get; set; }
+        public float AvgHumidity { get; set; }
+        /// <summary>
+        /// The *IsNormal flags: 1 normal, 0 past a limit, 2 every reading wrong, 3 every reading paused.
+        /// </summary>
+        public int MaxTempIsNormal { get; set; }
+        public int MinTempIsNormal { get; set; }
+        public int AvgTempIsNormal { get; set; }
+        public int AvgKTempIsNormal { get; set; }
+        public int MaxHumiIsNormal { get; set; }
+        public int MinHumiIsNormal { get; set; }
+        public int AvgHumiIsNormal { get; set; }
+        /// <summary>
+        /// ID of the first reading past a limit, -1 when none is.
+        /// </summary>
+        public long TempFirstOverLimit { get; set; } = -1;
+        public long HumiFirstOverLimit { get; set; } = -1;
+        /// <summary>
+        /// 1 when any alarm went off.
+        /// </summary>
+        public int IsAlarm { get; set; }
+        /// <summary>
+        /// Document password; the PDF report is encrypted with it when set.
+        /// </summary>
+        public string Password { get; set; }
     }
 }

@@ -1,0 +1,23 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Models;
+
+namespace Sunny.UI.Demo
+{
+    static class Program
+    {
+        /// <summary>
+        /// Starts the program: "d" on the command line shows the raw frames (debug mode).
+        /// </summary>
+        [STAThread]
+        static void Main(string[] args)
+        {
+            FMain.CurrMode = args.FirstOrDefault() ?? "";
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            FMain.FDASwitch = DBHelper.SqLiteExt.GetByWhere<SoftwareSetting>(" where Name = @Name", new { Name = "FDASwitch" }).FirstOrDefault()?.Value == "1";
+            Application.Run(new FMain());
+        }
+    }
+}

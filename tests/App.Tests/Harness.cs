@@ -1,0 +1,109 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Sunny.UI.Demo;
+using USB_HID;
+
+namespace App.Tests
+{
+    /// <summary>
+    /// Runs the program's main window on one UI thread shared by every test, with a fresh database
+    /// file and the simulated logger holding the readings a test gives it.
+    /// </summary>
+    public static class Harness
+    {
+        private static readonly SynchronizationContext ui;
+
+        static Harness()
+        {
+            var ready = new ManualResetEvent(false);
+            SynchronizationContext ctx = null;
+            var thread = new Thread(() =>
+            {
+                Application.EnableVisualStyles();
+                ctx = new WindowsFormsSynchronizationContext();
+                SynchronizationContext.SetSynchronizationContext(ctx);
+                ready.Set();
+                Application.Run();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.WaitOne();
+            ui = ctx;
+        }
+
+        /// <summary>Runs the action on the UI thread and waits for it.</summary>
+        public static void Ui(Action action)
+        {
+            Exception error = null;
+            ui.Send(_ => { try { action(); } catch (Exception e) { error = e; } }, null);
+            if (error != null) throw new Exception("on the UI thread: " + error.Message, error);
+        }
+
+        public static T Ui<T>(Func<T> func)
+        {
+            T result = default(T);
+            Ui(() => { result = func(); });
+            return result;
+        }
+
+        /// <summary>Waits until the condition, read on the UI thread, holds.</summary>
+        public static void WaitFor(Func<bool> condition, int seconds = 20, string what = "condition")
+        {
+            var end = DateTime.Now.AddSeconds(seconds);
+            while (!Ui(condition))
+            {
+                if (DateTime.Now > end) throw new TimeoutException("timed out waiting for " + what);
+                Thread.Sleep(100);
+            }
+        }
+
+        /// <summary>
+        /// A fresh database, the logger plugged in with the given readings, and a new main window
+        /// in the given language and mode, shown on the UI thread.
+        /// </summary>
+        public static FMain Start(string language = "zh-CN", bool fda = false, string mode = "", params (double, double)[] readings)
+        {
+            Ui(() => { foreach (var f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose(); });
+            DBHelper.SqLiteExt.DbPath = Path.Combine(Path.GetTempPath(), "apptest-" + Guid.NewGuid().ToString("N") + ".db");
+            SimulatedLogger.Reset();
+            SimulatedLogger.Readings = readings.ToList();
+            SimulatedLogger.Plugged = true;
+            FMain.CurrLanguage = FMain.systemLanguage = language;
+            FMain.CurrMode = mode;
+            FMain.FDASwitch = fda;
+            FMain.deviceConnected = false;
+            return Ui(() => { var main = new FMain(); main.Show(); return main; });
+        }
+
+        /// <summary>
+        /// Clicks the named button on the first open form that matches, as soon as it shows; runs
+        /// in the background, so call it before the action that opens a modal form.
+        /// </summary>
+        public static void ClickWhenShown(Func<Form, bool> match, string button = "btnOK", int seconds = 20)
+        {
+            new Thread(() =>
+            {
+                var end = DateTime.Now.AddSeconds(seconds);
+                bool done = false;
+                while (!done && DateTime.Now < end)
+                {
+                    Thread.Sleep(150);
+                    ui.Send(_ =>
+                    {
+                        var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
+                        var ctrl = form?.Controls.Find(button, true).FirstOrDefault() as Button;
+                        if (ctrl != null) { ctrl.PerformClick(); done = true; }
+                    }, null);
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        /// <summary>Texts of the open forms other than the main window, e.g. shown messages.</summary>
+        public static string OpenFormTexts() => Ui(() => string.Join("\n", Application.OpenForms.Cast<Form>()
+            .Where(f => !(f is FMain) && f.Visible)
+            .Select(f => f.Text + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)))));
+    }
+}
