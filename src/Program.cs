@@ -17,6 +17,11 @@ namespace Sunny.UI.Demo
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             FMain.FDASwitch = DBHelper.SqLiteExt.GetByWhere<SoftwareSetting>(" where Name = @Name", new { Name = "FDASwitch" }).FirstOrDefault()?.Value == "1";
+            // In FDA mode a user logs in first; the log-in form sets the session's cache entries.
+            if (FMain.FDASwitch)
+                using (var login = new Login())
+                    if (login.ShowDialog() != DialogResult.OK)
+                        return;
             Application.Run(new FMain());
         }
     }

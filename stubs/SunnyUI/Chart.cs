@@ -165,6 +165,19 @@ namespace Sunny.UI
 
         public void ZoomNormal() => Invalidate();
 
+        public delegate void OnPointValue(object sender, UILineSelectPoint[] points);
+
+        // Raised on a click with the point of each series nearest to it.
+        public event OnPointValue PointValue;
+
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            base.OnMouseClick(e);
+            var points = Option.Series.Values.Select(s => s.GetNearestPointX(e.Location, 4, out double x, out double y, out int i)
+                ? new UILineSelectPoint { Name = s.Name, Index = i, X = x, Y = y } : null).Where(p => p != null).ToArray();
+            if (points.Length > 0) PointValue?.Invoke(this, points);
+        }
+
         public void ClearBaseArea() => Invalidate();
 
         internal Rectangle PlotArea()

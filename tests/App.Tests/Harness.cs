@@ -65,6 +65,13 @@ namespace App.Tests
         /// in the given language and mode, shown on the UI thread.
         /// </summary>
         public static FMain Start(string language = "zh-CN", bool fda = false, string mode = "", params (double, double)[] readings)
+            => Start(null, language, fda, mode, readings);
+
+        /// <summary>
+        /// As Start, with logIn run on the UI thread once the fresh database is in place and before the
+        /// main window is made, as the FDA log-in runs at the program's start.
+        /// </summary>
+        public static FMain Start(Action logIn, string language = "zh-CN", bool fda = false, string mode = "", params (double, double)[] readings)
         {
             Ui(() => { foreach (var f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose(); });
             DBHelper.SqLiteExt.DbPath = Path.Combine(Path.GetTempPath(), "apptest-" + Guid.NewGuid().ToString("N") + ".db");
@@ -75,6 +82,7 @@ namespace App.Tests
             FMain.CurrMode = mode;
             FMain.FDASwitch = fda;
             FMain.deviceConnected = false;
+            if (logIn != null) Ui(logIn);
             return Ui(() => { var main = new FMain(); main.Show(); return main; });
         }
 

@@ -103,7 +103,7 @@ namespace Sunny.UI.Demo
 			// These sentinels must match the rows inserted at index 0 in the constructor, or the
 			// "all" choice gets used as a literal filter value.
 			if (opTypeSelectedValue != "all type")
-				whereCondition = whereCondition + " and type=@OpType";
+				whereCondition = whereCondition + " and Operate=@OpType";
 			if (userSelectedValue != "all users")
 				whereCondition = whereCondition + " and UserID=@UserID";
 
