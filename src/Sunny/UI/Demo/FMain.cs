@@ -33,7 +33,7 @@ namespace Sunny.UI.Demo
 
         public FMain()
         {
-            ClientSize = new Size(1280, 860);
+            ClientSize = new Size(1600, 900);
             StartPosition = FormStartPosition.CenterScreen;
             Controls.Add(mainTabControl);
             var bar = new Panel { Dock = DockStyle.Top, Height = 28 };
