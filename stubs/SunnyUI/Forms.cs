@@ -18,6 +18,8 @@ namespace Sunny.UI
         public UIPage()
         {
             FormBorderStyle = FormBorderStyle.None;
+            // SunnyUI's page font: a page that scales by font (AutoScaleMode.Font) was laid out for it.
+            Font = new Font("Microsoft YaHei", 12F);
         }
 
         public UIStyle Style { get; set; }
@@ -27,6 +29,25 @@ namespace Sunny.UI
 
         public virtual void ReLoad()
         {
+        }
+
+        private TabControl hostTabs;
+
+        // Mono raises no Enter or Leave for a Form inside a tab page, so a page raises them itself
+        // when its tab is selected or left; Enter once the selection is done, after a first Load.
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (Parent != null) Parent.ParentChanged += (s, a) => HookTabs();
+            HookTabs();
+        }
+
+        private void HookTabs()
+        {
+            if (!(Parent?.Parent is TabControl tabs) || tabs == hostTabs) return;
+            hostTabs = tabs;
+            tabs.Selected += (s, a) => { if (a.TabPage == Parent) tabs.BeginInvoke(new Action(() => OnEnter(EventArgs.Empty))); };
+            tabs.Deselected += (s, a) => { if (a.TabPage == Parent) OnLeave(EventArgs.Empty); };
         }
 
         public void ShowSuccessDialog(string msg, bool showMask = true) => StandInDialog.Ask(msg, UILocalize.InfoTitle, false, false);

@@ -81,6 +81,7 @@ namespace App.Tests
             FMain.CurrLanguage = FMain.systemLanguage = language;
             FMain.CurrMode = mode;
             FMain.FDASwitch = fda;
+            Export.FDASwitch = false;   // as at a program start; the report form reads the setting when made
             FMain.deviceConnected = false;
             if (logIn != null) Ui(logIn);
             return Ui(() => { var main = new FMain(); main.Show(); return main; });
@@ -88,9 +89,10 @@ namespace App.Tests
 
         /// <summary>
         /// Clicks the named button on the first open form that matches, as soon as it shows; runs
-        /// in the background, so call it before the action that opens a modal form.
+        /// in the background, so call it before the action that opens a modal form. fill, if given,
+        /// fills the form in first; a null button clicks the form's accept button.
         /// </summary>
-        public static void ClickWhenShown(Func<Form, bool> match, string button = "btnOK", int seconds = 20)
+        public static void ClickWhenShown(Func<Form, bool> match, string button = "btnOK", int seconds = 20, Action<Form> fill = null)
         {
             new Thread(() =>
             {
@@ -102,8 +104,8 @@ namespace App.Tests
                     ui.Send(_ =>
                     {
                         var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
-                        var ctrl = form?.Controls.Find(button, true).FirstOrDefault() as Button;
-                        if (ctrl != null) { ctrl.PerformClick(); done = true; }
+                        var ctrl = (button == null ? form?.AcceptButton as Control : form?.Controls.Find(button, true).FirstOrDefault()) as Button;
+                        if (ctrl != null) { fill?.Invoke(form); ctrl.PerformClick(); done = true; }
                     }, null);
                 }
             }) { IsBackground = true }.Start();

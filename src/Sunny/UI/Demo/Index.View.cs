@@ -17,13 +17,21 @@ namespace Sunny.UI.Demo
         {
             BuildView();
             CNStyle();
-            ResumeLayout(false);
+            ResumeView();
         }
 
         private void InitializeComponentEn()
         {
             BuildView();
             USStyle();
+            ResumeView();
+        }
+
+        // Layout is suspended while the view is built, so anchors count from the final sizes.
+        private void ResumeView()
+        {
+            foreach (Control control in ControlEx.GetAllControls(this))
+                control.ResumeLayout(false);
             ResumeLayout(false);
         }
 
@@ -75,7 +83,7 @@ namespace Sunny.UI.Demo
 
         // Geometry that CNStyle and USStyle leave alone: name:x,y:width,height (either part may be empty).
         private const string viewGeometry = @"
-            uiPanel1:4,5:1912,890 uiButton10::150,35 uiButton9::150,35 uiButton4::150,35 uiButton3::150,35
+            uiButton10::150,35 uiButton9::150,35 uiButton4::150,35 uiButton3::150,35
             uiButton1::150,35 uiGroupBox6:4,522: uiGroupBox5:4,327: uiGroupBox2:285,5: uiGroupBox1:4,5:273,312
             uiLabel60::127,23 uiLabel49:14,252: uiLabel1:14,45: uiLabel6::54,23 uiBattery1::48,24 uiLabel3:14,89:
             uiLabel5:14,133: uiLabel2:14,170: uiLabel4:14,214: uiCheckBox8::96,29 uiComboBox18::63,29 uiCheckBox7::96,29
@@ -110,6 +118,7 @@ namespace Sunny.UI.Demo
         {
             components = new System.ComponentModel.Container();
             SuspendLayout();
+            ClientSize = new Size(1920, 900);
             // Every "ui" field is a control of its declared type, named as the field.
             var view = new Dictionary<string, Control> { { "this", this } };
             foreach (FieldInfo field in typeof(Index).GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
@@ -117,6 +126,7 @@ namespace Sunny.UI.Demo
                 if (!field.Name.StartsWith("ui")) continue;
                 var control = (Control)Activator.CreateInstance(field.FieldType);
                 control.Name = field.Name;
+                control.SuspendLayout();
                 field.SetValue(this, control);
                 view[field.Name] = control;
             }
@@ -146,7 +156,6 @@ namespace Sunny.UI.Demo
             Font = new Font("Arial", 12F);
             AutoScaleMode = AutoScaleMode.None;
             AutoScroll = uiPanel1.AutoScroll = true;
-            ClientSize = new Size(1920, 900);
             uiTableLayoutPanel1.CellBorderStyle = TableLayoutPanelCellBorderStyle.Single;
             uiTableLayoutPanel1.ColumnCount = 7;
             uiTableLayoutPanel1.RowCount = 7;
@@ -156,9 +165,11 @@ namespace Sunny.UI.Demo
             for (int i = 0; i < 7; i++)
                 uiTableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 14.28571F));
             uiTableLayoutPanel1.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            uiPanel1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            // The outer panel fills the page, 4 and 5 px in, as its anchored 1912 x 890 in 1920 x 900 did.
+            Padding = new Padding(4, 5, 4, 5);
+            uiPanel1.Dock = DockStyle.Fill;
             foreach (Control panel in new Control[] { uiPanel2, uiPanel4, uiPanel5, uiPanel6, uiPanel7, uiPanel8 })
-                panel.Anchor = uiPanel1.Anchor;
+                panel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 
             // Colours and alignment by type.
             Color main = Color.FromArgb(0, 190, 172), back = Color.FromArgb(238, 251, 250);

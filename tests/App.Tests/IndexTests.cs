@@ -1,0 +1,166 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DBHelper;
+using Models;
+using Sunny.UI.Demo;
+using USB_HID;
+using Xunit;
+
+namespace App.Tests
+{
+    /// <summary>
+    /// The device page against the simulated logger: each test starts the program and waits until
+    /// the page has read the logger (and downloaded and saved its readings, if it holds any).
+    /// </summary>
+    public class IndexTests
+    {
+        private Index page;
+        private string shown;
+
+        private void Start(string language = "zh-CN", string mode = "", int readings = 0)
+        {
+            var main = Harness.Start(language, mode: mode, readings: Readings(readings));
+            page = Harness.Ui(() => (Index)main.Pages[0]);
+            WaitReady();
+        }
+
+        // Read (and saved), the page turns its buttons on again.
+        private void WaitReady() => Harness.WaitFor(() => Index.pageIsLoaded && Get("uiButton3").Enabled, 30, "the logger read");
+
+        private static (double, double)[] Readings(int count) => Enumerable.Range(0, count).Select(i => (25.0 + i % 10, 55.0 - i % 7)).ToArray();
+
+        private Control Get(string name) => page.Controls.Find(name, true)[0];
+        private string Text(string name) => Harness.Ui(() => Get(name).Text);
+        private void Set(string name, string text) => Harness.Ui(() => Get(name).Text = text);
+        private void Click(string name) => Harness.Ui(() => ((Button)Get(name)).PerformClick());
+
+        // Answers the next modal form, keeping its message in shown.
+        private void Answer(string button = "btnOK", Action<Form> fill = null) => Harness.ClickWhenShown(
+            f => f.Modal && (shown = string.Concat(f.Controls.Find("lblText", false).Select(c => c.Text))) != null, button, fill: fill);
+
+        private void AnswerFileDialog(string path) => Answer(null, f => f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path);
+
+        private void SaveParameters()
+        {
+            Answer();
+            Click("uiButton1");
+            Answer();
+            Harness.WaitFor(() => shown == "参数保存成功", what: "the saved message");
+        }
+
+        [Fact]
+        public void ConnectShowsTheLoggersSettings()
+        {
+            Start();
+            Assert.Equal("010212345A", Text("uiTextBox1"));
+            Assert.Equal("TH-LOGGER", Text("uiTextBox2"));
+            Assert.Equal("100%", Text("uiLabel6"));
+            Assert.Equal("30", Text("uiTextBox11"));
+            Assert.Equal("0", Text("uiMarkLabel16"));
+            Assert.Equal("记录中", Text("uiLabel60"));
+            Assert.Equal("5M", Text("uiComboBox15"));
+            Assert.True(Harness.Ui(() => ((CheckBox)Get("uiCheckBox3")).Checked && ((CheckBox)Get("uiCheckBox4")).Checked));
+            Assert.Equal(new[] { "30", "2" }, new[] { Text("uiTextBox17"), Text("uiTextBox18") });
+            Assert.Equal("", Text("uiRichTextBox1"));
+        }
+
+        [Fact]
+        public void DownloadShowsTheStatisticsAndSavesTheTrip()
+        {
+            Start(readings: 20);
+            Assert.Equal("20", Text("uiMarkLabel16"));
+            Assert.Equal(new[] { "报警", "正常" }, new[] { Text("uiLabel76"), Text("uiLabel79") });
+            var group = SqLiteExt.GetByWhere<RecordGroup>(" where GroupID = @GroupID", new { GroupID = Index.groupID }).Single();
+            Assert.Equal(20, group.RecordCount);
+            Assert.Equal(34f, group.MaxTemperature);
+            Assert.Equal(2, SqLiteExt.GetByWhere<AlarmConfig>(" where GroupID = @GroupID", new { GroupID = Index.groupID }).Count());
+            Assert.Equal(20, SqLiteExt.GetByWhere<RecordSaveModel>(" where GroupID = @GroupID", new { GroupID = Index.groupID }).Single().Records.Split('$').Length);
+        }
+
+        [Fact]
+        public void SaveParametersRefusesAMissingDelayThenWritesAndReadsBack()
+        {
+            Start();
+            Harness.Ui(() => ((ComboBox)Get("uiComboBox17")).SelectedItem = null);
+            Answer();
+            Click("uiButton1");
+            Assert.Equal("请选择启动延时", shown);
+
+            Harness.Ui(() => ((ComboBox)Get("uiComboBox17")).SelectedIndex = 0);
+            Set("uiTextBox11", "20");
+            Set("uiRichTextBox1", "Trip 42");
+            SaveParameters();
+            Click("uiButton3");
+            WaitReady();
+            Assert.Equal("20", Text("uiTextBox11"));
+            Assert.Equal("Trip 42", Text("uiRichTextBox1"));
+        }
+
+        [Fact]
+        public void StopRecordingAfterItsConfirmation()
+        {
+            Start();
+            Answer();
+            Click("uiButton4");
+            Assert.Equal("确定停止记录吗？", shown);
+            Harness.WaitFor(() => Index.pageIsLoaded && Get("uiLabel60").Text == "已停止", 30, "the stopped logger");
+            Assert.False(Harness.Ui(() => Get("uiButton4").Enabled));
+        }
+
+        [Fact]
+        public void ReloadReadsTheLoggerAgainInEnglish()
+        {
+            Start("en-US");
+            Assert.Equal("Device ID:", Text("uiLabel1"));
+            SimulatedLogger.Readings = Readings(20).ToList();
+            Click("uiButton3");
+            Harness.WaitFor(() => Index.newRecordIsSave && Get("uiMarkLabel16").Text == "20", 30, "the new readings");
+        }
+
+        [Fact]
+        public void ExportedTemplateHoldsTheSettingsAndImportSetsThemAgain()
+        {
+            Start();
+            string file = Path.Combine(Path.GetTempPath(), "template-" + Guid.NewGuid().ToString("N") + ".xml");
+            AnswerFileDialog(file);
+            Click("uiButton10");
+            Assert.Contains("<uiTextBox11 Enabled=\"1\">30</uiTextBox11>", File.ReadAllText(file));
+
+            Set("uiTextBox11", "7");
+            Set("uiTextBox17", "25");
+            AnswerFileDialog(file);
+            Click("uiButton9");
+            Assert.Equal(new[] { "30", "30" }, new[] { Text("uiTextBox11"), Text("uiTextBox17") });
+        }
+
+        [Fact]
+        public void SoftPasswordIsAskedBeforeTheSettingsShow()
+        {
+            Start();
+            Set("uiTextBox7", "1234");
+            SaveParameters();
+            string deviceNo = null;
+            Answer(fill: f => { deviceNo = Get("uiTextBox1").Text; f.Controls.Find("txtInput", true)[0].Text = "9999"; });
+            Click("uiButton3");
+            Harness.WaitFor(() => Harness.OpenFormTexts().Contains("密码错误"), what: "the refusal");
+            Assert.Equal("", deviceNo);
+            Assert.Equal("", Text("uiTextBox1"));
+            Assert.False(Harness.Ui(() => Get("uiButton1").Enabled));
+
+            Answer(fill: f => f.Controls.Find("txtInput", true)[0].Text = "1234");
+            Click("uiButton3");
+            WaitReady();
+            Assert.Equal("010212345A", Text("uiTextBox1"));
+        }
+
+        [Fact]
+        public void DebugModeShowsTheRawFrames()
+        {
+            Start(mode: "d");
+            Assert.True(Harness.Ui(() => Get("uiRichTextBox2").Visible));
+            Assert.Contains("AAE0", Text("uiRichTextBox2"));
+        }
+    }
+}
