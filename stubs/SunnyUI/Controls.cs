@@ -256,6 +256,13 @@ namespace Sunny.UI
             get => DateTime.TryParseExact(Text, dateFormat, null, DateTimeStyles.None, out var d) ? d : value;
             set { this.value = value; Text = value.ToString(dateFormat); }
         }
+
+        // A picker's text is always a whole date: typing raises TextChanged only once the text
+        // reads as one in DateFormat again.
+        protected override void OnTextChanged(EventArgs e)
+        {
+            if (DateTime.TryParseExact(Text, dateFormat, null, DateTimeStyles.None, out _)) base.OnTextChanged(e);
+        }
     }
 
     public class UIRichTextBox : RichTextBox

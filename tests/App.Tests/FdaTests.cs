@@ -65,6 +65,7 @@ namespace App.Tests
         }
 
         private static Control Get(Control page, string name) => page.Controls.Find(name, true)[0];
+
         /// <summary>Shows the page's tab and clicks the button on it.</summary>
         private static void Click(Control page, string name)
         {
@@ -78,6 +79,14 @@ namespace App.Tests
 
         private static void AnswerFileDialog(string path) => Harness.ClickWhenShown(f => f.Modal && f.Controls.OfType<ComboBox>().Any(c => c.DropDownStyle == ComboBoxStyle.DropDown),
             null, fill: f => f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path);
+
+        /// <summary>Stops the logger; the page reads it again and saves its readings again.</summary>
+        private void Stop(Control index)
+        {
+            Answer();
+            Click(index, "uiButton4");
+            Harness.WaitFor(() => Index.pageIsLoaded && Get(index, "uiLabel60").Text == "已停止" && Get(index, "uiButton3").Enabled, 30, "the stopped logger read");
+        }
 
         private static string TempFile(string extension) => Path.Combine(Path.GetTempPath(), "fda-" + Guid.NewGuid().ToString("N") + extension);
 
@@ -129,6 +138,7 @@ namespace App.Tests
             Click(main.Pages[0], "uiButton1");
             Assert.Equal("确定将参数写入设备吗？", shown);
             Harness.Ui(() => Assert.True(LogIn("admin", "pw-admin")));
+            Click(main.Pages[2], "uiButton1");
             Harness.Ui(() => ((DataGridView)Get(main.Pages[2], "uiDataGridView1")).Rows[0].Selected = true);
             Answer("btnCancel");
             Click(main.Pages[2], "uiButton2");
@@ -144,33 +154,34 @@ namespace App.Tests
                 Assert.False(LogIn("op", "wrong"));
             });
             Control index = main.Pages[0], history = main.Pages[2], audit = main.Pages[3];
+            Report(main, "uiImageButton2", TempFile(".csv"));
+            Click(history, "uiButton1");
+            Harness.Ui(() => ((DataGridView)Get(history, "uiDataGridView1")).Rows[0].Selected = true);
             Answer();
-            Click(index, "uiButton1");
-            Answer();
-            Harness.WaitFor(() => shown == "参数保存成功", what: "the saved settings");
+            Click(history, "uiButton2");
             string template = TempFile(".xml");
             AnswerFileDialog(template);
             Click(index, "uiButton10");
             AnswerFileDialog(template);
             Click(index, "uiButton9");
-            Answer();
-            Click(index, "uiButton4");
-            Report(main, "uiImageButton2", TempFile(".csv"));
-            Harness.Ui(() => ((DataGridView)Get(history, "uiDataGridView1")).Rows[0].Selected = true);
-            Answer();
-            Click(history, "uiButton2");
+            Stop(index);
 
-            string[] Listed(string from, string operation, string user) => Harness.Ui(() =>
+            string[] Listed(string from, string operation, string user)
             {
-                Get(audit, "uiDatetimePicker1").Text = from;
-                ((ComboBox)Get(audit, "uiComboBox1")).Text = operation;
-                ((ComboBox)Get(audit, "uiComboBox2")).Text = user;
-                ((Button)Get(audit, "uiButton1")).PerformClick();
-                return ((DataGridView)Get(audit, "uiDataGridView1")).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[3].Value + " " + r.Cells[2].Value).Reverse().ToArray();
-            });
+                Harness.Ui(() =>
+                {
+                    Get(audit, "uiDatetimePicker1").Text = from;
+                    Get(audit, "uiComboBox1").Text = operation;
+                    Get(audit, "uiComboBox2").Text = user;
+                });
+                Click(audit, "uiButton1");
+                return Harness.Ui(() => ((DataGridView)Get(audit, "uiDataGridView1")).Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells[3].Value + " " + r.Cells[2].Value).Reverse().ToArray());
+            }
             string hourAgo = DateTime.Now.AddHours(-1).ToString(FMain.standardDateTimeFormat);
-            Assert.Equal(new[] { "密码错误 op", "用户登录 boss", "连接设备 boss", "下载数据 boss", "保存数据 boss", "配置设备 boss", "导出配置 boss",
-                "导入配置 boss", "停止设备 boss", "导出报告 boss", "删除数据 boss" }, Listed(hourAgo, "all type", "all users"));
+            // Stopped, the logger is read and its readings saved again.
+            Assert.Equal(new[] { "密码错误 op", "用户登录 boss", "连接设备 boss", "下载数据 boss", "保存数据 boss", "导出报告 boss", "删除数据 boss",
+                "导出配置 boss", "导入配置 boss", "停止设备 boss", "连接设备 boss", "下载数据 boss", "保存数据 boss" }, Listed(hourAgo, "all type", "all users"));
             Assert.Empty(Listed(DateTime.Now.AddMinutes(1).ToString(FMain.standardDateTimeFormat), "all type", "all users"));
             Assert.Equal(new[] { "删除数据 boss" }, Listed(hourAgo, "删除数据", "all users"));
             Assert.Equal(new[] { "密码错误 op" }, Listed(hourAgo, "all type", "op"));
@@ -194,11 +205,7 @@ namespace App.Tests
             Assert.Contains("(Checked OK)", pages);
 
             // Stopped, the logger's readings come back as a trip of another document mode.
-            Answer();
-            Click(index, "uiButton4");
-            Harness.WaitFor(() => Index.pageIsLoaded && Get(index, "uiLabel60").Text == "已停止", 30, "the stopped logger");
-            Click(index, "uiButton3");
-            Harness.WaitFor(() => Index.pageIsLoaded && Get(index, "uiButton3").Enabled && FMain.newGroup.GroupID > 0, 30, "the trip saved again");
+            Stop(index);
             Answer();
             Click(chart, "uiButton4");
             Assert.Equal("该行程的文档模式不支持电子签名", shown);

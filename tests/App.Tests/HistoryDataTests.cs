@@ -27,7 +27,8 @@ namespace App.Tests
         private static (FMain, UIPage, long) Start(params (long id, double daysAgo, int alarm)[] trips)
         {
             var main = Harness.Start(readings: Readings);
-            Harness.WaitFor(() => SqLiteExt.GetAll<RecordSaveModel>().Any(), 30, "the saved trip");
+            // The download dialog keeps the window disabled until it closes, after the save.
+            Harness.WaitFor(() => SqLiteExt.GetAll<RecordSaveModel>().Any() && main.Enabled, 30, "the saved trip");
             var saved = SqLiteExt.GetAll<RecordGroup>().Single();
             var alarms = SqLiteExt.GetAll<AlarmConfig>().ToList();
             long savedId = saved.GroupID;

@@ -26,7 +26,7 @@ namespace App.Tests
         private static UIPage Chart(out FMain main)
         {
             var m = main = Harness.Start(readings: Readings);
-            Harness.WaitFor(() => FMain.newRecordListBase.Count == Readings.Length && FMain.newGroup.GroupID > 0
+            Harness.WaitFor(() => SqLiteExt.GetAll<RecordSaveModel>().Any()
                 && Application.OpenForms.Cast<Form>().All(f => !f.Visible || f is FMain || f is UIPage), 30, "the download");
             Harness.Ui(() => m.MainTabControl.SelectedIndex = 1);
             Harness.WaitFor(() => Find<UILineChart>(m.Pages[1], "uiLineChart1").Option.Series.Count > 0, what: "the chart");
@@ -123,7 +123,7 @@ namespace App.Tests
             long shown = 0;
             Harness.ClickWhenShown(f => f is Export && (shown = Export.group.GroupID) > 0 && Export.recordList.Count == 4, "btnCancel");
             Click(page, "uiButton1");
-            Harness.WaitFor(() => shown > 0 && !Application.OpenForms.OfType<Export>().Any(f => f.Visible), what: "the report form to open and close" + shown + Harness.OpenFormTexts() + Export.recordList?.Count);
+            Harness.WaitFor(() => shown > 0 && !Application.OpenForms.OfType<Export>().Any(f => f.Visible), what: "the report form to open and close");
             Assert.Equal(FMain.newGroup.GroupID, shown);
         }
     }

@@ -33,7 +33,8 @@ namespace Sunny.UI.Demo
 
         public FMain()
         {
-            ClientSize = new Size(1600, 900);
+            ClientSize = new Size(1920, 1000);
+            WindowState = FormWindowState.Maximized;
             StartPosition = FormStartPosition.CenterScreen;
             Controls.Add(mainTabControl);
             var bar = new Panel { Dock = DockStyle.Top, Height = 28 };

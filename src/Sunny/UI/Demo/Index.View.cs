@@ -152,7 +152,7 @@ namespace Sunny.UI.Demo
             }
 
             // The page and its table.
-            Text = "Index";
+            Name = Text = "Index";
             Font = new Font("Arial", 12F);
             AutoScaleMode = AutoScaleMode.None;
             AutoScroll = uiPanel1.AutoScroll = true;

@@ -240,7 +240,7 @@ namespace Sunny.UI.Demo
 			this.MinimizeBox = false;
 			this.Name = "UserVerify";
 			this.RectColor = Color.FromArgb(0, 190, 172);
-			this.StartPosition = FormStartPosition.CenterParent;
+			this.StartPosition = FormStartPosition.CenterScreen;
 			this.Style = UIStyle.Custom;
 			this.StyleCustomMode = true;
 			this.Text = "电子签名";
