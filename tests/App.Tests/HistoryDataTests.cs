@@ -92,13 +92,13 @@ namespace App.Tests
             Search(page);
             string warned = null;
             Harness.Ui(() => Grid(page).ClearSelection());
-            Harness.ClickWhenShown(f => !(f is FMain) && (warned = Texts(f)) != null);
+            Harness.ClickWhenShown(f => f.Modal && (warned = Texts(f)) != null);
             Harness.Ui(() => Find<Button>(page, "uiButton2").PerformClick());
             Assert.Contains("请至少选择一条记录", warned);
             Assert.Equal(3, SqLiteExt.GetAll<RecordGroup>().Count());
 
             Harness.Ui(() => { Grid(page).Rows[0].Selected = true; Grid(page).Rows[1].Selected = true; });
-            Harness.ClickWhenShown(f => !(f is FMain) && (warned = Texts(f)).Contains("确定删除所选记录吗"));
+            Harness.ClickWhenShown(f => f.Modal && (warned = Texts(f)).Contains("确定删除所选记录吗"));
             Harness.Ui(() => Find<Button>(page, "uiButton2").PerformClick());
             Assert.Equal(new[] { 12L }, SqLiteExt.GetAll<RecordGroup>().Select(g => g.GroupID));
             Assert.Equal(new[] { 12L }, SqLiteExt.GetAll<RecordSaveModel>().Select(g => g.GroupID));
