@@ -24,10 +24,10 @@ namespace Sunny.UI.Demo
 
 		private UILabel uiLabel1;
 		private UILabel uiLabel2;
-		private UITextBox uiTextBox1;
-		private UITextBox uiTextBox2;
-		private UIButton btnOK;
-		private UIButton btnCancel;
+		protected UITextBox uiTextBox1;
+		protected UITextBox uiTextBox2;
+		protected UIButton btnOK;
+		protected UIButton btnCancel;
 		private IContainer components = null;
 
 		public Login()
@@ -53,8 +53,7 @@ namespace Sunny.UI.Demo
 		}
 
 		/// <summary>
-		/// A good user ID and password log operation 1 and set CurrUserID, CurrUser, AllMyAuthority and
-		/// CurrLoginLogID (that log row's id); anything else is refused and logged as operation 3.
+		/// A good user ID and password go to OnGoodUser; anything else is refused and logged as PassErrorType.
 		/// </summary>
 		private void btnOK_Click(object sender, EventArgs e)
 		{
@@ -62,18 +61,31 @@ namespace Sunny.UI.Demo
 			User user = SqLiteExt.GetByWhere<User>(" where ID=@ID;", new { ID = userID }).FirstOrDefault();
 			if (user == null || user.Password != uiTextBox2.Text)
 			{
-				LogHelper.AddAUserLog(userID, (int)OperateLogType.PassError, FMain.CurrLanguage);
+				LogHelper.AddAUserLog(userID, (int)PassErrorType, FMain.CurrLanguage);
 				UIMessageBox.ShowWarning(TipsHelper.GetTips("msg1", Name));
 				uiTextBox2.Text = "";
 				return;
 			}
+			OnGoodUser(user);
+			DialogResult = DialogResult.OK;
+		}
+
+		/// <summary>
+		/// Operation logged when the user ID or password is wrong: 3 here.
+		/// </summary>
+		protected virtual OperateLogType PassErrorType => OperateLogType.PassError;
+
+		/// <summary>
+		/// Logs operation 1 and sets CurrUserID, CurrUser, AllMyAuthority and CurrLoginLogID (that log row's id).
+		/// </summary>
+		protected virtual void OnGoodUser(User user)
+		{
 			UserOpeate operate = LogHelper.GetAOperate((int)OperateLogType.UserLogin, FMain.CurrLanguage);
 			long loginLogID = LogHelper.AddALog(new Log { UserID = user.ID, Operate = operate.type, Detail = operate.detail.Replace("[用户名]", user.ID), Level = 1 });
 			DataCache.SetCache("CurrUserID", user.ID, sessionLife);
 			DataCache.SetCache("CurrUser", user, sessionLife);
 			DataCache.SetCache("AllMyAuthority", SqLiteExt.GetByWhere<UserAuthority>(" where UserID=@UserID;", new { UserID = user.ID }).ToList(), sessionLife);
 			DataCache.SetCache("CurrLoginLogID", loginLogID, sessionLife);
-			DialogResult = DialogResult.OK;
 		}
 
 		private void btnCancel_Click(object sender, EventArgs e)
