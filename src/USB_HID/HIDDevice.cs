@@ -125,13 +125,34 @@ namespace USB_HID
 
         public void write(byte[] data) //数据写入 --- 字节
         {
-            // The frame (AA cmd N ... cs EE) goes to the device as it is. The replies to it are read
-            // back under a lock, so no other write takes them, and are raised in order on a thread of
-            // their own, so write returns before they are handled.
+            // Report layout: 7A 12 34 00, a big-endian 16-bit length, the data, then two zero
+            // bytes, so 3 data bytes give 11 bytes in all. Null data sends the header with length
+            // 0.
+            UInt16 length = (UInt16)(data == null ? 0 : data.Length);
+            byte[] byteValue = new byte[length + 8];
+            // 设置HID识别位(4个字节) 和 输出(读/写)命令字节
+            byteValue[0] = 0x7A;
+            byteValue[1] = 0x12;
+            byteValue[2] = 0x34;
+            byteValue[3] = 0x00;
+
+            // 设置字节长度
+            byteValue[4] = (byte)(length >> 8 & 0xff);
+            byteValue[5] = (byte)(length);
+
+            if (data != null)
+            {
+                // 复制字节参数
+                Array.Copy(data, 0, byteValue, 6, length);
+            }
+
+            // The replies to this write are read back under a lock, so no other write takes them,
+            // and are raised in order on a thread of their own, so write returns before they are
+            // handled.
             List<byte[]> reports = new List<byte[]>();
             lock (writeLock)
             {
-                USB_HID.hid_write(VID, PID, data);//访问USB设备
+                USB_HID.hid_write(VID, PID, byteValue);//访问USB设备
                 for (byte[] report = USB_HID.hid_recieve(VID, PID); report != null; report = USB_HID.hid_recieve(VID, PID))
                 {
                     reports.Add(report);

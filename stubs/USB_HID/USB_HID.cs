@@ -42,21 +42,28 @@ namespace USB_HID
         }
 
         /// <summary>
-        /// Sends one frame to the device. The device has answered when this returns: its replies
+        /// Sends one report to the device: the 7A 12 34 00 header and a big-endian length carry the
+        /// frame, which the device gets without them. The device has answered when this returns: its replies
         /// are queued as 65-byte input reports (report ID 0 at [0], the frame from [1], zero
         /// padded) for hid_recieve.
         /// </summary>
         public static string hid_write(ushort VID, ushort PID, byte[] data)
         {
             if (!Present(VID, PID)) return "no_USB_device_found";
-            List<byte[]> frames = SimulatedLogger.Answer(data);
+            byte[] frame = data;
+            if (data.Length >= 6 && data[0] == 0x7A && data[1] == 0x12 && data[2] == 0x34 && data[3] == 0x00)
+            {
+                frame = new byte[System.Math.Min((data[4] << 8) | data[5], data.Length - 6)];
+                System.Array.Copy(data, 6, frame, 0, frame.Length);
+            }
+            List<byte[]> frames = SimulatedLogger.Answer(frame);
             lock (reports)
             {
                 if (!receiving) return "success";
-                foreach (byte[] frame in frames)
+                foreach (byte[] reply in frames)
                 {
                     byte[] report = new byte[65];
-                    System.Array.Copy(frame, 0, report, 1, frame.Length);
+                    System.Array.Copy(reply, 0, report, 1, reply.Length);
                     reports.Enqueue(report);
                 }
             }
