@@ -68,6 +68,8 @@ namespace Sunny.UI.Demo
                         element.InnerText = ((UIDatetimePicker)ctrl).Text;
                     if (eleName.StartsWith("uiTextBox"))
                         element.InnerText = ((UITextBox)ctrl).Text;
+                    if (eleName.StartsWith("uiRichTextBox"))
+                        element.InnerText = ((UIRichTextBox)ctrl).Text;
                     if (eleName.StartsWith("uiCheckBox"))
                         element.InnerText = ((UICheckBox)ctrl).Checked ? "1" : "0";
                     if (eleName.StartsWith("uiRadioButton"))

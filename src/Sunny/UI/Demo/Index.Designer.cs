@@ -68,7 +68,7 @@ namespace Sunny.UI.Demo
         {
             if ( string.IsNullOrEmpty ( oldTxt ) )
                 return "" ;
-            else if ( oldTxt == "正常")
+            else if ( oldTxt == "正常" || oldTxt == "Normal" || oldTxt == "Норма" )
                 return allTxt [ 1 ] ;
             else return allTxt [ 0 ] ;
         }
