@@ -172,6 +172,11 @@ namespace USB_HID
                 clockOffset = now - DateTime.UtcNow;
             }
             catch (ArgumentException) { Console.Error.WriteLine("SimulatedLogger: D1 clock invalid, kept"); }
+            // New settings begin a new trip: one more use, recording from now, the readings file read again.
+            PutBE(identity, 48, (identity[48] << 8 | identity[49]) + 1, 2);
+            settings[40] = 0x02;
+            readings = Load(Environment.GetEnvironmentVariable("LOGGER_READINGS"));
+            startUtc = DateTime.UtcNow;
         }
 
         // E4: package number (BE), then up to 14 records of LE temperature and humidity in tenths.

@@ -6,6 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using iTextSharp.text.pdf;
 using Sunny.UI.Demo;
+using USB_HID;
 using Xunit;
 
 namespace App.Tests
@@ -80,6 +81,7 @@ namespace App.Tests
             ClickLater(Find(index, "uiButton1"));
             Answer();
             Answer();
+            SimulatedLogger.Readings = readings.ToList();   // the new trip the settings begin holds the same readings
             ClickLater(Find(index, "uiButton3"));
             Harness.WaitFor(() => FMain.newGroup.Password == "ab12" && FMain.newRecordListBase.Count == readings.Length && Dialogs().Length == 0, 30, "the new download");
 

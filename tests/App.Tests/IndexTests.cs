@@ -77,6 +77,16 @@ namespace App.Tests
             Assert.Equal(34f, group.MaxTemperature);
             Assert.Equal(2, SqLiteExt.GetByWhere<AlarmConfig>(" where GroupID = @GroupID", new { GroupID = Index.groupID }).Count());
             Assert.Equal(20, SqLiteExt.GetByWhere<RecordSaveModel>(" where GroupID = @GroupID", new { GroupID = Index.groupID }).Single().Records.Split('$').Length);
+
+            // New settings begin a new trip from the readings file; Reload saves it beside the first.
+            long first = Index.groupID;
+            string file = Path.GetTempFileName();
+            File.WriteAllLines(file, new[] { "25.0,55.0", "26.0,56.0", "27.0,57.0" });
+            Environment.SetEnvironmentVariable("LOGGER_READINGS", file);
+            try { SaveParameters(); } finally { Environment.SetEnvironmentVariable("LOGGER_READINGS", null); }
+            Click("uiButton3");
+            Harness.WaitFor(() => Index.newRecordIsSave && Index.groupID == first + 1, 30, "the second trip");
+            Assert.Equal(new[] { 20, 3 }, SqLiteExt.GetByWhere<RecordGroup>(" where 1=1").OrderBy(g => g.GroupID).Select(g => g.RecordCount));
         }
 
         [Fact]
@@ -124,15 +134,17 @@ namespace App.Tests
         {
             Start();
             string file = Path.Combine(Path.GetTempPath(), "template-" + Guid.NewGuid().ToString("N") + ".xml");
+            Set("uiRichTextBox1", "Template trip T1");
             AnswerFileDialog(file);
             Click("uiButton10");
             Assert.Contains("<uiTextBox11 Enabled=\"1\">30</uiTextBox11>", File.ReadAllText(file));
 
             Set("uiTextBox11", "7");
             Set("uiTextBox17", "25");
+            Set("uiRichTextBox1", "changed");
             AnswerFileDialog(file);
             Click("uiButton9");
-            Assert.Equal(new[] { "30", "30" }, new[] { Text("uiTextBox11"), Text("uiTextBox17") });
+            Assert.Equal(new[] { "30", "30", "Template trip T1" }, new[] { Text("uiTextBox11"), Text("uiTextBox17"), Text("uiRichTextBox1") });
         }
 
         [Fact]
