@@ -123,6 +123,11 @@ namespace Sunny.UI
     public class UIComboBox : ComboBox
     {
         private System.Collections.Generic.List<string> items = new System.Collections.Generic.List<string>();
+        // Its own bindings: a list bound to several boxes keeps a chosen item in each.
+        private readonly BindingContext bindings = new BindingContext();
+        private string raisedText;
+
+        public override BindingContext BindingContext => bindings;
 
         public UIStyle Style { get; set; }
         public bool IsScaled { get; set; }
@@ -151,6 +156,19 @@ namespace Sunny.UI
 
         // A drop-down list has no edited text: the chosen item's text is returned.
         public new string SelectedText => DropDownStyle == UIDropDownStyle.DropDownList ? Text : base.SelectedText;
+
+        // Choosing an item changes the text, so TextChanged is raised first if Mono has not raised it.
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            if (Text != raisedText) OnTextChanged(EventArgs.Empty);
+            base.OnSelectedIndexChanged(e);
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            raisedText = Text;
+            base.OnTextChanged(e);
+        }
     }
 
     public class UIRadioButton : RadioButton
@@ -218,7 +236,10 @@ namespace Sunny.UI
         public Color RectSelectedColor { get; set; }
     }
 
-    // A text box holding a date written in DateFormat; Value and Text round-trip through it.
+    // A text box holding a date written in DateFormat; Value and Text round-trip through it. The
+    // library's picker is filled from a calendar; this one is typed into, so MaxLength doesn't limit
+    // it, and left with text that isn't a date in DateFormat (nor empty, if it CanEmpty) it shows
+    // its last good value again.
     public class UIDatetimePicker : TextBox
     {
         private string dateFormat = "yyyy-MM-dd HH:mm:ss";
@@ -257,11 +278,24 @@ namespace Sunny.UI
             set { this.value = value; Text = value.ToString(dateFormat); }
         }
 
+        public override int MaxLength { get => base.MaxLength; set { } }
+
         // A picker's text is always a whole date: typing raises TextChanged only once the text
         // reads as one in DateFormat again.
         protected override void OnTextChanged(EventArgs e)
         {
-            if (DateTime.TryParseExact(Text, dateFormat, null, DateTimeStyles.None, out _)) base.OnTextChanged(e);
+            if (DateTime.TryParseExact(Text, dateFormat, null, DateTimeStyles.None, out var d))
+            {
+                value = d;
+                base.OnTextChanged(e);
+            }
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            if (!(CanEmpty && Text.Length == 0) && !DateTime.TryParseExact(Text, dateFormat, null, DateTimeStyles.None, out _))
+                Text = value.ToString(dateFormat);
+            base.OnLeave(e);
         }
     }
 
@@ -277,6 +311,12 @@ namespace Sunny.UI
 
     public class UIDataGridView : DataGridView
     {
+        // A click in any cell selects its whole row.
+        public UIDataGridView()
+        {
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+        }
+
         public UIStyle Style { get; set; }
         public Color RectColor { get; set; }
         public bool ShowGridLine { get; set; }
@@ -289,6 +329,44 @@ namespace Sunny.UI
                 ClearSelection();
                 if (value >= 0 && value < Rows.Count) Rows[value].Selected = true;
             }
+        }
+
+        // Mono leaves a link cell that uses its column's text empty; it shows that text here.
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.ColumnIndex >= 0 && Columns[e.ColumnIndex] is DataGridViewLinkColumn link && link.UseColumnTextForLinkValue)
+            {
+                e.Value = link.Text;
+                e.FormattingApplied = true;
+            }
+            base.OnCellFormatting(e);
+        }
+
+        // Mono draws no Chinese text in a row lower than the font's line, so the cells' text is
+        // drawn here: background and borders first, then the text clipped to the cell. Images and
+        // other values are left to the cell.
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            base.OnCellPainting(e);
+            if (e.Handled || e.RowIndex < 0 || e.ColumnIndex < 0 || !(e.FormattedValue is string text)) return;
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+            bool link = Columns[e.ColumnIndex] is DataGridViewLinkColumn;
+            bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
+            var style = e.CellStyle;
+            var align = style.Alignment == DataGridViewContentAlignment.NotSet ? ContentAlignment.MiddleLeft : (ContentAlignment)style.Alignment;
+            var bounds = new Rectangle(e.CellBounds.X + style.Padding.Left + 2, e.CellBounds.Y + style.Padding.Top, e.CellBounds.Width - style.Padding.Horizontal - 4, e.CellBounds.Height - style.Padding.Vertical - 1);
+            using (var font = link ? new Font(style.Font, FontStyle.Underline) : (Font)style.Font.Clone())
+            using (var brush = new SolidBrush(link ? ((DataGridViewLinkColumn)Columns[e.ColumnIndex]).LinkColor : selected ? style.SelectionForeColor : style.ForeColor))
+            using (var format = StandInDraw.Format(align))
+            {
+                format.FormatFlags |= StringFormatFlags.NoWrap;
+                format.Trimming = StringTrimming.EllipsisCharacter;
+                var clip = e.Graphics.Clip;
+                e.Graphics.SetClip(e.CellBounds);
+                e.Graphics.DrawString(text, font, brush, bounds, format);
+                e.Graphics.Clip = clip;
+            }
+            e.Handled = true;
         }
     }
 

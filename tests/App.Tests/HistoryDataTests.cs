@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -57,6 +58,16 @@ namespace App.Tests
 
         private static DataGridView Grid(UIPage page) => Find<DataGridView>(page, "uiDataGridView1");
 
+        /// <summary>A mouse click in the middle of the cell's content, as the user makes it.</summary>
+        private static void ClickCell(DataGridView grid, int row, string column)
+        {
+            var cell = grid.Rows[row].Cells[column];
+            Rectangle r = grid.GetCellDisplayRectangle(cell.ColumnIndex, row, false), c = cell.ContentBounds;
+            var args = new MouseEventArgs(MouseButtons.Left, 1, r.X + c.X + c.Width / 2, r.Y + c.Y + c.Height / 2, 0);
+            foreach (var name in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { args });
+        }
+
         private static long[] Listed(UIPage page) => Harness.Ui(() =>
             Grid(page).Rows.Cast<DataGridViewRow>().Select(r => (long)r.Cells["GroupID"].Value).ToArray());
 
@@ -83,6 +94,9 @@ namespace App.Tests
             var group = SqLiteExt.GetAll<RecordGroup>().Single();
             var shown = Harness.Ui(() => new[] { "StartTime", "EndTime", "CreateTime" }.Select(c => (string)Grid(page).Rows[0].Cells[c].FormattedValue).ToArray());
             Assert.Equal(new[] { group.StartTime, group.EndTime, group.CreateTime }.Select(t => t.ToString("dd-MM-yyyy HH:mm:ss")), shown);
+            // The date boxes follow the chosen format too.
+            var from = Harness.Ui(() => Find<UIDatetimePicker>(page, "uiDatetimePicker1").Text);
+            Assert.True(DateTime.TryParseExact(from, "dd-MM-yyyy HH:mm:ss", null, System.Globalization.DateTimeStyles.None, out _), from);
         }
 
         [Fact]
@@ -97,7 +111,8 @@ namespace App.Tests
             Assert.Contains("请至少选择一条记录", warned);
             Assert.Equal(3, SqLiteExt.GetAll<RecordGroup>().Count());
 
-            Harness.Ui(() => { Grid(page).Rows[0].Selected = true; Grid(page).Rows[1].Selected = true; });
+            // A click in a trip's cell, then a second trip added to the selection (as Ctrl+click does).
+            Harness.Ui(() => { ClickCell(Grid(page), 0, "DeviceNo"); Grid(page).Rows[1].Selected = true; });
             Harness.ClickWhenShown(f => f.Modal && (warned = Texts(f)).Contains("确定删除所选记录吗"));
             Harness.Ui(() => Find<Button>(page, "uiButton2").PerformClick());
             Assert.Equal(new[] { 12L }, SqLiteExt.GetAll<RecordGroup>().Select(g => g.GroupID));
@@ -110,16 +125,17 @@ namespace App.Tests
         public void DetailLinkOpensTheTripOnTheChartPage()
         {
             var (main, page, saved) = Start((11, 1, 0));
+            // In English the link's cells hold no value of their own: they show the column's text.
+            Harness.Ui(() => main.SwitchLanguage("en-US"));
             Search(page);
-            Harness.Ui(() => typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(Grid(page), new object[] { new DataGridViewCellEventArgs(0, 1) }));
+            Harness.Ui(() => ClickCell(Grid(page), 1, "lkbtn"));
             var chart = main.Pages[1];
             Harness.WaitFor(() => main.MainTabControl.SelectedIndex == 1 && Find<DataGridView>(chart, "uiDataGridView1").Rows.Count == 3, what: "the trip's readings");
             var temps = Harness.Ui(() => Find<DataGridView>(chart, "uiDataGridView1").Rows.Cast<DataGridViewRow>()
                 .Select(r => Convert.ToDouble(r.Cells["Temperature"].Value)).OrderBy(t => t).ToArray());
             Assert.Equal(new[] { 5.0, 6.0, 7.0 }, temps);
             Assert.Equal(11L, LineChart.group.GroupID);
-            Assert.Equal(3, Harness.Ui(() => Find<UILineChart>(chart, "uiLineChart1").Option.Series.Values.First(s => s.Name.StartsWith("温度")).DataCount));
+            Assert.Equal(3, Harness.Ui(() => Find<UILineChart>(chart, "uiLineChart1").Option.Series.Values.First(s => s.Name.StartsWith("Temperature")).DataCount));
         }
     }
 }

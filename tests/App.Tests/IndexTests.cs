@@ -101,11 +101,14 @@ namespace App.Tests
             Harness.Ui(() => ((ComboBox)Get("uiComboBox17")).SelectedIndex = 0);
             Set("uiTextBox11", "20");
             Set("uiRichTextBox1", "Trip 42");
+            // The ticked 高于1 and 低于1 rows each keep an alarm type of their own.
+            Harness.Ui(() => { ((ComboBox)Get("uiComboBox6")).SelectedIndex = 0; ((ComboBox)Get("uiComboBox7")).SelectedIndex = 1; });
             SaveParameters();
             Click("uiButton3");
             WaitReady();
             Assert.Equal("20", Text("uiTextBox11"));
             Assert.Equal("Trip 42", Text("uiRichTextBox1"));
+            Assert.Equal(new[] { "连续", "累计" }, new[] { Text("uiComboBox6"), Text("uiComboBox7") });
         }
 
         [Fact]

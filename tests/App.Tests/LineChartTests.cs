@@ -79,6 +79,20 @@ namespace App.Tests
             Filter(page, start.AddDays(-1), null);
             Harness.WaitFor(() => Text(page, "uiLabel40") == "3", what: "the refused span");
             Assert.Equal(start.ToString(LineChart.DateTimeFormat), Text(page, "uiLabel36"));
+            // A half-typed start, left for the end box, shows its last good value again: OK keeps the span.
+            Harness.ClickWhenShown(f =>
+            {
+                if (!(f is Screener)) return false;
+                var p1 = Find<UIDatetimePicker>(f, "uiDatetimePicker1");
+                p1.Focus();
+                p1.Text = start.ToString(p1.DateFormat).Substring(0, 6);
+                Find<UIDatetimePicker>(f, "uiDatetimePicker2").Focus();
+                return true;
+            });
+            Click(page, "uiButton2");
+            Harness.WaitFor(() => !Application.OpenForms.OfType<Screener>().Any(), what: "the screener closed");
+            Assert.Equal(0, Harness.Ui(() => Application.OpenForms.Cast<Form>().Count(f => f.Visible && !(f is FMain) && !(f is UIPage))));
+            Assert.Equal(new[] { "3", start.ToString(LineChart.DateTimeFormat) }, new[] { Text(page, "uiLabel40"), Text(page, "uiLabel36") });
         }
 
         /// <summary>Opens the screener (uiButton2), types the span and answers OK.</summary>
