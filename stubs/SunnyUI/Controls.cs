@@ -274,14 +274,14 @@ namespace Sunny.UI
 
         public DateTime Value
         {
-            get => DateTime.TryParseExact(Text, dateFormat, null, DateTimeStyles.None, out var d) ? d : value;
+            get => value;
             set { this.value = value; Text = value.ToString(dateFormat); }
         }
 
         public override int MaxLength { get => base.MaxLength; set { } }
 
-        // A picker's text is always a whole date: typing raises TextChanged only once the text
-        // reads as one in DateFormat again.
+        // A picker's text is always a whole date: typing raises TextChanged, and sets Value, only
+        // once the text reads as one in DateFormat again.
         protected override void OnTextChanged(EventArgs e)
         {
             if (DateTime.TryParseExact(Text, dateFormat, null, DateTimeStyles.None, out var d))
@@ -350,13 +350,13 @@ namespace Sunny.UI
             base.OnCellPainting(e);
             if (e.Handled || e.RowIndex < 0 || e.ColumnIndex < 0 || !(e.FormattedValue is string text)) return;
             e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
-            bool link = Columns[e.ColumnIndex] is DataGridViewLinkColumn;
+            var link = Columns[e.ColumnIndex] as DataGridViewLinkColumn;
             bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
             var style = e.CellStyle;
             var align = style.Alignment == DataGridViewContentAlignment.NotSet ? ContentAlignment.MiddleLeft : (ContentAlignment)style.Alignment;
             var bounds = new Rectangle(e.CellBounds.X + style.Padding.Left + 2, e.CellBounds.Y + style.Padding.Top, e.CellBounds.Width - style.Padding.Horizontal - 4, e.CellBounds.Height - style.Padding.Vertical - 1);
-            using (var font = link ? new Font(style.Font, FontStyle.Underline) : (Font)style.Font.Clone())
-            using (var brush = new SolidBrush(link ? ((DataGridViewLinkColumn)Columns[e.ColumnIndex]).LinkColor : selected ? style.SelectionForeColor : style.ForeColor))
+            using (var font = link != null ? new Font(style.Font, FontStyle.Underline) : (Font)style.Font.Clone())
+            using (var brush = new SolidBrush(link != null ? link.LinkColor : selected ? style.SelectionForeColor : style.ForeColor))
             using (var format = StandInDraw.Format(align))
             {
                 format.FormatFlags |= StringFormatFlags.NoWrap;

@@ -20,8 +20,6 @@ namespace App.Tests
         private static readonly (double, double)[] Readings = { (21.5, 55.0), (31.5, 61.2), (1.5, 40.5), (22.5, 50.0) };
         private static readonly MethodInfo OnClick = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
 
-        /// <summary>The shown forms other than the main window and its pages.</summary>
-        private static Form[] Dialogs() => Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is FMain) && !(f is Sunny.UI.UIPage)).ToArray();
         private static Control[] All(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k))).ToArray();
         private static Control Find(Control c, string name) => c.Controls.Find(name, true)[0];
 
@@ -36,14 +34,14 @@ namespace App.Tests
         private static string Answer()
         {
             Form f = null;
-            Harness.WaitFor(() => (f = Dialogs().LastOrDefault(d => d.GetType().Name == "StandInDialog")) != null, what: "a message");
+            Harness.WaitFor(() => (f = Harness.Dialogs().LastOrDefault(d => d.GetType().Name == "StandInDialog")) != null, what: "a message");
             return Harness.Ui(() => { string text = f.Controls["lblText"].Text; ((Button)f.Controls["btnOK"]).PerformClick(); return text; });
         }
 
         private static FMain Download((double, double)[] readings)
         {
             var main = Harness.Start(readings: readings);
-            Harness.WaitFor(() => FMain.newGroup.GroupID > 0 && FMain.newRecordListBase.Count == readings.Length && Dialogs().Length == 0, 30, "the download");
+            Harness.WaitFor(() => FMain.newGroup.GroupID > 0 && FMain.newRecordListBase.Count == readings.Length && Harness.Dialogs().Length == 0, 30, "the download");
             return main;
         }
 
@@ -54,10 +52,10 @@ namespace App.Tests
             Harness.Ui(() => main.MainTabControl.SelectedIndex = 1);
             ClickLater(Find(main.Pages[1], "uiButton1"));
             Export export = null;
-            Harness.WaitFor(() => (export = Dialogs().OfType<Export>().FirstOrDefault()) != null, what: "the report form");
+            Harness.WaitFor(() => (export = Harness.Dialogs().OfType<Export>().FirstOrDefault()) != null, what: "the report form");
             ClickLater(Find(export, button));
             Form save = null;
-            Harness.WaitFor(() => (save = Dialogs().FirstOrDefault(f => f.Text == "Save As")) != null, what: "the save dialog");
+            Harness.WaitFor(() => (save = Harness.Dialogs().FirstOrDefault(f => f.Text == "Save As")) != null, what: "the save dialog");
             string path = Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid().ToString("N") + extension);
             Harness.Ui(() =>
             {
@@ -83,7 +81,7 @@ namespace App.Tests
             Answer();
             SimulatedLogger.Readings = readings.ToList();   // the new trip the settings begin holds the same readings
             ClickLater(Find(index, "uiButton3"));
-            Harness.WaitFor(() => FMain.newGroup.Password == "ab12" && FMain.newRecordListBase.Count == readings.Length && Dialogs().Length == 0, 30, "the new download");
+            Harness.WaitFor(() => FMain.newGroup.Password == "ab12" && FMain.newRecordListBase.Count == readings.Length && Harness.Dialogs().Length == 0, 30, "the new download");
 
             var path = Report(main, "uiImageButton1", ".pdf");
 

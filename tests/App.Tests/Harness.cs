@@ -111,6 +111,9 @@ namespace App.Tests
             }) { IsBackground = true }.Start();
         }
 
+        /// <summary>The shown forms other than the main window and its pages; read it on the UI thread.</summary>
+        public static Form[] Dialogs() => Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is FMain) && !(f is Sunny.UI.UIPage)).ToArray();
+
         /// <summary>Texts of the open forms other than the main window, e.g. shown messages.</summary>
         public static string OpenFormTexts() => Ui(() => string.Join("\n", Application.OpenForms.Cast<Form>()
             .Where(f => !(f is FMain) && f.Visible)

@@ -91,7 +91,7 @@ namespace App.Tests
             });
             Click(page, "uiButton2");
             Harness.WaitFor(() => !Application.OpenForms.OfType<Screener>().Any(), what: "the screener closed");
-            Assert.Equal(0, Harness.Ui(() => Application.OpenForms.Cast<Form>().Count(f => f.Visible && !(f is FMain) && !(f is UIPage))));
+            Assert.Empty(Harness.Ui(() => Harness.Dialogs()));
             Assert.Equal(new[] { "3", start.ToString(LineChart.DateTimeFormat) }, new[] { Text(page, "uiLabel40"), Text(page, "uiLabel36") });
         }
 
