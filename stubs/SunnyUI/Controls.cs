@@ -164,6 +164,13 @@ namespace Sunny.UI
             base.OnSelectedIndexChanged(e);
         }
 
+        // A new DisplayMember changes the text shown, so TextChanged is raised for it too.
+        protected override void OnDisplayMemberChanged(EventArgs e)
+        {
+            base.OnDisplayMemberChanged(e);
+            if (Text != raisedText) OnTextChanged(EventArgs.Empty);
+        }
+
         protected override void OnTextChanged(EventArgs e)
         {
             raisedText = Text;

@@ -90,6 +90,9 @@ namespace App.Tests
         public void DateColumnsFollowTheChosenTimeFormat()
         {
             var (_, page, saved) = Start();
+            // Before any choice the date boxes follow the first format, MM-DD-YY HH:MM:SS.
+            var first = Harness.Ui(() => Find<UIDatetimePicker>(page, "uiDatetimePicker2").Text);
+            Assert.True(DateTime.TryParseExact(first, "MM-dd-yyyy HH:mm:ss", null, System.Globalization.DateTimeStyles.None, out _), first);
             Harness.Ui(() => Find<UIComboBox>(page, "uiComboBox1").SelectedIndex = 1);
             var group = SqLiteExt.GetAll<RecordGroup>().Single();
             var shown = Harness.Ui(() => new[] { "StartTime", "EndTime", "CreateTime" }.Select(c => (string)Grid(page).Rows[0].Cells[c].FormattedValue).ToArray());
