@@ -400,24 +400,25 @@ namespace Sunny.UI.Demo
             else
             {
                 uiComboBox16.Enabled = true;
+                // With seconds enabled, Interval counts steps of 10 seconds, as SaveBaseData writes it.
                 int hour = baseModel.Interval / (360);
                 if (hour > -1 && hour < 25)
                     uiComboBox11.SelectedValue = hour.ToString();
                 else
                     uiComboBox11.SelectedIndex = 0;
-                int minute = (baseModel.Interval % 360) / 60;
+                int minute = (baseModel.Interval % 360) / 6;
                 if (minute > -1 && minute < 60)
                     uiComboBox15.SelectedValue = minute.ToString();
                 else
                     uiComboBox15.SelectedIndex = 0;
-                int second = (baseModel.Interval % 360) % 60;
+                int second = (baseModel.Interval % 6) * 10;
                 // A second value is selected only if GetSecond offers it; otherwise the first
                 // entry is used.
                 if (ControlsHelper.GetSecond().FindAll(c => c.Value == second.ToString()).Count > 0)
-                    uiComboBox16.SelectedValue = ((baseModel.Interval % 360) % 60).ToString();
+                    uiComboBox16.SelectedValue = second.ToString();
                 else
                     uiComboBox16.SelectedIndex = 0;
-                secondInterval = baseModel.Interval * 6;
+                secondInterval = baseModel.Interval * 10;
             }
             // The list is checked against the two-digit hex form, and the selection uses hex
             // padded to two digits, so both give the same key for values up to 0xFF: 8 gives "08"
@@ -435,7 +436,7 @@ namespace Sunny.UI.Demo
             // The device's format text is turned into a .NET pattern, so "YY-MM-DD HH:MM:SS"
             // becomes "yyyy-MM-dd HH:mm:ss". Only ":MM:" is lowered, which keeps the month's MM
             // upper case and turns the minutes into mm.
-            currDateFormat = ControlsHelper.GetAllTimeFormat().Find(c => c.Value == baseModel.TimeFormat.ToString()).Text.Replace("YY", "yyyy").Replace("DD", "dd").Replace(":MM:", ":mm:").Replace("SS", "ss");
+            currDateFormat = (ControlsHelper.GetAllTimeFormat().Find(c => c.Value == baseModel.TimeFormat.ToString()) ?? ControlsHelper.GetAllTimeFormat()[0]).Text.Replace("YY", "yyyy").Replace("DD", "dd").Replace(":MM:", ":mm:").Replace("SS", "ss");
             uiDatetimePicker1.DateFormat = currDateFormat;
             // The start picker uses the same pattern without ":ss", so it is edited to the minute.
             uiDatetimePicker2.DateFormat = currDateFormat.Replace(":ss", "");

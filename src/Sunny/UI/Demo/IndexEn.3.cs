@@ -171,7 +171,7 @@ namespace Sunny.UI.Demo
                             for (int i = 0; i < FMain.newRecordList.Count; i++)
                             {
                                 float temper = FMain.newRecordList[i].Temperature;
-                                if (temper != pauseVal && temper != wrongVal)
+                                if (temper != pauseVal && temper != wrongVal && temper != nullVal)
                                     FMain.newRecordList[i].Temperature = temper.C2F();
                             }
                         }

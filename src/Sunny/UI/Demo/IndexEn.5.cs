@@ -133,16 +133,16 @@ namespace Sunny.UI.Demo
 
             if (!string.IsNullOrEmpty(uiTextBox7.Text.Trim()))
             {
-                // The pattern has no anchors, so it passes whenever the trimmed text contains at
-                // least one ASCII letter or digit.
-                if (!Regex.IsMatch(uiTextBox7.Text.Trim(), "[0-9a-zA-Z]{1,6}"))
+                // The whole trimmed text must be 1 to 6 ASCII letters or digits, so it fits the
+                // 6 bytes that SaveWarningData sends.
+                if (!Regex.IsMatch(uiTextBox7.Text.Trim(), "^[0-9a-zA-Z]{1,6}$"))
                 {
                     return GetTips("msg15");
                 }
             }
             if (!string.IsNullOrEmpty(uiTextBox3.Text.Trim()))
             {
-                if (!Regex.IsMatch(uiTextBox3.Text.Trim(), "[0-9a-zA-Z]{1,6}"))
+                if (!Regex.IsMatch(uiTextBox3.Text.Trim(), "^[0-9a-zA-Z]{1,6}$"))
                 {
                     return GetTips("msg16");
                 }

@@ -402,6 +402,7 @@ namespace Sunny.UI.Demo
             this.uiTextBox20.Style = Sunny.UI.UIStyle.Colorful;
             this.uiTextBox20.TabIndex = 13;
             this.uiTextBox20.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
+            this.uiTextBox20.Type = Sunny.UI.UITextBox.UIEditType.Integer;
 
             this.uiTextBox20.KeyUp += new System.Windows.Forms.KeyEventHandler(this.uiTextBox_KeyUp);
             this.uiTextBox20.Leave += new System.EventHandler(this.uiTextBox_Leave);
