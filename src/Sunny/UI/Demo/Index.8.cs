@@ -39,6 +39,10 @@ namespace Sunny.UI.Demo
                     string inputDateFormat = uiDatetimePicker2.Text + ":00";
                     DateTime startTime = DateTime.ParseExact(inputDateFormat, currDateFormat, null);
                     DateTime currentTime = DateTime.UtcNow;
+                    if (uiComboBox2.SelectedItem == null)
+                    {
+                        return GetTips("msg40");
+                    }
                     string timezoneStr = uiComboBox2.SelectedValue.ToString();
                     // The time zone value is a hex string read as one byte, and Convert.ToByte
                     // throws on anything above FF. The offset is added to UTC now, so the start
@@ -493,9 +497,22 @@ namespace Sunny.UI.Demo
                 // With no resolver, the user-chosen file's DTDs and external entities are not
                 // fetched while loading.
                 doc.XmlResolver = null;
-                doc.Load(fileName);
+                try
+                {
+                    doc.Load(fileName);
+                }
+                catch (XmlException)
+                {
+                    UIMessageBox.ShowWarning(GetTips("msg53"));
+                    return;
+                }
                 // Takes the first Config element found anywhere under a Root element.
                 XmlNode root = doc.SelectSingleNode("//Root//Config");
+                if (root == null)
+                {
+                    UIMessageBox.ShowWarning(GetTips("msg53"));
+                    return;
+                }
                 XmlNodeList childNodes = root.ChildNodes;//获取Config下所有节点
                 // An empty XmlDocument stands in when the file has no alarmSet node. Its InnerText
                 // is empty, so the alarm block below is skipped.

@@ -224,8 +224,9 @@ namespace Sunny.UI.Demo
             }
             else
             {
-                var v = Convert.ToInt32(uiTextBox11.Text);
-                // Values below 1 are cleared and flagged.
+                // Values below 1, and text that is no whole number (taken as 0), are cleared and
+                // flagged.
+                int.TryParse(uiTextBox11.Text, out int v);
                 if (v < 1)
                 {
                     uiTextBox11.Text = "";
@@ -619,7 +620,7 @@ namespace Sunny.UI.Demo
             if (dlSuccessPackageNoList.Count != packageCount)
             {
                 string missPackage = "";
-                for (int i = 0; i < dlSuccessPackageNoList.Count; i++)
+                for (int i = 0; i < packageCount; i++)
                 {
                     if (!dlSuccessPackageNoList.Contains(i))
                         missPackage += i.ToString() + ",";
