@@ -115,9 +115,9 @@ namespace Sunny.UI.Demo
                 if (baseModel.Interval > 0)
                 {
                     // Without seconds, Interval is in minutes. For example, 90 gives 1 h 30 min,
-                    // and secondInterval becomes 5400.
+                    // and secondInterval becomes 5400. Whole days count as hours: 1440 gives 24 h.
                     var tspan = TimeSpan.FromMinutes(baseModel.Interval);
-                    int hour = tspan.Hours;
+                    int hour = (int)tspan.TotalHours;
                     if (-1 < hour && hour < 25)
                     {
                         uiComboBox11.SelectedValue = hour.ToString();
@@ -156,7 +156,7 @@ namespace Sunny.UI.Demo
                 // With seconds enabled, Interval counts steps of 10 seconds. For example, 9 gives
                 // 90 s, which shows as 0 h, 1 min, 30 s, and secondInterval becomes 90.
                 var tspan = TimeSpan.FromSeconds(baseModel.Interval * 10);
-                int hour = tspan.Hours;
+                int hour = (int)tspan.TotalHours;
                 if (-1 < hour && hour < 25)
                 {
                     uiComboBox11.SelectedValue = hour.ToString();
@@ -203,10 +203,11 @@ namespace Sunny.UI.Demo
                 uiComboBox1.SelectedIndex = 0;
             }
 
-            // Converts the device's date-format text to a .NET custom format. Only ":MM:" becomes
+            // Converts the chosen date-format text (the device's, or the first one when the device
+            // reports an unknown format) to a .NET custom format. Only ":MM:" becomes
             // minutes, so a month "MM" stays as it is. For example, "YY-MM-DD HH:MM:SS" becomes
             // "yyyy-MM-dd HH:mm:ss".
-            currDateFormat = ControlsHelper.GetAllTimeFormat().Find(c => c.Value == baseModel.TimeFormat.ToString()).Text.Replace("YY", "yyyy").Replace("DD", "dd").Replace(":MM:", ":mm:").Replace("SS", "ss");
+            currDateFormat = ControlsHelper.GetAllTimeFormat().Find(c => c.Value == uiComboBox1.SelectedValue.ToString()).Text.Replace("YY", "yyyy").Replace("DD", "dd").Replace(":MM:", ":mm:").Replace("SS", "ss");
             uiDatetimePicker1.DateFormat = currDateFormat;
             // The start time picker drops seconds.
             uiDatetimePicker2.DateFormat = currDateFormat.Replace(":ss", "");

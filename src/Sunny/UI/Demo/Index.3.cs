@@ -296,9 +296,9 @@ namespace Sunny.UI.Demo
                                     }
                                     else
                                     {
-                                        // With SecondEnable set, each interval unit is taken as 6
-                                        // seconds.
-                                        baseModel.StartTime = currTimeZoneTime.AddSeconds(baseModel.RecordCount * baseModel.Interval * 6 * -1).ToString(FMain.standardDateTimeFormat.Replace("yyyy", "yy"));
+                                        // With SecondEnable set, each interval unit is 10 seconds,
+                                        // as the page reads and writes it.
+                                        baseModel.StartTime = currTimeZoneTime.AddSeconds(baseModel.RecordCount * baseModel.Interval * 10 * -1).ToString(FMain.standardDateTimeFormat.Replace("yyyy", "yy"));
                                     }
                                 }
                             }
@@ -688,9 +688,9 @@ namespace Sunny.UI.Demo
             int tempCaliValue = int.Parse(uiTextBox11.Text.Trim());
             // Calibration values outside 1 to 400 are sent as 0x0190. 250 becomes "00FA".
             string calibrationValue = (tempCaliValue > 400 || tempCaliValue < 1) ? "0190" : tempCaliValue.ToString("X").PadLeft(4, '0');
-            // On little-endian, tempArray[1] and tempArray[0] are the high and low bytes used in
-            // the checksum.
-            byte[] tempArray = BitConverter.GetBytes(tempCaliValue);
+            // On little-endian, tempArray[1] and tempArray[0] are the high and low bytes of the
+            // value sent, used in the checksum.
+            byte[] tempArray = BitConverter.GetBytes(Convert.ToInt32(calibrationValue, 16));
 
             // 保留
             string humidityCompareValue = "FFFFFFFF";
