@@ -304,24 +304,6 @@ namespace Sunny.UI.Demo
                                     uiMarkLabel6.Text = "";
                                 }
                             }
-                            long wrongTempCount = FMain.newRecordList.Count(r => r.Temperature == wrongVal);
-                            if (wrongTempCount == FMain.newRecordList.Count)
-                            {
-                                FMain.newGroup.MaxTempIsNormal = 2;
-                                FMain.newGroup.MinTempIsNormal = 2;
-                                FMain.newGroup.AvgTempIsNormal = 2;
-                                FMain.newGroup.AvgKTempIsNormal = 2;
-                            }
-
-                            long pausecount = FMain.newRecordList.Count(r => r.Temperature == pauseVal);
-                            if (pausecount == FMain.newRecordList.Count)
-                            {
-                                FMain.newGroup.MaxTempIsNormal = 3;
-                                FMain.newGroup.MinTempIsNormal = 3;
-                                FMain.newGroup.AvgTempIsNormal = 3;
-                                FMain.newGroup.AvgKTempIsNormal = 3;
-                            }
-
                             LoggerAdvance.AddLog("First Alarm Complete", "Log");
                             //warningset
                             List<AlarmConfig> finalAlarmConfigList = new List<AlarmConfig>();
@@ -438,6 +420,23 @@ namespace Sunny.UI.Demo
                         else
                         {
                             FMain.alarmConfigList = WarningSetList;
+                        }
+                        long wrongTempCount = FMain.newRecordList.Count(r => r.Temperature == wrongVal);
+                        if (wrongTempCount == FMain.newRecordList.Count)
+                        {
+                            FMain.newGroup.MaxTempIsNormal = 2;
+                            FMain.newGroup.MinTempIsNormal = 2;
+                            FMain.newGroup.AvgTempIsNormal = 2;
+                            FMain.newGroup.AvgKTempIsNormal = 2;
+                        }
+
+                        long pausecount = FMain.newRecordList.Count(r => r.Temperature == pauseVal);
+                        if (pausecount == FMain.newRecordList.Count)
+                        {
+                            FMain.newGroup.MaxTempIsNormal = 3;
+                            FMain.newGroup.MinTempIsNormal = 3;
+                            FMain.newGroup.AvgTempIsNormal = 3;
+                            FMain.newGroup.AvgKTempIsNormal = 3;
                         }
                         if (DocuPasswordSet != null)
                             FMain.newGroup.Password = DocuPasswordSet.Value;

@@ -433,8 +433,11 @@ namespace Sunny.UI.Demo
                 catch (Exception ex)
                 {
                     App_Code.LoggerAdvance.AddLog("Save All Data " + groupID.ToString() + " " + ex.Message, "Log", "", true);
+                    // The trip is not marked saved: the user is told, and Reload downloads it again.
+                    SetAllButtonEnabled(1);
+                    UIMessageBox.ShowError(ex.Message);
+                    return;
                 }
-                // Set even when saving threw, since the catch above only logs.
                 newRecordIsSave = true;
                 SetAllButtonEnabled(1);
                 timer2.Enabled = false;

@@ -378,7 +378,7 @@ namespace Sunny.UI.Demo
 
                 // CollectionType 0 offers only the temperature choice, 1 offers only humidity, and
                 // any other value offers both. The temperature radio is the one GetCurrWarningSet
-                // reads as record type 0.
+                // reads as record type 0; it starts checked unless only humidity is collected.
                 if (FMain.newGroup.CollectionType == 0)
                 {
                     uiRadioButton16.Enabled = true;
@@ -392,7 +392,7 @@ namespace Sunny.UI.Demo
                     uiRadioButton16.Enabled = true;
                     uiRadioButton15.Enabled = true;
                 }
-                uiRadioButton16.Checked = true;
+                (FMain.newGroup.CollectionType == 1 ? uiRadioButton15 : uiRadioButton16).Checked = true;
                 // The threshold starts empty, so the user must type one before saving;
                 // Convert.ToInt32 throws FormatException on empty text. The delay fields start at
                 // 0.
@@ -404,7 +404,7 @@ namespace Sunny.UI.Demo
                 uiTextBox24.Enabled = true;
                 uiTextBox23.Text = "0";
                 uiTextBox23.Enabled = true;
-                uiLabel63.Text = uiRadioButton7.Checked ? uiRadioButton7.Text : uiRadioButton8.Text;
+                uiLabel63.Text = uiRadioButton15.Checked ? "%" : uiRadioButton7.Checked ? uiRadioButton7.Text : uiRadioButton8.Text;
             }
             else
             {
@@ -456,7 +456,7 @@ namespace Sunny.UI.Demo
                     uiRadioButton14.Enabled = true;
                     uiRadioButton13.Enabled = true;
                 }
-                uiRadioButton14.Checked = true;
+                (FMain.newGroup.CollectionType == 1 ? uiRadioButton13 : uiRadioButton14).Checked = true;
                 uiTextBox8.Text = "";
                 uiTextBox8.Enabled = true;
                 uiComboBox5.SelectedIndex = 0;
@@ -465,7 +465,7 @@ namespace Sunny.UI.Demo
                 uiTextBox22.Enabled = true;
                 uiTextBox21.Text = "0";
                 uiTextBox21.Enabled = true;
-                uiLabel62.Text = uiRadioButton7.Checked ? uiRadioButton7.Text : uiRadioButton8.Text;
+                uiLabel62.Text = uiRadioButton13.Checked ? "%" : uiRadioButton7.Checked ? uiRadioButton7.Text : uiRadioButton8.Text;
             }
             else
             {
@@ -511,7 +511,7 @@ namespace Sunny.UI.Demo
                     uiRadioButton11.Enabled = true;
                     uiRadioButton12.Enabled = true;
                 }
-                uiRadioButton11.Checked = true;
+                (FMain.newGroup.CollectionType == 1 ? uiRadioButton12 : uiRadioButton11).Checked = true;
                 uiTextBox14.Text = "";
                 uiTextBox14.Enabled = true;
                 uiComboBox4.SelectedIndex = 0;
@@ -520,7 +520,7 @@ namespace Sunny.UI.Demo
                 uiTextBox15.Enabled = true;
                 uiTextBox16.Text = "0";
                 uiTextBox16.Enabled = true;
-                uiLabel61.Text = uiRadioButton7.Checked ? uiRadioButton7.Text : uiRadioButton8.Text;
+                uiLabel61.Text = uiRadioButton12.Checked ? "%" : uiRadioButton7.Checked ? uiRadioButton7.Text : uiRadioButton8.Text;
             }
             else
             {
@@ -568,7 +568,7 @@ namespace Sunny.UI.Demo
                     uiRadioButton18.Enabled = true;
                     uiRadioButton17.Enabled = true;
                 }
-                uiRadioButton18.Checked = true;
+                (FMain.newGroup.CollectionType == 1 ? uiRadioButton17 : uiRadioButton18).Checked = true;
                 uiTextBox18.Text = "";
                 uiTextBox18.Enabled = true;
                 uiComboBox7.SelectedIndex = 0;
@@ -577,7 +577,7 @@ namespace Sunny.UI.Demo
                 uiTextBox26.Enabled = true;
                 uiTextBox25.Text = "0";
                 uiTextBox25.Enabled = true;
-                uiLabel64.Text = uiRadioButton7.Checked ? uiRadioButton7.Text : uiRadioButton8.Text;
+                uiLabel64.Text = uiRadioButton17.Checked ? "%" : uiRadioButton7.Checked ? uiRadioButton7.Text : uiRadioButton8.Text;
             }
             else
             {
@@ -627,7 +627,7 @@ namespace Sunny.UI.Demo
                     uiRadioButton20.Enabled = true;
                     uiRadioButton19.Enabled = true;
                 }
-                uiRadioButton20.Checked = true;
+                (FMain.newGroup.CollectionType == 1 ? uiRadioButton19 : uiRadioButton20).Checked = true;
                 uiTextBox19.Text = "";
                 uiTextBox19.Enabled = true;
                 uiComboBox8.SelectedIndex = 0;
@@ -636,7 +636,7 @@ namespace Sunny.UI.Demo
                 uiTextBox28.Enabled = true;
                 uiTextBox27.Text = "0";
                 uiTextBox27.Enabled = true;
-                uiLabel65.Text = uiRadioButton7.Checked ? uiRadioButton7.Text : uiRadioButton8.Text;
+                uiLabel65.Text = uiRadioButton19.Checked ? "%" : uiRadioButton7.Checked ? uiRadioButton7.Text : uiRadioButton8.Text;
             }
             else
             {
@@ -681,7 +681,7 @@ namespace Sunny.UI.Demo
                     uiRadioButton22.Enabled = true;
                     uiRadioButton21.Enabled = true;
                 }
-                uiRadioButton22.Checked = true;
+                (FMain.newGroup.CollectionType == 1 ? uiRadioButton21 : uiRadioButton22).Checked = true;
                 uiTextBox20.Text = "";
                 uiTextBox20.Enabled = true;
                 uiComboBox9.SelectedIndex = 0;
@@ -690,7 +690,7 @@ namespace Sunny.UI.Demo
                 uiTextBox30.Enabled = true;
                 uiTextBox29.Text = "0";
                 uiTextBox29.Enabled = true;
-                uiLabel66.Text = uiRadioButton7.Checked ? uiRadioButton7.Text : uiRadioButton8.Text;
+                uiLabel66.Text = uiRadioButton21.Checked ? "%" : uiRadioButton7.Checked ? uiRadioButton7.Text : uiRadioButton8.Text;
             }
             else
             {
