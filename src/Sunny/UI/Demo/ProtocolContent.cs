@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace Sunny.UI.Demo
 {
@@ -34,14 +36,14 @@ namespace Sunny.UI.Demo
         /**采样一次 04 13 15 16 17 18 23 24 *interval 周期　*startFlag  启动方式(0是开关 1是按钮) yzlSampleFlag 温度2启动 bnz  minute*/
         public static byte[] protocol_write_09(int day, int month, int year, int hour, int second, int minute, int interval, int startFlag, int yzlSampleFlag)
         {
-            // Each field becomes the decimal reading of its hex digits, so 25 is 0x19 and becomes
-            // 19. Only values whose hex form has no letters parse; 10 to 15 throw FormatException.
-            day = int.Parse(day.ToString("x"));
-            month = int.Parse(month.ToString("x"));
-            year = int.Parse((year % 100).ToString("X"));
-            hour = int.Parse(hour.ToString("x"));
-            minute = int.Parse(minute.ToString("x"));
-            second = int.Parse(second.ToString("x"));
+            // Each field is turned into its hex text and read back as hex, so it keeps its value:
+            // 25 is sent as 0x19.
+            day = int.Parse(day.ToString("x"), NumberStyles.HexNumber);
+            month = int.Parse(month.ToString("x"), NumberStyles.HexNumber);
+            year = int.Parse((year % 100).ToString("X"), NumberStyles.HexNumber);
+            hour = int.Parse(hour.ToString("x"), NumberStyles.HexNumber);
+            minute = int.Parse(minute.ToString("x"), NumberStyles.HexNumber);
+            second = int.Parse(second.ToString("x"), NumberStyles.HexNumber);
 
             // Minute and interval keep only their tens digit, so 23 becomes 2 and anything under
             // 10 becomes 0.
@@ -90,15 +92,15 @@ namespace Sunny.UI.Demo
         /**报警（重新写报警参量并复位）*/
         public static byte[] protocol_write_15(int day, int month, int year, int hour, int second, int minute, int heighType, int level, int warningHeigh, int warningLower, int lowType, int sampleFlag, int delay, int sampleType)
         {
-            day = int.Parse(day.ToString("x"));
-            month = int.Parse(month.ToString("x"));
-            year = int.Parse((year % 100).ToString("X"));
-            hour = int.Parse(hour.ToString("x"));
-            minute = int.Parse(minute.ToString("x"));
-            second = int.Parse(second.ToString("x"));
-            warningHeigh = int.Parse(warningHeigh.ToString("x"));
-            warningLower = int.Parse(warningLower.ToString("x"));
-            delay = int.Parse(delay.ToString("x"));
+            day = int.Parse(day.ToString("x"), NumberStyles.HexNumber);
+            month = int.Parse(month.ToString("x"), NumberStyles.HexNumber);
+            year = int.Parse((year % 100).ToString("X"), NumberStyles.HexNumber);
+            hour = int.Parse(hour.ToString("x"), NumberStyles.HexNumber);
+            minute = int.Parse(minute.ToString("x"), NumberStyles.HexNumber);
+            second = int.Parse(second.ToString("x"), NumberStyles.HexNumber);
+            warningHeigh = int.Parse(warningHeigh.ToString("x"), NumberStyles.HexNumber);
+            warningLower = int.Parse(warningLower.ToString("x"), NumberStyles.HexNumber);
+            delay = int.Parse(delay.ToString("x"), NumberStyles.HexNumber);
             int rec_value = 0;
             // Any heighType and lowType pair outside 0 and 1 leaves rec_value at 0.
             if (heighType == 1 && lowType == 1)
@@ -120,15 +122,15 @@ namespace Sunny.UI.Demo
         public static byte[] protocol_write_16(int day, int month, int year, int hour, int second, int minute, int heighType, int level, int warningHeigh, int warningLower, int lowType, int sampleFlag, int delay, int sampleType)
         {
             // Same body as protocol_write_15.
-            day = int.Parse(day.ToString("x"));
-            month = int.Parse(month.ToString("x"));
-            year = int.Parse((year % 100).ToString("X"));
-            hour = int.Parse(hour.ToString("x"));
-            minute = int.Parse(minute.ToString("x"));
-            second = int.Parse(second.ToString("x"));
-            warningHeigh = int.Parse(warningHeigh.ToString("x"));
-            warningLower = int.Parse(warningLower.ToString("x"));
-            delay = int.Parse(delay.ToString("x"));
+            day = int.Parse(day.ToString("x"), NumberStyles.HexNumber);
+            month = int.Parse(month.ToString("x"), NumberStyles.HexNumber);
+            year = int.Parse((year % 100).ToString("X"), NumberStyles.HexNumber);
+            hour = int.Parse(hour.ToString("x"), NumberStyles.HexNumber);
+            minute = int.Parse(minute.ToString("x"), NumberStyles.HexNumber);
+            second = int.Parse(second.ToString("x"), NumberStyles.HexNumber);
+            warningHeigh = int.Parse(warningHeigh.ToString("x"), NumberStyles.HexNumber);
+            warningLower = int.Parse(warningLower.ToString("x"), NumberStyles.HexNumber);
+            delay = int.Parse(delay.ToString("x"), NumberStyles.HexNumber);
             int rec_value = 0;
             if (heighType == 1 && lowType == 1)
                 rec_value = 0x0E;
@@ -183,17 +185,17 @@ namespace Sunny.UI.Demo
         {
             int timeint = int.Parse(time);
             day = int.Parse(day).ToString("x");
-            month = int.Parse(month.ToString("x"));
-            year = int.Parse((year % 100).ToString("X"));
+            month = int.Parse(month.ToString("x"), NumberStyles.HexNumber);
+            year = int.Parse((year % 100).ToString("X"), NumberStyles.HexNumber);
             hour = int.Parse(hour).ToString("x");
             minute = int.Parse(minute).ToString("x");
             second = int.Parse(second).ToString("x");
             int delayint = int.Parse(delayMinute);
             int differint = int.Parse(differMinue);
-            int m = 0x12 + 0x34 + 0xC3 + 0x19 + timeint + day.Length + month + year + hour.Length;
-            int m2 = m + 0xA9 + minute.Length + second.Length + delayint + differint;
-            return new byte[] { 0x7A, 0x12, 0x34, 0x00, 0x0A, 0xC3, 0x19, (byte)timeint, (byte)day.Length, (byte)month, (byte)year, (byte)hour.Length, (byte)minute.Length, 
-            (byte)second.Length, (byte)delayint, (byte)differint, (byte)(m2 & 255) };
+            int m = 0x12 + 0x34 + 0xC3 + 0x19 + timeint + Convert.ToByte(day, 16) + month + year + Convert.ToByte(hour, 16);
+            int m2 = m + 0xA9 + Convert.ToByte(minute, 16) + Convert.ToByte(second, 16) + delayint + differint;
+            return new byte[] { 0x7A, 0x12, 0x34, 0x00, 0x0A, 0xC3, 0x19, (byte)timeint, Convert.ToByte(day, 16), (byte)month, (byte)year, Convert.ToByte(hour, 16), Convert.ToByte(minute, 16), 
+            Convert.ToByte(second, 16), (byte)delayint, (byte)differint, (byte)(m2 & 255) };
         }
         /**倒计时重写**/
         public static byte[] protocol_write_20(string time, string day, int month, int year, string hour, string minute, string second, string delayMinute, string differMinue)
@@ -201,17 +203,17 @@ namespace Sunny.UI.Demo
             // Same as protocol_write_19, except the sub-command byte is 0x20 instead of 0x19.
             int timeint = int.Parse(time);
             day = int.Parse(day).ToString("x");
-            month = int.Parse(month.ToString("x"));
-            year = int.Parse((year % 100).ToString("X"));
+            month = int.Parse(month.ToString("x"), NumberStyles.HexNumber);
+            year = int.Parse((year % 100).ToString("X"), NumberStyles.HexNumber);
             hour = int.Parse(hour).ToString("x");
             minute = int.Parse(minute).ToString("x");
             second = int.Parse(second).ToString("x");
             int delayint = int.Parse(delayMinute);
             int differint = int.Parse(differMinue);
-            int m = 0x12 + 0x34 + 0xC3 + 0x20 + timeint + day.Length + month + year + hour.Length;
-            int m2 = m + 0xA9 + minute.Length + second.Length + delayint + differint;
-            return new byte[] { 0x7A, 0x12, 0x34, 0x00, 0x0A, 0xC3, 0x20, (byte)timeint, (byte)day.Length, (byte)month, (byte)year, (byte)hour.Length, (byte)minute.Length,
-            (byte)second.Length, (byte)delayint, (byte)differint, (byte)(m2 & 255) };
+            int m = 0x12 + 0x34 + 0xC3 + 0x20 + timeint + Convert.ToByte(day, 16) + month + year + Convert.ToByte(hour, 16);
+            int m2 = m + 0xA9 + Convert.ToByte(minute, 16) + Convert.ToByte(second, 16) + delayint + differint;
+            return new byte[] { 0x7A, 0x12, 0x34, 0x00, 0x0A, 0xC3, 0x20, (byte)timeint, Convert.ToByte(day, 16), (byte)month, (byte)year, Convert.ToByte(hour, 16), Convert.ToByte(minute, 16),
+            Convert.ToByte(second, 16), (byte)delayint, (byte)differint, (byte)(m2 & 255) };
         }
         /**备注*/
         public static byte[] protocol_write_22()

@@ -194,18 +194,17 @@ namespace Sunny.UI.Demo
             }
             else
             {
-                // A two-character first value not starting with '0' returns just that value,
-                // before any number is parsed.
+                // A two-character first value not starting with '0' is a hex range ("c0,cd"),
+                // which fillList lists before any number is parsed.
                 if (arr[0].Length == 2 && !arr[0].Substring(0, 1).Equals("0"))
                 {
-                    list.Add(arr[0]);
-                    return list;
+                    return fillList(str, fillCount);
                 }
 
                 int begin = Convert.ToInt32(arr[0]);
                 int end = Convert.ToInt32(arr[1]);
-                // A four-character spec goes to fillList and yields two-digit uppercase hex, so
-                // "1,20" gives "01" to "14".
+                // A four-character spec goes to fillList and yields two-digit decimals, so "1,20"
+                // gives "01" to "20" and "0,23" gives "00" to "23".
                 if (str.Length == 4)
                 {
                     return fillList(str, fillCount);
@@ -254,7 +253,7 @@ namespace Sunny.UI.Demo
                     {
                         for (int j = begin; j <= end; j++)
                         {
-                            list.Add(j.ToString("X").PadLeft(fillCount, '0').ToString());
+                            list.Add(j.ToString().PadLeft(fillCount, '0').ToString());
                         }
                     }
                 }
