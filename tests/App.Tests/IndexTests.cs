@@ -98,6 +98,19 @@ namespace App.Tests
             Click("uiButton1");
             Assert.Equal("请选择启动延时", shown);
 
+            // A start at a set time with no time zone chosen asks for the zone (a bound list takes
+            // its first clearing as a move to its first item, so it is cleared twice).
+            Harness.Ui(() => { ((ComboBox)Get("uiComboBox10")).SelectedValue = "4"; for (int i = 0; i < 2; i++) ((ComboBox)Get("uiComboBox2")).SelectedIndex = -1; });
+            Set("uiDatetimePicker2", DateTime.Now.AddDays(1).ToString("yyyy-MM-dd  HH:mm"));
+            Answer();
+            Click("uiButton1");
+            Assert.Equal("请选择时区", shown);
+            Harness.Ui(() => { ((ComboBox)Get("uiComboBox10")).SelectedIndex = 0; ((ComboBox)Get("uiComboBox2")).SelectedValue = "08"; });
+
+            // Letters in the duration box are cleared when it is left.
+            Harness.Ui(() => { Get("uiTextBox11").Focus(); Get("uiTextBox11").Text = "3a"; Get("uiRichTextBox1").Focus(); });
+            Assert.Equal("", Text("uiTextBox11"));
+
             Harness.Ui(() => ((ComboBox)Get("uiComboBox17")).SelectedIndex = 0);
             Set("uiTextBox11", "20");
             Set("uiRichTextBox1", "Trip 42");
@@ -109,6 +122,13 @@ namespace App.Tests
             Assert.Equal("20", Text("uiTextBox11"));
             Assert.Equal("Trip 42", Text("uiRichTextBox1"));
             Assert.Equal(new[] { "连续", "累计" }, new[] { Text("uiComboBox6"), Text("uiComboBox7") });
+
+            // An interval of a whole day reads back as 24 hours.
+            Harness.Ui(() => ((ComboBox)Get("uiComboBox11")).SelectedValue = "24");
+            SaveParameters();
+            Click("uiButton3");
+            WaitReady();
+            Assert.Equal(new[] { "24H", "0M" }, new[] { Text("uiComboBox11"), Text("uiComboBox15") });
         }
 
         [Fact]
@@ -148,6 +168,14 @@ namespace App.Tests
             AnswerFileDialog(file);
             Click("uiButton9");
             Assert.Equal(new[] { "30", "30", "Template trip T1" }, new[] { Text("uiTextBox11"), Text("uiTextBox17"), Text("uiRichTextBox1") });
+
+            // A file that is not a template is refused with a message and changes nothing.
+            File.WriteAllText(file, "not a template");
+            AnswerFileDialog(file);
+            Answer();
+            Click("uiButton9");
+            Assert.Equal("所选文件不是配置文件", shown);
+            Assert.Equal("Template trip T1", Text("uiRichTextBox1"));
         }
 
         [Fact]
@@ -176,6 +204,14 @@ namespace App.Tests
             Start(mode: "d");
             Assert.True(Harness.Ui(() => Get("uiRichTextBox2").Visible));
             Assert.Contains("AAE0", Text("uiRichTextBox2"));
+
+            // A duration of 0 days (as a template may hold) goes out as 0190, with a checksum that sums the frame.
+            Set("uiTextBox11", "0");
+            SaveParameters();
+            string d1 = Text("uiRichTextBox2").Split(new[] { "=>设备  " }, StringSplitOptions.None).First(t => t.StartsWith("AAD129")).Substring(0, 92);
+            byte[] frame = Enumerable.Range(0, d1.Length / 2).Select(i => Convert.ToByte(d1.Substring(2 * i, 2), 16)).ToArray();
+            Assert.Equal("FFFFFFFFFFFF0190", d1.Substring(6, 16));
+            Assert.Equal(frame[44], (byte)frame.Take(44).Sum(b => b));
         }
     }
 }
