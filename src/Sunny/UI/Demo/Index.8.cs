@@ -503,14 +503,14 @@ namespace Sunny.UI.Demo
                 }
                 catch (XmlException)
                 {
-                    UIMessageBox.ShowWarning(GetTips("msg53"));
+                    UIMessageBox.ShowWarning(GetTips("msg53"), false, false);
                     return;
                 }
                 // Takes the first Config element found anywhere under a Root element.
                 XmlNode root = doc.SelectSingleNode("//Root//Config");
                 if (root == null)
                 {
-                    UIMessageBox.ShowWarning(GetTips("msg53"));
+                    UIMessageBox.ShowWarning(GetTips("msg53"), false, false);
                     return;
                 }
                 XmlNodeList childNodes = root.ChildNodes;//获取Config下所有节点

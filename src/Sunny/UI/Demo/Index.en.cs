@@ -433,10 +433,11 @@ namespace Sunny.UI.Demo
                 uiComboBox1.SelectedValue = baseModel.TimeFormat.ToString();
             else
                 uiComboBox1.SelectedIndex = 0;
-            // The device's format text is turned into a .NET pattern, so "YY-MM-DD HH:MM:SS"
+            // The chosen format text (the device's, or the first one when the device reports an
+            // unknown format) is turned into a .NET pattern, so "YY-MM-DD HH:MM:SS"
             // becomes "yyyy-MM-dd HH:mm:ss". Only ":MM:" is lowered, which keeps the month's MM
             // upper case and turns the minutes into mm.
-            currDateFormat = (ControlsHelper.GetAllTimeFormat().Find(c => c.Value == baseModel.TimeFormat.ToString()) ?? ControlsHelper.GetAllTimeFormat()[0]).Text.Replace("YY", "yyyy").Replace("DD", "dd").Replace(":MM:", ":mm:").Replace("SS", "ss");
+            currDateFormat = ControlsHelper.GetAllTimeFormat().Find(c => c.Value == uiComboBox1.SelectedValue.ToString()).Text.Replace("YY", "yyyy").Replace("DD", "dd").Replace(":MM:", ":mm:").Replace("SS", "ss");
             uiDatetimePicker1.DateFormat = currDateFormat;
             // The start picker uses the same pattern without ":ss", so it is edited to the minute.
             uiDatetimePicker2.DateFormat = currDateFormat.Replace(":ss", "");

@@ -412,8 +412,21 @@ namespace Sunny.UI.Demo
                 XmlDocument xDoc = new XmlDocument();
                 // External DTDs and entities in the file are not fetched.
                 xDoc.XmlResolver = null;
-                xDoc.Load(filename);
+                try
+                {
+                    xDoc.Load(filename);
+                }
+                catch (XmlException)
+                {
+                    UIMessageBox.ShowWarning(GetTips("msg53"), false, false);
+                    return;
+                }
                 XmlNode root = xDoc.SelectSingleNode("//Root//Config");
+                if (root == null)
+                {
+                    UIMessageBox.ShowWarning(GetTips("msg53"), false, false);
+                    return;
+                }
                 XmlNodeList nodes = root.ChildNodes;
                 // Every child of Root/Config must have an Enabled attribute, and nodes naming no
                 // control on the page are skipped. Nodes are applied in file order, so a later
