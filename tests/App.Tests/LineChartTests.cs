@@ -93,6 +93,19 @@ namespace App.Tests
             Harness.WaitFor(() => !Application.OpenForms.OfType<Screener>().Any(), what: "the screener closed");
             Assert.Empty(Harness.Ui(() => Harness.Dialogs()));
             Assert.Equal(new[] { "3", start.ToString(LineChart.DateTimeFormat) }, new[] { Text(page, "uiLabel40"), Text(page, "uiLabel36") });
+            // A half-typed start while the end is set to the trip's end: the start goes back to the trip's start.
+            Click(page, "uiButton2");
+            Harness.WaitFor(() => Application.OpenForms.OfType<Screener>().Any(f => f.Visible), what: "the screener");
+            Harness.Ui(() =>
+            {
+                var f = Application.OpenForms.OfType<Screener>().Single();
+                var p1 = Find<UIDatetimePicker>(f, "uiDatetimePicker1");
+                p1.Text = start.ToString(p1.DateFormat).Substring(0, 6);
+                Find<UIDatetimePicker>(f, "uiDatetimePicker2").Text = start.AddMinutes(15).ToString(p1.DateFormat);
+                Find<Button>(f, "btnOK").PerformClick();
+            });
+            Harness.WaitFor(() => Text(page, "uiLabel40") == "4", what: "the whole trip");
+            Assert.Equal(start.ToString(LineChart.DateTimeFormat), Text(page, "uiLabel36"));
         }
 
         /// <summary>Opens the screener (uiButton2), types the span and answers OK.</summary>

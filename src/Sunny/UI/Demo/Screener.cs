@@ -85,11 +85,11 @@ namespace Sunny.UI.Demo
 			// InitializeComponent and the first setter's change are not clamped against the other
 			// picker's stale value.
 			if (string.IsNullOrEmpty(startDT) || string.IsNullOrEmpty(endDT)) { return; }
-			DateTime oldStartDT = DateTime.ParseExact(uiDatetimePicker1.Text, uiDatetimePicker1.DateFormat, null);
+			DateTime.TryParseExact(uiDatetimePicker1.Text, uiDatetimePicker1.DateFormat, null, System.Globalization.DateTimeStyles.None, out DateTime oldStartDT);
 			// 当前group的startTime
 			DateTime nowStartDT = LineChart.group.StartTime;
-			// On failure oldEndDT is DateTime.MinValue, which is below any group start, so an
-			// unreadable end is reset to the group end.
+			// On failure oldStartDT and oldEndDT are DateTime.MinValue, which is below any group
+			// start, so an unreadable start or end is reset to the group start or end.
 			DateTime.TryParseExact(uiDatetimePicker2.Text, uiDatetimePicker2.DateFormat, null, System.Globalization.DateTimeStyles.None,out DateTime oldEndDT);
 			// 当前group的endTime
 			DateTime nowEndDT = LineChart.group.EndTime;
