@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -7,6 +8,7 @@ using DBHelper;
 using Models;
 using Sunny.UI;
 using Sunny.UI.Demo;
+using USB_HID;
 using Xunit;
 
 namespace App.Tests
@@ -68,7 +70,7 @@ namespace App.Tests
         [Fact]
         public void FilterByTimeKeepsTheSpanInsideTheTrip()
         {
-            var page = Chart(out _);
+            var page = Chart(out var main);
             DateTime start = LineChart.group.StartTime;
             // A span inside the trip: the 2nd and 3rd readings.
             Filter(page, start.AddMinutes(5), start.AddMinutes(10));
@@ -106,6 +108,38 @@ namespace App.Tests
             });
             Harness.WaitFor(() => Text(page, "uiLabel40") == "4", what: "the whole trip");
             Assert.Equal(start.ToString(LineChart.DateTimeFormat), Text(page, "uiLabel36"));
+
+            // A high humidity alarm of 60 %RH written to the logger, and a new trip whose humidity pauses
+            // once while its temperature goes on: the pause is no overrun, on download nor on the chart.
+            var index = main.Pages[0];
+            Harness.Ui(() =>
+            {
+                main.MainTabControl.SelectedIndex = 0;
+                Find<CheckBox>(index, "uiCheckBox2").Checked = true;
+                Find<RadioButton>(index, "uiRadioButton13").PerformClick();
+                Find<TextBox>(index, "uiTextBox8").Text = "60";
+            });
+            Click(index, "uiButton1");
+            Answer();
+            Answer();
+            SimulatedLogger.Readings = new List<(double, double)> { (21.5, 55.0), (22.0, 2222.2), (22.5, 50.0), (23.0, 61.2) };
+            Click(index, "uiButton3");
+            Harness.WaitFor(() => SqLiteExt.GetAll<RecordGroup>().Count() == 2 && Harness.Dialogs().Length == 0, 30, "the new trip");
+            Assert.Equal(new[] { 1, 300 }, FMain.alarmConfigList.Where(a => a.RecordType == 1).SelectMany(a => new[] { a.OverLimitTimes, a.OverLimitDuration }));
+            Harness.Ui(() => main.MainTabControl.SelectedIndex = 1);
+            Harness.WaitFor(() => LineChart.group == FMain.newGroup, what: "the new trip's chart");
+            start = LineChart.group.StartTime;
+            Filter(page, start.AddMinutes(5), start.AddMinutes(15));
+            Harness.WaitFor(() => Text(page, "uiLabel40") == "3", what: "the new trip's span");
+            Assert.Equal(new[] { 1, 300 }, LineChart.alarmConfigList.Where(a => a.RecordType == 1).SelectMany(a => new[] { a.OverLimitTimes, a.OverLimitDuration }));
+        }
+
+        /// <summary>Confirms the next shown message.</summary>
+        private static void Answer()
+        {
+            Form d = null;
+            Harness.WaitFor(() => (d = Harness.Dialogs().LastOrDefault(f => f.GetType().Name == "StandInDialog")) != null, what: "a message");
+            Harness.Ui(() => ((Button)d.Controls["btnOK"]).PerformClick());
         }
 
         /// <summary>Opens the screener (uiButton2), types the span and answers OK.</summary>

@@ -47,7 +47,7 @@ namespace Sunny.UI.Demo
                 }
                 else
                 {
-                    subList = temperatureOverList.FindAll(r => r.Humidity >= wModel.ThresholdValue && r.Temperature != pauseVal && r.Temperature != wrongVal);
+                    subList = temperatureOverList.FindAll(r => r.Humidity >= wModel.ThresholdValue && r.Humidity != pauseVal && r.Humidity != wrongVal);
                     result = GetOverrunModel(firstModel, wModel, subList);
                 }
             }
@@ -60,7 +60,7 @@ namespace Sunny.UI.Demo
                 }
                 else
                 {
-                    subList = temperatureOverList.FindAll(r => r.Humidity <= wModel.ThresholdValue && r.Temperature != pauseVal && r.Temperature != wrongVal);
+                    subList = temperatureOverList.FindAll(r => r.Humidity <= wModel.ThresholdValue && r.Humidity != pauseVal && r.Humidity != wrongVal);
                     result = GetOverrunModel(firstModel, wModel, subList);
                 }
             }

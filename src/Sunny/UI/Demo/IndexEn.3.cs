@@ -487,7 +487,7 @@ namespace Sunny.UI.Demo
                 }
                 else
                 {
-                    overrunList = recordList.FindAll(r => r.Humidity >= wModel.ThresholdValue && r.Temperature != pauseVal && r.Temperature != wrongVal);
+                    overrunList = recordList.FindAll(r => r.Humidity >= wModel.ThresholdValue && r.Humidity != pauseVal && r.Humidity != wrongVal);
                     overrun = GetOverrunModel(firstModel, wModel, overrunList);
                 }
             }
@@ -500,7 +500,7 @@ namespace Sunny.UI.Demo
                 }
                 else
                 {
-                    overrunList = recordList.FindAll(r => r.Humidity <= wModel.ThresholdValue && r.Temperature != pauseVal && r.Temperature != wrongVal);
+                    overrunList = recordList.FindAll(r => r.Humidity <= wModel.ThresholdValue && r.Humidity != pauseVal && r.Humidity != wrongVal);
                     overrun = GetOverrunModel(firstModel, wModel, overrunList);
                 }
             }

@@ -329,7 +329,7 @@ namespace Sunny.UI.Demo
                 }
                 else
                 {
-                    overrunList = recordList.FindAll(r => r.Humidity >= wModel.ThresholdValue && r.Temperature != pauseVal && r.Temperature != wrongVal);
+                    overrunList = recordList.FindAll(r => r.Humidity >= wModel.ThresholdValue && r.Humidity != pauseVal && r.Humidity != wrongVal);
                     ovModel = GetOverrunModel(firstModel, wModel, overrunList);
                 }
             }
@@ -343,7 +343,7 @@ namespace Sunny.UI.Demo
                 }
                 else
                 {
-                    overrunList = recordList.FindAll(r => r.Humidity <= wModel.ThresholdValue && r.Temperature != pauseVal && r.Temperature != wrongVal);
+                    overrunList = recordList.FindAll(r => r.Humidity <= wModel.ThresholdValue && r.Humidity != pauseVal && r.Humidity != wrongVal);
                     ovModel = GetOverrunModel(firstModel, wModel, overrunList);
                 }
             }
