@@ -102,12 +102,13 @@ namespace App.Tests
         [Fact]
         public void CsvReportHoldsTheTripAndOneRowPerReadingWithItsStatus()
         {
-            var lines = File.ReadAllLines(Report(Download(Readings), "uiImageButton2", ".csv"), Encoding.Default);
+            // The last sample is paused: it has no status.
+            var lines = File.ReadAllLines(Report(Download(Readings.Concat(new[] { (2222.2, 2222.2) }).ToArray()), "uiImageButton2", ".csv"), Encoding.Default);
             Assert.Equal("Data Report,", lines[0]);
             Assert.Contains("Device ID:,010212345A,,,Log Interval/cycle:,5 min,", lines);
             int head = Array.FindIndex(lines, l => l.Contains("Centigrade"));
             var rows = lines.Skip(head + 1).Select(l => l.Split(',').Select(c => c.Trim('\t')).ToArray()).ToArray();
-            Assert.Equal(new[] { "21.5 55.0", "31.5 H 61.2", "1.5 L 40.5", "22.5 50.0" }, rows.Select(r => string.Join(" ", r.Skip(2).Where(c => c != ""))));
+            Assert.Equal(new[] { "21.5 55.0", "31.5 H 61.2", "1.5 L 40.5", "22.5 50.0", "PAUSE PAUSE" }, rows.Select(r => string.Join(" ", r.Skip(2).Where(c => c != ""))));
         }
 
         [Fact]

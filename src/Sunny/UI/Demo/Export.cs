@@ -839,9 +839,9 @@ namespace Sunny.UI.Demo
                     {
                         // Up to 48 log rows fit a page, because 48 rows plus a title and header
                         // row of 15 points each run from y = 780 down to 30, just above the footer
-                        // line at 27. For example, 100 logs give 100 / 48 + 1 = 3 pages of 48, 48
-                        // and 4.
-                        int OperationPageCount = OperationLogs.Count / 48 + 1;
+                        // line at 27. For example, 100 logs give (100 + 47) / 48 = 3 pages of 48,
+                        // 48 and 4, and 48 logs give one page.
+                        int OperationPageCount = (OperationLogs.Count + 47) / 48;
                         for (int j = 0; j < OperationPageCount; j++)
                         {
                             PageCount++;
@@ -869,9 +869,17 @@ namespace Sunny.UI.Demo
                 LoggerAdvance.AddLog(e.Message, "Exception");
                 UIMessageBox.ShowError(LanguageHelper.GetPageTxt(FMain.CurrLanguage, "ExportTxt", "ExportResultF"), false, false);
                 // On failure the partial file is closed and removed, so no broken report is left
-                // behind.
-                document.Close();
-                writer.Close();
+                // behind. A text block left open makes closing the document throw, so the file
+                // stream is then closed on its own.
+                try
+                {
+                    document.Close();
+                    writer.Close();
+                }
+                catch (Exception)
+                {
+                    fs.Close();
+                }
                 if (File.Exists(PdfSavePath))
                     File.Delete(PdfSavePath);
             }
@@ -1515,7 +1523,8 @@ namespace Sunny.UI.Demo
 
                     string th = "";
                     // 状态集合“，”相连
-                    int tempNormal = CheckValueIsNormal(recordModel.Temperature, 0);
+                    // A paused or failed sample has no status, as in the TXT report.
+                    int tempNormal = tempV == "PAUSE" || tempV == "ERROR" ? 0 : CheckValueIsNormal(recordModel.Temperature, 0);
                     if (tempNormal == 1)
                         th = "H";
                     else if (tempNormal == -1)
@@ -1530,7 +1539,7 @@ namespace Sunny.UI.Demo
                     {
                         string hh = "";
 
-                        int humiNormal = CheckValueIsNormal(recordModel.Humidity, 1);
+                        int humiNormal = humiV == "PAUSE" || humiV == "ERROR" ? 0 : CheckValueIsNormal(recordModel.Humidity, 1);
                         if (humiNormal == 1)
                             hh = "H";
                         else if (humiNormal == -1)
