@@ -66,7 +66,9 @@ namespace Sunny.UI.Demo
             var groupList = SqLiteExt.GetByWhere<RecordGroup>(" where " + sqlWhere).OrderByDescending(r => r.CreateTime).ToList();
             uiDataGridView1.DataSource = groupList;
 
-            // Other languages keep the column text "detail" from UseColumnTextForLinkValue.
+            // Other languages keep the column text "detail" from UseColumnTextForLinkValue; in
+            // Chinese the cells show their own value.
+            lkbtn.UseColumnTextForLinkValue = FMain.CurrLanguage != "zh-CN";
             if ((FMain.CurrLanguage == "zh-CN") && uiDataGridView1.Rows.Count > 0)
                 for (var i = 0; i < uiDataGridView1.Rows.Count; i++)
                     uiDataGridView1.Rows[i].Cells["lkbtn"].Value = "详情";
