@@ -745,6 +745,7 @@ namespace Sunny.UI.Demo
                                     //插入
                                     recordListTmp.Add(new RecordModel4Chart() { TheTime = tmp2.TheTime, Temperature = currR.Temperature, IsTempNormal = currR.IsTempNormal, Humidity = currR.Humidity, IsHumiNormal = currR.IsHumiNormal });
                                 }
+                                recordListTmp.Add(currR);
                                 locationStart = locaitonEnd;
                             }
                         }
@@ -861,6 +862,8 @@ namespace Sunny.UI.Demo
                 // All series, axes and scale lines must be set before SetOption, which applies the
                 // finished option to the chart.
                 uiLineChart1.SetOption(option);
+                // Taken off first, so a chart bound again runs the handler once per move.
+                this.uiLineChart1.MouseMove -= new System.Windows.Forms.MouseEventHandler(this.uiLineChart1_MouseMove);
                 this.uiLineChart1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.uiLineChart1_MouseMove);
             }
 

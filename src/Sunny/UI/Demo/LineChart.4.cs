@@ -454,6 +454,8 @@ namespace Sunny.UI.Demo
             {
                 UserVerify uFrm = new UserVerify(group.GroupID);
                 uFrm.ShowDialog();
+                // A form shown with ShowDialog is not disposed when it closes, so it is disposed here.
+                uFrm.Dispose();
             }
             else
             {
