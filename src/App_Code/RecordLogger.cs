@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace App_Code
@@ -10,7 +11,7 @@ namespace App_Code
         private static RecordTxtLog myLog = null;
 
 
-        private static string path = Environment.CurrentDirectory + "\\DB";
+        private static string path = Path.Combine(Environment.CurrentDirectory, "DB");
 
         public static void AddLog(string log,string fileName)
         {
@@ -19,7 +20,8 @@ namespace App_Code
             // fileName still write through it.
             if (myLog == null)
             {
-                myLog = new RecordTxtLog(fileName);
+                // Two first calls at once keep one writer, so both lock the same one.
+                Interlocked.CompareExchange(ref myLog, new RecordTxtLog(fileName), null);
             }
             lock (myLog)
             {
@@ -34,13 +36,20 @@ namespace App_Code
         public static async void DeleteLog(string fileName)
         {
             //删除文件
-            string filePath = $"{path}\\{fileName}.xj";
+            string filePath = Path.Combine(path, fileName + ".xj");
             if (File.Exists(filePath))
             {
-                await Task.Run(() =>
+                // A file that cannot be removed stays; the error must not escape this async void.
+                try
                 {
-                    File.Delete(filePath);
-                });
+                    await Task.Run(() =>
+                    {
+                        File.Delete(filePath);
+                    });
+                }
+                catch (Exception)
+                {
+                }
             }
         }
        
@@ -48,8 +57,8 @@ namespace App_Code
         {
             List<string> list = new List<string>();
             string fileFolder = Environment.CurrentDirectory;
-            fileFolder += "\\DB";
-            string filePath = $"{fileFolder}\\{fileName}.xj";
+            fileFolder = Path.Combine(fileFolder, "DB");
+            string filePath = Path.Combine(fileFolder, fileName + ".xj");
             // Any read failure, including a missing file, returns the lines read so far, often
             // none.
             try
