@@ -744,8 +744,9 @@ namespace Sunny.UI.Demo
                                 {
                                     //插入
                                     recordListTmp.Add(new RecordModel4Chart() { TheTime = tmp2.TheTime, Temperature = currR.Temperature, IsTempNormal = currR.IsTempNormal, Humidity = currR.Humidity, IsHumiNormal = currR.IsHumiNormal });
+                                    // The reading that enters a marker is added too; one that leaves it is kept as tmp2.
+                                    recordListTmp.Add(currR);
                                 }
-                                recordListTmp.Add(currR);
                                 locationStart = locaitonEnd;
                             }
                         }
