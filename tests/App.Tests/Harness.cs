@@ -18,6 +18,8 @@ namespace App.Tests
 
         static Harness()
         {
+            // Mono's file dialogs open on the desktop folder and refuse a typed path while it is missing.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             var ready = new ManualResetEvent(false);
             SynchronizationContext ctx = null;
             var thread = new Thread(() =>
