@@ -85,6 +85,8 @@ namespace App.Tests
             FMain.FDASwitch = fda;
             Export.FDASwitch = false;   // as at a program start; the report form reads the setting when made
             FMain.deviceConnected = false;
+            FMain.newGroup = new Models.RecordGroup();   // no trip read yet, as at a program start
+            FMain.newRecordListBase = new System.Collections.Generic.List<Models.PackageRecordModel>();
             if (logIn != null) Ui(logIn);
             return Ui(() => { var main = new FMain(); main.Show(); return main; });
         }
