@@ -15,6 +15,7 @@ namespace App.Tests
     public static class Harness
     {
         private static readonly SynchronizationContext ui;
+        private static readonly Thread uiThread;
 
         static Harness()
         {
@@ -30,17 +31,22 @@ namespace App.Tests
                 ready.Set();
                 Application.Run();
             }) { IsBackground = true };
+            uiThread = thread;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             ready.WaitOne();
             ui = ctx;
         }
 
-        /// <summary>Runs the action on the UI thread and waits for it.</summary>
+        /// <summary>Runs the action on the UI thread and waits for it, two minutes at most, so a modal form that
+        /// nothing answers fails the test instead of holding the run.</summary>
         public static void Ui(Action action)
         {
+            if (Thread.CurrentThread == uiThread) { action(); return; }   // a read inside another Ui call
             Exception error = null;
-            ui.Send(_ => { try { action(); } catch (Exception e) { error = e; } }, null);
+            var done = new ManualResetEvent(false);
+            ui.Post(_ => { try { action(); } catch (Exception e) { error = e; } finally { done.Set(); } }, null);
+            if (!done.WaitOne(TimeSpan.FromMinutes(2))) throw new TimeoutException("the UI thread is held, e.g. by a form no test answers");
             if (error != null) throw new Exception("on the UI thread: " + error.Message, error);
         }
 
