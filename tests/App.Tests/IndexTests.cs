@@ -150,6 +150,16 @@ namespace App.Tests
             SimulatedLogger.Readings = Readings(20).ToList();
             Click("uiButton3");
             Harness.WaitFor(() => Index.newRecordIsSave && Get("uiMarkLabel16").Text == "20", 30, "the new readings");
+
+            // A trip the database can't take is shown as a failure over the download window, not marked saved, and
+            // Reload stays on.
+            WaitReady();
+            File.WriteAllText(SqLiteExt.DbPath, "not a database");
+            Harness.ClickWhenShown(f => (shown = string.Concat(f.Controls.Find("lblText", false).Select(c => c.Text))) != "");
+            Click("uiButton3");
+            Harness.WaitFor(() => shown != null && shown.Contains("file is not a database"), 30, "the failed save");
+            WaitReady();
+            Assert.False(Index.newRecordIsSave);
         }
 
         [Fact]
