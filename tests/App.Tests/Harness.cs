@@ -36,6 +36,13 @@ namespace App.Tests
             thread.Start();
             ready.WaitOne();
             ui = ctx;
+            // The test domain is unloaded at the end of the run. Its UI thread ends first, as Mono can lose the
+            // abort that the unload sends it in the middle of a paint, and the unload would then wait for ever.
+            AppDomain.CurrentDomain.DomainUnload += (s, e) =>
+            {
+                Ui(() => { foreach (var f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose(); Application.ExitThread(); });
+                uiThread.Join(10000);
+            };
         }
 
         /// <summary>Runs the action on the UI thread and waits for it, two minutes at most, so a modal form that
