@@ -23,7 +23,7 @@ namespace App.Tests
             Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             var ready = new ManualResetEvent(false);
             SynchronizationContext ctx = null;
-            var thread = new Thread(() =>
+            uiThread = new Thread(() =>
             {
                 Application.EnableVisualStyles();
                 ctx = new WindowsFormsSynchronizationContext();
@@ -31,18 +31,22 @@ namespace App.Tests
                 ready.Set();
                 Application.Run();
             }) { IsBackground = true };
-            uiThread = thread;
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
+            uiThread.SetApartmentState(ApartmentState.STA);
+            uiThread.Start();
             ready.WaitOne();
             ui = ctx;
             // The test domain is unloaded at the end of the run. Its UI thread ends first, as Mono can lose the
             // abort that the unload sends it in the middle of a paint, and the unload would then wait for ever.
             AppDomain.CurrentDomain.DomainUnload += (s, e) =>
             {
-                Ui(() => { foreach (var f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose(); Application.ExitThread(); });
+                Ui(() => { DisposeForms(); Application.ExitThread(); });
                 uiThread.Join(10000);
             };
+        }
+
+        private static void DisposeForms()
+        {
+            foreach (var f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
         }
 
         /// <summary>Runs the action on the UI thread and waits for it, two minutes at most, so a modal form that
@@ -88,7 +92,7 @@ namespace App.Tests
         /// </summary>
         public static FMain Start(Action logIn, string language = "zh-CN", bool fda = false, string mode = "", params (double, double)[] readings)
         {
-            Ui(() => { foreach (var f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose(); });
+            Ui(DisposeForms);
             DBHelper.SqLiteExt.DbPath = Path.Combine(Path.GetTempPath(), "apptest-" + Guid.NewGuid().ToString("N") + ".db");
             SimulatedLogger.Reset();
             SimulatedLogger.Readings = readings.ToList();
