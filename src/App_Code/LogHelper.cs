@@ -128,7 +128,7 @@ namespace App_Code
         /// <param name="id">操作码</param>
         /// <param name="lan">语言码</param>
         /// <returns></returns>
-        public static UserOpeate GetAOperate(int id, string lan)
+        public static UserOperate GetAOperate(int id, string lan)
         {
             var _data = GetAllOperate();
 
@@ -142,16 +142,16 @@ namespace App_Code
         /// 获取所有的操作细节
         /// </summary>
         /// <returns></returns>
-        public static List<UserOpeate> GetAllOperate()
+        public static List<UserOperate> GetAllOperate()
         {
             if (DataCache.GetCache("UserOpeate") == null)
             {
                 // The whole table is loaded once and kept for 10 hours. Rows changed in the
                 // database are not seen until the entry expires.
-                var data = SqLiteExt.GetAll< UserOpeate>().ToList();
+                var data = SqLiteExt.GetAll< UserOperate>().ToList();
                 DataCache.SetCache("UserOpeate", data, 10);
             }
-            return (List<UserOpeate>)DataCache.GetCache("UserOpeate");
+            return (List<UserOperate>)DataCache.GetCache("UserOpeate");
         }
 
         /// <summary>

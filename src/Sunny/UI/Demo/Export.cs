@@ -1863,7 +1863,7 @@ namespace Sunny.UI.Demo
             // 查询操作员
             string userID = DataCache.GetCache("CurrUserID").ToString();
             // 日志全生命周期
-            UserOpeate log = LogHelper.GetAOperate(opType, FMain.CurrLanguage);
+            UserOperate log = LogHelper.GetAOperate(opType, FMain.CurrLanguage);
             // The {userid} placeholder is filled only when a user is logged in, while {type} is
             // always replaced with PDF, CSV or TXT.
             string tempDetail = log.detail;

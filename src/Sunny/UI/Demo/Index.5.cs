@@ -474,7 +474,7 @@ namespace Sunny.UI.Demo
                             string currUserID = DataCache.GetCache("CurrUserID").ToString();
                             // An audit entry is written only when FDASwitch is on. The {dmodel}
                             // placeholder is replaced with the device type.
-                            UserOpeate uqUm = LogHelper.GetAOperate((int)SType.OperateLogType.DownloadedSaved, FMain.CurrLanguage);
+                            UserOperate uqUm = LogHelper.GetAOperate((int)SType.OperateLogType.DownloadedSaved, FMain.CurrLanguage);
                             string detailStr = uqUm.detail.Replace("{dmodel}", baseEnableModel.DeviceType);
                             Log log = new Log()
                             {

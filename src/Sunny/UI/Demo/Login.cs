@@ -80,7 +80,7 @@ namespace Sunny.UI.Demo
 		/// </summary>
 		protected virtual void OnGoodUser(User user)
 		{
-			UserOpeate operate = LogHelper.GetAOperate((int)OperateLogType.UserLogin, FMain.CurrLanguage);
+			UserOperate operate = LogHelper.GetAOperate((int)OperateLogType.UserLogin, FMain.CurrLanguage);
 			long loginLogID = LogHelper.AddALog(new Log { UserID = user.ID, Operate = operate.type, Detail = operate.detail.Replace("[用户名]", user.ID), Level = 1 });
 			DataCache.SetCache("CurrUserID", user.ID, sessionLife);
 			DataCache.SetCache("CurrUser", user, sessionLife);

@@ -20,7 +20,7 @@ namespace Models
         public string LogTime { get; set; }
         public string UserID { get; set; }
         /// <summary>
-        /// The operation's type name (UserOpeate.type).
+        /// The operation's type name (UserOperate.type).
         /// </summary>
         public string Operate { get; set; }
         public string Detail { get; set; }

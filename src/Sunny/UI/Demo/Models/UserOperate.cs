@@ -6,7 +6,7 @@ namespace Models
     /// An operation's log text in one language; id follows SType.OperateLogType.
     /// </summary>
     [Table("UserOpeate")]
-    public class UserOpeate
+    public class UserOperate
     {
         public int id { get; set; }
         public string language { get; set; }
