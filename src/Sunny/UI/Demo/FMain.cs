@@ -16,7 +16,7 @@ namespace Sunny.UI.Demo
     {
         public static string standardDateTimeFormat = "yyyy-MM-dd HH:mm:ss";
         public static string systemCulturalCode = CultureInfo.CurrentUICulture.Name;
-        public static string CurrLanguage = App_Code.ControlsHelper.GetLanguageType().Any(l => (string)l.Value == systemCulturalCode) ? systemCulturalCode : "zh-CN";
+        public static string CurrLanguage = App_Code.ControlsHelper.GetLanguageType().Any(l => l.Value == systemCulturalCode) ? systemCulturalCode : "zh-CN";
         public static string systemLanguage = CurrLanguage;
         public static string CurrMode = "";
         public static bool FDASwitch = false;

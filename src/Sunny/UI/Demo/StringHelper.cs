@@ -50,7 +50,7 @@ namespace Common
             foreach (byte b in byteArray)
             {
                 // High nibble first, then low nibble, so 0x3C gives "3C".
-                resultCharArray[index++] = hexDigits[(int)(b >> 4) & 0xf];
+                resultCharArray[index++] = hexDigits[(b >> 4) & 0xf];
                 resultCharArray[index++] = hexDigits[(int)((short)b) & 0xf];
             }
             //字符数组组合成字符串返回
