@@ -23,14 +23,14 @@ namespace Common
         public static string bytesToHexString(byte[] bytes)
         {
             // The output matches byteArrayToHexString: uppercase, two digits per byte.
-            string resule = "";
+            string result = "";
             for (int i = 0; i < bytes.Length; i++)
             {
                 string hexString = Convert.ToString(bytes[i] & 0xFF, 16);
                 hexString = hexString.PadLeft(2, '0');
-                resule += hexString.ToUpper();
+                result += hexString.ToUpper();
             }
-            return resule;
+            return result;
         }
 
         /***
