@@ -36,15 +36,15 @@ namespace App_Code
         /// <param name="userID">账户ID</param>
         /// <param name="operateID">操作码</param>
         /// <param name="lan">语言码</param>
-        public static bool AddAUserLog(string userID, int operateID, string lan,string dateformate= "yyyy-MM-dd HH:mm:ss")
+        public static bool AddAUserLog(string userID, int operateID, string lan,string dateFormat= "yyyy-MM-dd HH:mm:ss")
         {
             // GetAOperate returns null when no row matches both id and lan. The reads below sit
             // outside the try, so that case throws instead of returning false.
             var operate = GetAOperate(operateID, lan);
             Log log = new Log();
-            // LogTime is stored as text in dateformate. The default format sorts chronologically
+            // LogTime is stored as text in dateFormat. The default format sorts chronologically
             // as a string.
-            log.LogTime = DateTime.Now.ToString(dateformate);
+            log.LogTime = DateTime.Now.ToString(dateFormat);
             log.UserID = userID;
             log.Operate = operate.type;
             // The [用户名] placeholder in the operation text takes the user ID.
@@ -71,11 +71,11 @@ namespace App_Code
         /// <param name="operateID">操作码</param>
         /// <param name="lan">语言码</param>
         /// <returns></returns>
-        public static bool AddADeviceLog(string userID, string device, int operateID, string lan, string dateformate = "yyyy-MM-dd HH:mm:ss")
+        public static bool AddADeviceLog(string userID, string device, int operateID, string lan, string dateFormat = "yyyy-MM-dd HH:mm:ss")
         {
             var operate = GetAOperate(operateID, lan);
             Log log = new Log();
-            log.LogTime = DateTime.Now.ToString(dateformate);
+            log.LogTime = DateTime.Now.ToString(dateFormat);
             log.UserID = userID;
             log.Operate = operate.type;
             // Here the same placeholder takes the device name instead of the user ID.
@@ -101,11 +101,11 @@ namespace App_Code
         /// <param name="operateID">操作码</param>
         /// <param name="lan">语言码</param>
         /// <returns></returns>
-        public static bool AddADeviceLog(string userID, string device, int operateID,string sn, string lan, string dateformate = "yyyy-MM-dd HH:mm:ss")
+        public static bool AddADeviceLog(string userID, string device, int operateID,string sn, string lan, string dateFormat = "yyyy-MM-dd HH:mm:ss")
         {
             var operate = GetAOperate(operateID, lan);
             Log log = new Log();
-            log.LogTime = DateTime.Now.ToString(dateformate);
+            log.LogTime = DateTime.Now.ToString(dateFormat);
             log.UserID = userID;
             log.Operate = operate.type;
             // [用户名] takes the device name and [序列号] takes sn.
