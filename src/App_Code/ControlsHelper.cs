@@ -209,14 +209,14 @@ namespace App_Code
         /// <returns></returns>
         public static List<ComboboxItem> GetHour(int maxHour)
         {
-            var item = new List<ComboboxItem>();
+            var items = new List<ComboboxItem>();
             // The bound is inclusive, giving maxHour + 1 entries, so 24 gives 0H to 24H. A
             // negative maxHour gives an empty list.
             for (int i = 0; i <= maxHour; i++)
             {
-                item.Add(new ComboboxItem() { Value = i.ToString(), Text = i.ToString() + "H" });
+                items.Add(new ComboboxItem() { Value = i.ToString(), Text = i.ToString() + "H" });
             }
-            return item;
+            return items;
         }
 
         /// <summary>
