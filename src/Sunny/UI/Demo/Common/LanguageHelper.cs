@@ -25,10 +25,10 @@ namespace Common
                 {
                     if (FMain.systemCulturalCode == "zh-CN")
                     {
-                        string[] wordOrderTypeArray = new string[] { "msg2", "msg3", "msg4", "msg10", "msg13", "msg15", "msg17", "msg18", "msg19", "msg20", "msg21", "msg22",
+                        string[] advancedTwice = new string[] { "msg2", "msg3", "msg4", "msg10", "msg13", "msg15", "msg17", "msg18", "msg19", "msg20", "msg21", "msg22",
                         "msg24", "msg25", "msg26", "msg27", "msg29", "msg30", "msg31", "msg33", "msg37", "msg42", "msg43","msg44","msg46","msg48","msg50","msg52",
                         "msg54","msg56","msg58","msg60","msg61","msg62","msg64" };
-                        if (wordOrderTypeArray.Contains(currName))
+                        if (advancedTwice.Contains(currName))
                         {
                             currName = GetNextName(currName, filter);
                             currName = GetNextName(currName, filter);
@@ -36,8 +36,8 @@ namespace Common
                         else
                         {
 
-                            string[] wordView = new string[] { "msg11", "msg16", "msg28", "msg32", "msg34", "msg36", "msg38", "msg39"};
-                            if (wordView.Contains(currName))
+                            string[] advancedOnce = new string[] { "msg11", "msg16", "msg28", "msg32", "msg34", "msg36", "msg38", "msg39"};
+                            if (advancedOnce.Contains(currName))
                             {
                                 currName = GetNextName(currName, filter);
                             }
@@ -47,15 +47,15 @@ namespace Common
                     {
                         // After one step the name starts with the filter, so msg0 and msg1 can no
                         // longer match the list below and advance only once.
-                        string[] wordView = new string[] { "msg0", "msg1"};
-                        if (wordView.Contains(currName))
+                        string[] advancedOnce = new string[] { "msg0", "msg1"};
+                        if (advancedOnce.Contains(currName))
                         {
                             currName = GetNextName(currName, filter);
                         }
-                        string[] wordOrderTypeArray = new string[] { "msg16", "msg28", "msg32", "msg34", "msg38", "msg2", "msg3", "msg4", "msg10", "msg13", "msg15", 
+                        string[] advancedTwice = new string[] { "msg16", "msg28", "msg32", "msg34", "msg38", "msg2", "msg3", "msg4", "msg10", "msg13", "msg15", 
                                                                            "msg17", "msg18", "msg19", "msg20","msg21", "msg22","msg24", "msg25", "msg26", "msg27", "msg29", "msg30", 
                                                                            "msg31", "msg33", "msg37", "msg42", "msg43","msg44","msg46","msg48","msg50","msg52","msg54","msg56","msg58","msg60"};
-                        if (wordOrderTypeArray.Contains(currName))
+                        if (advancedTwice.Contains(currName))
                         {
                             currName = GetNextName(currName, filter);
                             currName = GetNextName(currName, filter);
