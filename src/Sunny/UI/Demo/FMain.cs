@@ -43,7 +43,7 @@ namespace Sunny.UI.Demo
             languageBox.DataSource = App_Code.ControlsHelper.GetLanguageType();
             languageBox.DisplayMember = "Text";
             languageBox.ValueMember = "Value";
-            // The page being left is the one the chart page came from (LineChart.3.cs reads it).
+            // The page being left is the one the chart page came from, which that page reads.
             mainTabControl.Deselecting += (s, e) => LineChart.fromPageIndex = e.TabPageIndex;
             AddPage(new Index());
             AddPage(new LineChart());
