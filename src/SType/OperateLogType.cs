@@ -1,6 +1,3 @@
-using Dapper;
-using Obnelor.Toolkit;
-
 namespace SType 
 { 
     /// <summary>
