@@ -491,7 +491,7 @@ namespace Sunny.UI.Demo
                     // -255 count the same as 255.
                     if (baseModel.AlarmChar != 0xff)
                     {
-                        if (Math.Abs(baseModel.AlarmHeigh) != 0xff)
+                        if (Math.Abs(baseModel.AlarmHigh) != 0xff)
                         {
                             // The high threshold is given Index 1 and the low one Index 4.
                             AlarmConfig model = new AlarmConfig()
@@ -500,7 +500,7 @@ namespace Sunny.UI.Demo
                                 IsHeighAlarm = 1,
                                 RecordType = 0,
                                 AlarmType = 0x20,
-                                ThresholdValue = baseModel.AlarmHeigh,
+                                ThresholdValue = baseModel.AlarmHigh,
                                 AlarmDelay = 0
                             };
                             BindWarningSet(model, this.uiCheckBox3, this.uiRadioButton16, this.uiRadioButton15, this.uiLabel63, this.uiTextBox17, this.uiComboBox6, this.uiTextBox24, this.uiTextBox23);

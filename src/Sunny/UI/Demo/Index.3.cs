@@ -179,22 +179,22 @@ namespace Sunny.UI.Demo
                             // 03 into the same byte.
                             if (baseModel.AlarmChar == 0)
                             {
-                                baseModel.AlarmHeigh = recData[21];
+                                baseModel.AlarmHigh = recData[21];
                                 baseModel.AlarmLower = recData[22];
                             }
                             else if (baseModel.AlarmChar == 1)
                             {
-                                baseModel.AlarmHeigh = recData[21];
+                                baseModel.AlarmHigh = recData[21];
                                 baseModel.AlarmLower = recData[22] * -1;
                             }
                             else if (baseModel.AlarmChar == 2)
                             {
-                                baseModel.AlarmHeigh = recData[21] * -1;
+                                baseModel.AlarmHigh = recData[21] * -1;
                                 baseModel.AlarmLower = recData[22];
                             }
                             else
                             {
-                                baseModel.AlarmHeigh = recData[21] * -1;
+                                baseModel.AlarmHigh = recData[21] * -1;
                                 baseModel.AlarmLower = recData[22] * -1;
                             }
 

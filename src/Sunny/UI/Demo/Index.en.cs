@@ -610,7 +610,7 @@ namespace Sunny.UI.Demo
                 const int max = 255;
                 if (baseModel.AlarmChar != 0xff)
                 {
-                    if (Math.Abs(baseModel.AlarmHeigh) != max)
+                    if (Math.Abs(baseModel.AlarmHigh) != max)
                     {
                         var high = new AlarmConfig()
                         {
@@ -618,7 +618,7 @@ namespace Sunny.UI.Demo
                             IsHeighAlarm = 1,
                             RecordType = 0,
                             AlarmType = 32,
-                            ThresholdValue = baseModel.AlarmHeigh,
+                            ThresholdValue = baseModel.AlarmHigh,
                             AlarmDelay = 0
                         };
                         BindWarningSet(high, uiCheckBox3, uiRadioButton16, uiRadioButton15, uiLabel63, uiTextBox17, uiComboBox6, uiTextBox24, uiTextBox23);

@@ -154,22 +154,22 @@ namespace Sunny.UI.Demo
                             // coding.
                             if (baseModel.AlarmChar == 0)
                             {
-                                baseModel.AlarmHeigh = bytes[21];
+                                baseModel.AlarmHigh = bytes[21];
                                 baseModel.AlarmLower = bytes[22];
                             }
                             else if (baseModel.AlarmChar == 1)
                             {
-                                baseModel.AlarmHeigh = bytes[21];
+                                baseModel.AlarmHigh = bytes[21];
                                 baseModel.AlarmLower = -bytes[22];
                             }
                             else if (baseModel.AlarmChar == 2)
                             {
-                                baseModel.AlarmHeigh = -bytes[21];
+                                baseModel.AlarmHigh = -bytes[21];
                                 baseModel.AlarmLower = bytes[22];
                             }
                             else
                             {
-                                baseModel.AlarmHeigh = -bytes[21];
+                                baseModel.AlarmHigh = -bytes[21];
                                 baseModel.AlarmLower = -bytes[22];
                             }
                             baseModel.ShutdownType = bytes[23];

@@ -38,7 +38,7 @@ namespace Models
         /// <summary>
         /// 报警温度 大的
         /// </summary>
-        public int AlarmHeigh { get; set; }
+        public int AlarmHigh { get; set; }
 
         /// <summary>
         /// 报警温度 小的
