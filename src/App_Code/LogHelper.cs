@@ -21,8 +21,7 @@ namespace App_Code
             try
             {
                 //logID为自动生成的
-                long id = DBHelper.SqLiteExt.Insert(newLog);
-                return id;
+                return DBHelper.SqLiteExt.Insert(newLog);
             }
             catch (Exception)
             {
@@ -130,12 +129,11 @@ namespace App_Code
         /// <returns></returns>
         public static UserOperate GetAOperate(int id, string lan)
         {
-            var _data = GetAllOperate();
+            var operates = GetAllOperate();
 
             // Both id and language must match. The first hit is returned, or null if there is
             // none.
-            var value = _data.Find(o => o.id == id && o.language == lan);
-            return value;
+            return operates.Find(o => o.id == id && o.language == lan);
         }
 
         /// <summary>
@@ -161,8 +159,7 @@ namespace App_Code
         public static List<Log> GetAllLogs()
         {
             // Reads the full table on every call, with no caching.
-            var data = SqLiteExt.GetAll<Log>().ToList();
-            return data;
+            return SqLiteExt.GetAll<Log>().ToList();
         }
     }
 }

@@ -1,7 +1,6 @@
 using Sunny.UI.Demo;
 using System;
 using System.Linq;
-using System.Text;
 namespace Common
 {
     public class LanguageHelper
@@ -114,7 +113,7 @@ namespace Common
 
         public static string getMessage(string key, string filter, string languageType)
         {
-            return new StringBuilder().Append(GlobalVar.GetLanguage(key, filter, languageType)).ToString();
+            return GlobalVar.GetLanguage(key, filter, languageType);
         }
     }
 }
