@@ -6,12 +6,6 @@ namespace Sunny.UI.Demo
 {
     public partial class IndexEn : UIPage
     {
-        /// <summary>
-        /// Within this class, this nested delegate hides System.Action&lt;T&gt;, so any
-        /// Action&lt;T&gt; written here means this type. Its delegates do not convert to
-        /// System.Action&lt;T&gt;, even with the same signature.
-        /// </summary>
-        public delegate void Action<in T>(T t);
         // 暂停值
         public static float pauseVal = 2222.2f;
         // 超量程数
