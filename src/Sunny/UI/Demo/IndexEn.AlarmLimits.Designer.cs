@@ -18,7 +18,7 @@ namespace Sunny.UI.Demo
         /// <summary>
         /// Limit boxes take integers from -200 to 200; MaxLength 4 fits "-200" exactly.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeAlarmLimits()
         {
         
             uiTextBox30.Name = "uiTextBox30";

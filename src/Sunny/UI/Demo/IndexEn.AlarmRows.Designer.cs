@@ -2,7 +2,7 @@ namespace Sunny.UI.Demo
 {
     partial class IndexEn
     {
-        private void InitializeComponentPart2()
+        private void InitializeAlarmRows()
         {
             this.uiPanel5.TabIndex = 2;
             this.uiPanel5.Text = null;

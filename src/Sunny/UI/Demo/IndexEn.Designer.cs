@@ -855,10 +855,10 @@ namespace Sunny.UI.Demo
             this.uiPanel5.RectSides = System.Windows.Forms.ToolStripStatusLabelBorderSides.None;
             this.uiPanel5.Size = new System.Drawing.Size(398, 37);
             this.uiPanel5.Style = Sunny.UI.UIStyle.Custom;
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
+            this.InitializeAlarmRows();
+            this.InitializeAlarmLimits();
+            this.InitializeSettings();
+            this.InitializeDeviceInfo();
         }
     }
 }

@@ -2,7 +2,7 @@ namespace Sunny.UI.Demo
 {
     public partial class IndexEn : UIPage
     {
-        private void InitializeComponentPart5()
+        private void InitializeDeviceInfo()
         {
             this.uiComboBox10.Location = new System.Drawing.Point(113, 43);
             this.uiComboBox10.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);

@@ -2,7 +2,7 @@ namespace Sunny.UI.Demo
 {
     public partial class IndexEn : UIPage
     {
-        private void InitializeComponentPart4()
+        private void InitializeSettings()
         {
             uiLabel32.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             uiMarkLabel20.Font = new System.Drawing.Font("Arial", 12F);
