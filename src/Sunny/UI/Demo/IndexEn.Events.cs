@@ -147,7 +147,7 @@ namespace Sunny.UI.Demo
         /// <summary>
         /// 发送下载命令
         /// </summary>
-        public void SendDownloadCommmand()
+        public void SendDownloadCommand()
         {
             if (FMain.deviceConnected)
             {

@@ -420,7 +420,7 @@ namespace Sunny.UI.Demo
             base.Invoke(new Action(BindCurrData));
             if (baseModel.RecordCount > 0)
             {
-                base.Invoke(new Action(SendDownloadCommmand));
+                base.Invoke(new Action(SendDownloadCommand));
             }
             else
             {
