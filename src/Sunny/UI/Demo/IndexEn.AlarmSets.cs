@@ -21,16 +21,15 @@ namespace Sunny.UI.Demo
 		/// </summary>
 		public int ContinuousTimes(List<PackageRecordModel> overrunList)
 		{
-			int num = 1;
+			int times = 1;
 			for (int i = 0; i < overrunList.Count<PackageRecordModel>() - 1; i++)
 			{
-				bool flag = overrunList[i + 1].ID - overrunList[i].ID == 1;
-				if (!flag)
+				if (overrunList[i + 1].ID - overrunList[i].ID != 1)
 				{
-					num++;
+					times++;
 				}
 			}
-			return num;
+			return times;
 		}
 
 		/// <summary>
@@ -40,62 +39,56 @@ namespace Sunny.UI.Demo
 		/// </summary>
 		public int MaxContinuousSegment(List<PackageRecordModel> overrunList)
 		{
-			int num = 1;
-			int num2 = 0;
+			int run = 1;
+			int longestRun = 0;
 			for (int i = 0; i < overrunList.Count<PackageRecordModel>() - 1; i++)
 			{
-				bool flag = overrunList[i + 1].ID - overrunList[i].ID == 1;
-				if (flag)
+				if (overrunList[i + 1].ID - overrunList[i].ID == 1)
 				{
-					num++;
+					run++;
 				}
 				else
 				{
-					bool flag2 = num2 < num;
-					if (flag2)
+					if (longestRun < run)
 					{
-						num2 = num;
+						longestRun = run;
 					}
-					num = 1;
+					run = 1;
 				}
 			}
 			// The last run is never closed by a gap inside the loop, so it is compared here.
 			// Without this step, 9,10,11 after 3,4 would give 2 instead of 3.
-			bool flag3 = num2 < num;
-			if (flag3)
+			if (longestRun < run)
 			{
-				num2 = num;
+				longestRun = run;
 			}
-			return num2;
+			return longestRun;
 		}
 
-		private void GetPasswordByByte(byte[] array)
+		private void GetPasswordByByte(byte[] data)
 		{
-			byte b = array[0];
+			byte type = data[0];
 			// A first byte of 255 leaves both passwords unchanged.
-			bool flag = b == byte.MaxValue;
-			if (!flag)
+			if (type != byte.MaxValue)
 			{
-				int num = (int)array[1];
+				int length = (int)data[1];
 				// Only lengths 1..6 are accepted. Any other length leaves both stored passwords as
 				// they were. The array must hold at least 2 + length bytes, or Array.Copy throws.
-				bool flag2 = num <= 0 || num >= 7;
-				if (!flag2)
+				if (length > 0 && length < 7)
 				{
-					byte[] passwordBytes = new byte[num];
-					Array.Copy(array, 2, passwordBytes, 0, num);
+					byte[] passwordBytes = new byte[length];
+					Array.Copy(data, 2, passwordBytes, 0, length);
 					// Encoding.Default is the machine's ANSI code page, so the decoded text of
 					// non-ASCII bytes depends on the PC's regional settings.
 					string value = Encoding.Default.GetString(passwordBytes);
 					// Type 1 fills SoftPasswordSet. Every other type except 255 fills
 					// DocuPasswordSet.
-					bool flag3 = b == 1;
-					if (flag3)
+					if (type == 1)
 					{
 						SoftPasswordSet = new PasswordModel
 						{
-							Type = b,
-							Length = num,
+							Type = type,
+							Length = length,
 							Value = value
 						};
 					}
@@ -103,8 +96,8 @@ namespace Sunny.UI.Demo
 					{
 						DocuPasswordSet = new PasswordModel
 						{
-							Type = b,
-							Length = num,
+							Type = type,
+							Length = length,
 							Value = value
 						};
 					}
@@ -119,8 +112,7 @@ namespace Sunny.UI.Demo
 		private void BindWarningSet(AlarmConfig model, UICheckBox checkBox, UIRadioButton tRadioBtn, UIRadioButton hRadioBtn, UILabel unitLabel, UITextBox vTextBox, UIComboBox wtComboBox, UITextBox dhTextBox, UITextBox dmTextBox)
 		{
 			checkBox.Checked = true;
-			bool flag = model.RecordType == 0;
-			if (flag)
+			if (model.RecordType == 0)
 			{
 				tRadioBtn.Checked = true;
 				unitLabel.Text = ((baseModel.TemperatureUnit == 0) ? this.uiRadioButton7.Text : this.uiRadioButton8.Text);
@@ -144,27 +136,27 @@ namespace Sunny.UI.Demo
 		/// </summary>
 		private byte[] GetAWarningSet(string type, string thresholdValue, int recordType, string hour, string minute)
 		{
-			byte[] array = new byte[5];
+			byte[] warningSet = new byte[5];
 			// Byte 0 holds the type code plus the record type (0 or 1), so the sum must stay
 			// within 0..255 or Convert.ToByte throws.
-			array[0] = Convert.ToByte(Convert.ToInt16(type) + recordType);
+			warningSet[0] = Convert.ToByte(Convert.ToInt16(type) + recordType);
 			// The threshold is sent in tenths, so "25" becomes 250 (0x00FA). The result must fit a
 			// short, so only -3276..3276 is accepted; anything outside makes short.Parse throw
 			// OverflowException. Text with a decimal point, such as "25.5", makes Convert.ToInt32
 			// throw FormatException.
-			byte[] bytes = BitConverter.GetBytes(short.Parse((Convert.ToInt32(thresholdValue) * 10).ToString()));
-			// BitConverter gives host byte order, which is little-endian on Windows, so bytes[1]
+			byte[] thresholdBytes = BitConverter.GetBytes(short.Parse((Convert.ToInt32(thresholdValue) * 10).ToString()));
+			// BitConverter gives host byte order, which is little-endian on Windows, so thresholdBytes[1]
 			// is the high byte. Writing it first stores the threshold big-endian: 250 goes out as
 			// 0x00, 0xFA.
-			array[1] = bytes[1];
-			array[2] = bytes[0];
+			warningSet[1] = thresholdBytes[1];
+			warningSet[2] = thresholdBytes[0];
 			// The delay is sent in whole minutes, big-endian in two bytes: 1 h 30 min gives 90,
 			// sent as 0x00, 0x5A. Only the low 16 bits are kept, so totals above 65535 minutes
 			// wrap without an error.
-			byte[] bytes2 = BitConverter.GetBytes(Convert.ToInt32(hour) * 60 + Convert.ToInt32(minute));
-			array[3] = bytes2[1];
-			array[4] = bytes2[0];
-			return array;
+			byte[] delayBytes = BitConverter.GetBytes(Convert.ToInt32(hour) * 60 + Convert.ToInt32(minute));
+			warningSet[3] = delayBytes[1];
+			warningSet[4] = delayBytes[0];
+			return warningSet;
 		}
 
 		private List<AlarmConfigBase> GetCurrWarningSet()
