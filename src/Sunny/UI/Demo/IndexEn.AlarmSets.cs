@@ -162,8 +162,7 @@ namespace Sunny.UI.Demo
 		private List<AlarmConfigBase> GetCurrWarningSet()
 		{
 			List<AlarmConfigBase> list = new List<AlarmConfigBase>();
-			bool @checked = this.uiCheckBox1.Checked;
-			if (@checked)
+			if (this.uiCheckBox1.Checked)
 			{
 				// Rows 1–3 are upper limits (IsHeighAlarm = 1) and rows 4–6 are lower limits. Only
 				// checked rows are added, so the list is empty when none are checked.
@@ -182,8 +181,7 @@ namespace Sunny.UI.Demo
 					AlarmDelay = alarmDelay
 				});
 			}
-			bool checked2 = this.uiCheckBox2.Checked;
-			if (checked2)
+			if (this.uiCheckBox2.Checked)
 			{
 				int recordType2 = this.uiRadioButton14.Checked ? 0 : 1;
 				int thresholdValue2 = Convert.ToInt32(this.uiTextBox8.Text);
@@ -198,8 +196,7 @@ namespace Sunny.UI.Demo
 					AlarmDelay = alarmDelay2
 				});
 			}
-			bool checked3 = this.uiCheckBox3.Checked;
-			if (checked3)
+			if (this.uiCheckBox3.Checked)
 			{
 				int recordType3 = this.uiRadioButton16.Checked ? 0 : 1;
 				int thresholdValue3 = Convert.ToInt32(this.uiTextBox17.Text);
@@ -214,8 +211,7 @@ namespace Sunny.UI.Demo
 					AlarmDelay = alarmDelay3
 				});
 			}
-			bool checked4 = this.uiCheckBox4.Checked;
-			if (checked4)
+			if (this.uiCheckBox4.Checked)
 			{
 				int recordType4 = this.uiRadioButton18.Checked ? 0 : 1;
 				int thresholdValue4 = Convert.ToInt32(this.uiTextBox18.Text);
@@ -230,8 +226,7 @@ namespace Sunny.UI.Demo
 					AlarmDelay = alarmDelay4
 				});
 			}
-			bool checked5 = this.uiCheckBox5.Checked;
-			if (checked5)
+			if (this.uiCheckBox5.Checked)
 			{
 				int recordType5 = this.uiRadioButton20.Checked ? 0 : 1;
 				int thresholdValue5 = Convert.ToInt32(this.uiTextBox19.Text);
@@ -246,8 +241,7 @@ namespace Sunny.UI.Demo
 					AlarmDelay = alarmDelay5
 				});
 			}
-			bool checked6 = this.uiCheckBox6.Checked;
-			if (checked6)
+			if (this.uiCheckBox6.Checked)
 			{
 				int recordType6 = this.uiRadioButton22.Checked ? 0 : 1;
 				int thresholdValue6 = Convert.ToInt32(this.uiTextBox20.Text);
@@ -268,27 +262,26 @@ namespace Sunny.UI.Demo
 		private AlarmConfig GetAWarningSet(int idx, UIRadioButton tRadioBtn, UITextBox vTextBox, UIComboBox wtComboBox, UITextBox dhTextBox, UITextBox dmTextBox)
 		{
 			// Index 1–3 marks an upper limit and 4–6 a lower limit, matching GetCurrWarningSet.
-			int num = (idx < 4) ? 1 : 0;
-			int num2 = tRadioBtn.Checked ? 0 : 1;
+			int isHeighAlarm = (idx < 4) ? 1 : 0;
+			int recordType = tRadioBtn.Checked ? 0 : 1;
 			int thresholdValue = Convert.ToInt32(vTextBox.Text);
-			int num3 = Convert.ToInt32(dhTextBox.Text) * 60 + Convert.ToInt32(dmTextBox.Text);
-			int num4 = Convert.ToInt32(wtComboBox.SelectedValue.ToString());
+			int alarmDelay = Convert.ToInt32(dhTextBox.Text) * 60 + Convert.ToInt32(dmTextBox.Text);
+			int alarmType = Convert.ToInt32(wtComboBox.SelectedValue.ToString());
 			return new AlarmConfig
 			{
 				GroupID = IndexEn.groupID,
 				Index = idx,
-				IsHeighAlarm = num,
-				RecordType = num2,
+				IsHeighAlarm = isHeighAlarm,
+				RecordType = recordType,
 				ThresholdValue = thresholdValue,
-				AlarmType = num4,
-				AlarmDelay = num3
+				AlarmType = alarmType,
+				AlarmDelay = alarmDelay
 			};
 		}
 
 		private void uiCheckBox3_CheckedChanged(object sender, EventArgs e)
 		{
-			bool @checked = this.uiCheckBox3.Checked;
-			if (@checked)
+			if (this.uiCheckBox3.Checked)
 			{
 				// Upper rows are switched on in the order 3, 2, 1. Checking a row enables the next
 				// one and resets it to unchecked.
@@ -297,15 +290,13 @@ namespace Sunny.UI.Demo
 				// The radio buttons follow the sensor setup. CollectionType 0, or an enabled
 				// external sensor, allows only uiRadioButton16. CollectionType 1 allows only
 				// uiRadioButton15. Any other case allows both.
-				bool flag = IndexEn.baseModel.CollectionType == 0 || IndexEn.baseEnableModel.ExternalSensorEnable == 1;
-				if (flag)
+				if (IndexEn.baseModel.CollectionType == 0 || IndexEn.baseEnableModel.ExternalSensorEnable == 1)
 				{
 					this.uiRadioButton16.Enabled = true;
 				}
 				else
 				{
-					bool flag2 = IndexEn.baseModel.CollectionType == 1;
-					if (flag2)
+					if (IndexEn.baseModel.CollectionType == 1)
 					{
 						this.uiRadioButton15.Enabled = true;
 					}
@@ -352,20 +343,17 @@ namespace Sunny.UI.Demo
 
 		private void uiCheckBox2_CheckedChanged(object sender, EventArgs e)
 		{
-			bool @checked = this.uiCheckBox2.Checked;
-			if (@checked)
+			if (this.uiCheckBox2.Checked)
 			{
 				this.uiCheckBox1.Enabled = true;
 				this.uiCheckBox1.Checked = false;
-				bool flag = IndexEn.baseModel.CollectionType == 0 || IndexEn.baseEnableModel.ExternalSensorEnable == 1;
-				if (flag)
+				if (IndexEn.baseModel.CollectionType == 0 || IndexEn.baseEnableModel.ExternalSensorEnable == 1)
 				{
 					this.uiRadioButton14.Enabled = true;
 				}
 				else
 				{
-					bool flag2 = IndexEn.baseModel.CollectionType == 1;
-					if (flag2)
+					if (IndexEn.baseModel.CollectionType == 1)
 					{
 						this.uiRadioButton13.Enabled = true;
 					}
@@ -408,19 +396,16 @@ namespace Sunny.UI.Demo
 
 		private void uiCheckBox1_CheckedChanged(object sender, EventArgs e)
 		{
-			bool @checked = this.uiCheckBox1.Checked;
-			if (@checked)
+			if (this.uiCheckBox1.Checked)
 			{
 				this.uiCheckBox1.Enabled = true;
-				bool flag = IndexEn.baseModel.CollectionType == 0 || IndexEn.baseEnableModel.ExternalSensorEnable == 1;
-				if (flag)
+				if (IndexEn.baseModel.CollectionType == 0 || IndexEn.baseEnableModel.ExternalSensorEnable == 1)
 				{
 					this.uiRadioButton11.Enabled = true;
 				}
 				else
 				{
-					bool flag2 = IndexEn.baseModel.CollectionType == 1;
-					if (flag2)
+					if (IndexEn.baseModel.CollectionType == 1)
 					{
 						this.uiRadioButton12.Enabled = true;
 					}
@@ -461,21 +446,18 @@ namespace Sunny.UI.Demo
 
 		private void uiCheckBox4_CheckedChanged(object sender, EventArgs e)
 		{
-			bool @checked = this.uiCheckBox4.Checked;
-			if (@checked)
+			if (this.uiCheckBox4.Checked)
 			{
 				// Lower rows are switched on in the order 4, 5, 6, the reverse of the upper rows.
 				this.uiCheckBox5.Enabled = true;
 				this.uiCheckBox5.Checked = false;
-				bool flag = IndexEn.baseModel.CollectionType == 0 || IndexEn.baseEnableModel.ExternalSensorEnable == 1;
-				if (flag)
+				if (IndexEn.baseModel.CollectionType == 0 || IndexEn.baseEnableModel.ExternalSensorEnable == 1)
 				{
 					this.uiRadioButton18.Enabled = true;
 				}
 				else
 				{
-					bool flag2 = IndexEn.baseModel.CollectionType == 1;
-					if (flag2)
+					if (IndexEn.baseModel.CollectionType == 1)
 					{
 						this.uiRadioButton17.Enabled = true;
 					}
@@ -518,20 +500,17 @@ namespace Sunny.UI.Demo
 
 		private void uiCheckBox5_CheckedChanged(object sender, EventArgs e)
 		{
-			bool @checked = this.uiCheckBox5.Checked;
-			if (@checked)
+			if (this.uiCheckBox5.Checked)
 			{
 				this.uiCheckBox6.Enabled = true;
 				this.uiCheckBox6.Checked = false;
-				bool flag = IndexEn.baseModel.CollectionType == 0 || IndexEn.baseEnableModel.ExternalSensorEnable == 1;
-				if (flag)
+				if (IndexEn.baseModel.CollectionType == 0 || IndexEn.baseEnableModel.ExternalSensorEnable == 1)
 				{
 					this.uiRadioButton20.Enabled = true;
 				}
 				else
 				{
-					bool flag2 = IndexEn.baseModel.CollectionType == 1;
-					if (flag2)
+					if (IndexEn.baseModel.CollectionType == 1)
 					{
 						this.uiRadioButton19.Enabled = true;
 					}
@@ -574,18 +553,15 @@ namespace Sunny.UI.Demo
 
 		private void uiCheckBox6_CheckedChanged(object sender, EventArgs e)
 		{
-			bool @checked = this.uiCheckBox6.Checked;
-			if (@checked)
+			if (this.uiCheckBox6.Checked)
 			{
-				bool flag = IndexEn.baseModel.CollectionType == 0 || IndexEn.baseEnableModel.ExternalSensorEnable == 1;
-				if (flag)
+				if (IndexEn.baseModel.CollectionType == 0 || IndexEn.baseEnableModel.ExternalSensorEnable == 1)
 				{
 					this.uiRadioButton22.Enabled = true;
 				}
 				else
 				{
-					bool flag2 = IndexEn.baseModel.CollectionType == 1;
-					if (flag2)
+					if (IndexEn.baseModel.CollectionType == 1)
 					{
 						this.uiRadioButton21.Enabled = true;
 					}
@@ -627,8 +603,7 @@ namespace Sunny.UI.Demo
 		private void uiButton3_Click(object sender, EventArgs e)
 		{
 			// The button does nothing while no device is connected.
-			bool deviceConnected = FMain.deviceConnected;
-			if (deviceConnected)
+			if (FMain.deviceConnected)
 			{
 				this.uiRichTextBox2.Text = "";
 				IndexEn.newRecordIsSave = false;
@@ -641,8 +616,7 @@ namespace Sunny.UI.Demo
 				{
 					// Only labels whose names start with "uiMarkLabel" are blanked, so renaming
 					// one of them leaves it out of the reset.
-					bool flag = control.Name.StartsWith("uiMarkLabel");
-					if (flag)
+					if (control.Name.StartsWith("uiMarkLabel"))
 					{
 						control.Text = "";
 					}
@@ -669,13 +643,11 @@ namespace Sunny.UI.Demo
 		private void uiComboBox10_SelectedValueChanged(object sender, EventArgs e)
 		{
 			// SelectedValue is null while nothing is selected, so the handler returns early.
-			bool flag = this.uiComboBox10.SelectedItem == null;
-			if (!flag)
+			if (this.uiComboBox10.SelectedItem != null)
 			{
 				// Value "4" hands the start time to the date picker and locks uiComboBox17 and
 				// uiComboBox18. Any other value does the reverse.
-				bool flag2 = this.uiComboBox10.SelectedValue.ToString() == "4";
-				if (flag2)
+				if (this.uiComboBox10.SelectedValue.ToString() == "4")
 				{
 					// Seconds are dropped from the format, so a pattern ending "HH:mm:ss" shows as
 					// "HH:mm".
