@@ -79,31 +79,31 @@ namespace Sunny.UI.Demo
                 return GetTips("msg42");
             }
 
-            int intervalSecond = 0;
+            int interval = 0;
 
-            int intervalMillisecond = 0;
+            int intervalSeconds = 0;
 
             if (baseEnableModel.SecondEnable == 0)
             {
-                // With seconds off, intervalSecond holds hours*60 + minutes and the next line
+                // With seconds off, interval holds hours*60 + minutes and the next line
                 // scales it by 60. Hour 1 and minute 30 give 90, then 5400, which is compared
                 // below as seconds.
-                intervalSecond = Convert.ToInt32(uiComboBox11.SelectedValue) * 60 + Convert.ToInt32(uiComboBox15.SelectedValue);
+                interval = Convert.ToInt32(uiComboBox11.SelectedValue) * 60 + Convert.ToInt32(uiComboBox15.SelectedValue);
 
-                intervalMillisecond = (int)(intervalSecond * 60);
+                intervalSeconds = interval * 60;
             }
             else
             {
-                intervalSecond = Convert.ToInt32(uiComboBox11.SelectedValue) * 60 * 60 + Convert.ToInt32(uiComboBox15.SelectedValue) * 60 + Convert.ToInt32(uiComboBox16.SelectedValue);
+                interval = Convert.ToInt32(uiComboBox11.SelectedValue) * 60 * 60 + Convert.ToInt32(uiComboBox15.SelectedValue) * 60 + Convert.ToInt32(uiComboBox16.SelectedValue);
 
                 // Integer division drops the last digit, so 3635 s becomes 363 and then 3630. Any
                 // interval under 10 s becomes 0 and fails with msg20.
-                intervalSecond = intervalSecond / 10;
+                interval = interval / 10;
 
-                intervalMillisecond = (int)(intervalSecond * 10);
+                intervalSeconds = interval * 10;
             }
 
-            if (intervalSecond <= 0)
+            if (interval <= 0)
             {
                 return GetTips("msg20");
             }
@@ -126,7 +126,7 @@ namespace Sunny.UI.Demo
             // The product is widened to long because 35000 records times a one-day interval,
             // 3,024,000,000, exceeds int.MaxValue. Example: 20000 records at 60 s cover 1,200,000
             // s, about 13.9 days, so a delay of 14 days fails with msg21.
-            if ((long)quotety * intervalMillisecond < TimeSpan.FromDays(deferTime).TotalSeconds)
+            if ((long)quotety * intervalSeconds < TimeSpan.FromDays(deferTime).TotalSeconds)
             {
                 return GetTips("msg21");
             }
@@ -197,35 +197,35 @@ namespace Sunny.UI.Demo
             #region
             //低于下限告警次数
             List<Models.AlarmConfigBase> listModel = GetCurrWarningSet();
-            // Lower-limit alarms (RecordType 0) taken in Index order must strictly decrease. 10,
+            // Temperature alarms (RecordType 0) taken in Index order must strictly decrease. 10,
             // 5, 0 passes, while 10, 10 fails with msg17.
-            List<Models.AlarmConfigBase> warningDownModel = listModel.FindAll(w => w.RecordType == 0).OrderBy(w => w.Index).ToList();
-            if (warningDownModel.Count > 1)
+            List<Models.AlarmConfigBase> temperatureAlarms = listModel.FindAll(w => w.RecordType == 0).OrderBy(w => w.Index).ToList();
+            if (temperatureAlarms.Count > 1)
             {
-                int num1 = 0, num2 = 0;
-                for (int i = 0; i < warningDownModel.Count - 1; i++)
+                int threshold = 0, nextThreshold = 0;
+                for (int i = 0; i < temperatureAlarms.Count - 1; i++)
                 {
-                    num1 = warningDownModel[i].ThresholdValue;
-                    num2 = warningDownModel[i + 1].ThresholdValue;
-                    if (num1 <= num2)
+                    threshold = temperatureAlarms[i].ThresholdValue;
+                    nextThreshold = temperatureAlarms[i + 1].ThresholdValue;
+                    if (threshold <= nextThreshold)
                     {
                         tip = GetTips("msg17");
                         break;
                     }
                 }
             }
-            // Upper-limit alarms (RecordType 1) are held to the same strictly decreasing rule. If
+            // Humidity alarms (RecordType 1) are held to the same strictly decreasing rule. If
             // both lists fail, msg18 replaces msg17.
-            List<Models.AlarmConfigBase> warningUpModel = listModel.FindAll(w => w.RecordType == 1).OrderBy(w => w.Index).ToList();
+            List<Models.AlarmConfigBase> humidityAlarms = listModel.FindAll(w => w.RecordType == 1).OrderBy(w => w.Index).ToList();
             //高于上限告警次数
-            if (warningUpModel.Count > 1)
+            if (humidityAlarms.Count > 1)
             {
-                int num1 = 0, num2 = 0;
-                for (int i = 0; i < warningUpModel.Count - 1; i++)
+                int threshold = 0, nextThreshold = 0;
+                for (int i = 0; i < humidityAlarms.Count - 1; i++)
                 {
-                    num1 = warningUpModel[i].ThresholdValue;
-                    num2 = warningUpModel[i + 1].ThresholdValue;
-                    if (num1 <= num2)
+                    threshold = humidityAlarms[i].ThresholdValue;
+                    nextThreshold = humidityAlarms[i + 1].ThresholdValue;
+                    if (threshold <= nextThreshold)
                     {
                         tip = GetTips("msg18");
                         break;
