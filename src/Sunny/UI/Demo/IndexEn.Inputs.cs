@@ -115,18 +115,18 @@ namespace Sunny.UI.Demo
 
 
             //1s  35000或20000条
-            int quotety = (uiComboBox3.SelectedValue.ToString() == "0" ? 35000 : 20000);
+            int recordCapacity = (uiComboBox3.SelectedValue.ToString() == "0" ? 35000 : 20000);
 
-            int deferTime = 0;
-            if (!int.TryParse(uiTextBox11.Text.Trim(), out deferTime))
+            int workDays = 0;
+            if (!int.TryParse(uiTextBox11.Text.Trim(), out workDays))
             {
                 return GetTips("msg47");
             }
 
             // The product is widened to long because 35000 records times a one-day interval,
             // 3,024,000,000, exceeds int.MaxValue. Example: 20000 records at 60 s cover 1,200,000
-            // s, about 13.9 days, so a delay of 14 days fails with msg21.
-            if ((long)quotety * intervalSeconds < TimeSpan.FromDays(deferTime).TotalSeconds)
+            // s, about 13.9 days, so a duration of 14 days fails with msg21.
+            if ((long)recordCapacity * intervalSeconds < TimeSpan.FromDays(workDays).TotalSeconds)
             {
                 return GetTips("msg21");
             }
@@ -640,16 +640,16 @@ namespace Sunny.UI.Demo
         {
             if (string.IsNullOrEmpty(uiTextBox11.Text.Trim()))
             {
-                // An empty delay is marked red only after the page has loaded, so the initial load
+                // An empty duration is marked red only after the page has loaded, so the initial load
                 // does not flag it.
                 if (pageIsLoaded)
                     uiTextBox11.Style = UIStyle.Red;
             }
             else
             {
-                int defer = Convert.ToInt32(uiTextBox11.Text);
-                // A delay below 1 is cleared and marked red.
-                if (defer < 1)
+                int days = Convert.ToInt32(uiTextBox11.Text);
+                // A duration below 1 is cleared and marked red.
+                if (days < 1)
                 {
                     uiTextBox11.Text = "";
                     uiTextBox11.Style = UIStyle.Red;
@@ -678,24 +678,24 @@ namespace Sunny.UI.Demo
                     return;
                 }
                 int days = Convert.ToInt32(uiTextBox11.Text);
-                double defer = TimeSpan.FromDays(days).TotalSeconds;
-                long quotety = (uiComboBox3.SelectedValue.ToString() == "0" ? 35000 : 20000);
+                double workSeconds = TimeSpan.FromDays(days).TotalSeconds;
+                long recordCapacity = (uiComboBox3.SelectedValue.ToString() == "0" ? 35000 : 20000);
                 long interval = 0;
                 if (baseEnableModel.SecondEnable == 0)
                     interval = (Convert.ToInt32(uiComboBox11.SelectedValue) * 60 + Convert.ToInt32(uiComboBox15.SelectedValue)) * 60;
                 else
                     interval = Convert.ToInt32(uiComboBox11.SelectedValue) * 3600 + Convert.ToInt32(uiComboBox15.SelectedValue) * 60 + Convert.ToInt32(uiComboBox16.SelectedValue);
-                // A delay beyond capacity drops the last typed character, so with 20000 records at
+                // A duration beyond capacity drops the last typed character, so with 20000 records at
                 // 60 s, typing "14" falls back to "1". Unlike CheckData, the seconds mode here is
                 // not rounded down to a multiple of 10.
-                if (quotety * interval < defer)
+                if (recordCapacity * interval < workSeconds)
                 {
                     uiTextBox11.Text = uiTextBox11.Text.Substring(0, uiTextBox11.Text.Length - 1);
                     uiTextBox11.Select(uiTextBox11.TextLength, 0);
                 }
 
-                // Whatever the capacity, a delay above 180 days is replaced by 180.
-                if (TimeSpan.FromDays(180).TotalSeconds < defer)
+                // Whatever the capacity, a duration above 180 days is replaced by 180.
+                if (TimeSpan.FromDays(180).TotalSeconds < workSeconds)
                 {
                     uiTextBox11.Text = "180";
                     uiTextBox11.Select(uiTextBox11.TextLength, 0);
@@ -791,47 +791,47 @@ namespace Sunny.UI.Demo
                     uiTextBox3.Text = "";
 
             }
-            // The record count depends on this box, so the delay limit is checked again.
+            // The record count depends on this box, so the duration limit is checked again.
             CheckInterval();
         }
 
         private void CheckInterval()
         {
             // Any failure is swallowed and leaves the box and label as they were. Examples are
-            // empty or non-numeric delay text, or no selection in uiComboBox3.
+            // empty or non-numeric duration text, or no selection in uiComboBox3.
             try
             {
                 int days = Convert.ToInt32(uiTextBox11.Text);
-                double defer = TimeSpan.FromDays(days).TotalSeconds;
-                long quotety = (uiComboBox3.SelectedValue.ToString() == "0" ? 35000 : 20000);
+                double workSeconds = TimeSpan.FromDays(days).TotalSeconds;
+                long recordCapacity = (uiComboBox3.SelectedValue.ToString() == "0" ? 35000 : 20000);
                 long interval = 0;
                 if (baseEnableModel.SecondEnable == 0)
                     interval = (Convert.ToInt32(uiComboBox11.SelectedValue) * 60 + Convert.ToInt32(uiComboBox15.SelectedValue)) * 60;
                 else
                     interval = Convert.ToInt32(uiComboBox11.SelectedValue) * 3600 + Convert.ToInt32(uiComboBox15.SelectedValue) * 60 + Convert.ToInt32(uiComboBox16.SelectedValue);
-                long temp = quotety * interval;
+                long capacitySeconds = recordCapacity * interval;
 
-                // val is the recording capacity in whole days, truncated. 35000 records at 600 s
+                // capacityDays is the recording capacity in whole days, truncated. 35000 records at 600 s
                 // is 21,000,000 s, about 243.06 days, giving 243, which the cap below shows as
                 // 180.
-                double val = Math.Truncate(TimeSpan.FromSeconds(temp).TotalDays);
+                double capacityDays = Math.Truncate(TimeSpan.FromSeconds(capacitySeconds).TotalDays);
 
-                // A delay longer than the capacity is cut down to the whole days that fit. 20000
+                // A duration longer than the capacity is cut down to the whole days that fit. 20000
                 // records at 60 s give 13.
-                if (temp < defer)
+                if (capacitySeconds < workSeconds)
                 {
-                    uiTextBox11.Text = Math.Truncate(TimeSpan.FromSeconds(temp).TotalDays).ToString();
+                    uiTextBox11.Text = Math.Truncate(TimeSpan.FromSeconds(capacitySeconds).TotalDays).ToString();
                 }
                 else if (days > 180)
                 {
                     uiTextBox11.Text = "180";
-                    uiLabel86.Text = GetTips("msg30") + val.ToString() + GetTips("msg31");
+                    uiLabel86.Text = GetTips("msg30") + capacityDays.ToString() + GetTips("msg31");
                 }
 
-                if (val > 180) val = 180;
+                if (capacityDays > 180) capacityDays = 180;
                 // This last assignment always wins, so the label shows the capacity capped at 180
                 // days whichever branch ran.
-                uiLabel86.Text = GetTips("msg30") + val.ToString() + GetTips("msg31");
+                uiLabel86.Text = GetTips("msg30") + capacityDays.ToString() + GetTips("msg31");
             }
             catch (Exception)
             {
