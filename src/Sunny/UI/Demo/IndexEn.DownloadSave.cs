@@ -39,7 +39,7 @@ namespace Sunny.UI.Demo
                     // The span is RecordCount - 1 intervals. 100 records at 60 s give 5940 s,
                     // shown as 1H 39M.
                     DateTime endTime = startTime.AddSeconds((baseModel.RecordCount - 1) * secondInterval);
-                    TimeSpan ts2 = TimeSpan.FromSeconds((baseModel.RecordCount - 1) * secondInterval);
+                    TimeSpan recordSpan = TimeSpan.FromSeconds((baseModel.RecordCount - 1) * secondInterval);
 
                     //保存分组信息
                     //判断是否为温湿，只有温度，但插头湿温度外置，修改分组记录类型
@@ -67,7 +67,7 @@ namespace Sunny.UI.Demo
                         StartTime = startTime,
                         EndTime = endTime,
                         RecordCount = groupRecordCount,
-                        RecordPeriods = ts2.TotalSeconds,
+                        RecordPeriods = recordSpan.TotalSeconds,
                         DateTimeFormat = baseModel.TimeFormat,
                         SecondEnable = baseEnableModel.SecondEnable,
                         UsageCounter = baseEnableModel.UseTimes,
@@ -85,7 +85,7 @@ namespace Sunny.UI.Demo
                     // Pause, error and empty markers are excluded before statistics and threshold
                     // checks. Order is packet number, then index within the packet.
                     var recordList = FMain.newRecordList.Where(record => record.Temperature != pauseVal && record.Temperature != wrongVal && record.Temperature != nullVal).OrderBy(record => record.PackageNo).ThenBy(record => record.RecordIdx).ToList();
-                    List<PackageRecordModel> relRecelList = new List<PackageRecordModel>();
+                    List<PackageRecordModel> humidityRecordList = new List<PackageRecordModel>();
                     if (recordList.Count > 0)
                     {
                         //根据温度湿度计算最大值，最小值，平均值
@@ -120,12 +120,12 @@ namespace Sunny.UI.Demo
                         // group above.
                         if (baseModel.CollectionType > 0)
                         {
-                            relRecelList = FMain.newRecordList.Where(record => record.Humidity != pauseVal && record.Humidity != wrongVal && record.Humidity != nullVal).OrderBy(record => record.PackageNo).ThenBy(record => record.RecordIdx).ToList();
-                            if (relRecelList.Count > 0)
+                            humidityRecordList = FMain.newRecordList.Where(record => record.Humidity != pauseVal && record.Humidity != wrongVal && record.Humidity != nullVal).OrderBy(record => record.PackageNo).ThenBy(record => record.RecordIdx).ToList();
+                            if (humidityRecordList.Count > 0)
                             {
-                                maxHumidity = relRecelList.Max(r => r.Humidity);
-                                minHumidity = relRecelList.Min(r => r.Humidity);
-                                avgHumidity = relRecelList.Average(r => r.Humidity);
+                                maxHumidity = humidityRecordList.Max(r => r.Humidity);
+                                minHumidity = humidityRecordList.Min(r => r.Humidity);
+                                avgHumidity = humidityRecordList.Average(r => r.Humidity);
                             }
                         }
                         FMain.newGroup.MaxHumidity = maxHumidity;
@@ -145,7 +145,7 @@ namespace Sunny.UI.Demo
                         string tempUnit = baseModel.TemperatureUnit == 0 ? this.uiRadioButton7.Text : this.uiRadioButton8.Text;
 
                         // Seconds are left out of the displayed span.
-                        this.uiMarkLabel19.Text = (ts2.Days > 0 ? ts2.Days.ToString() + "D " : "") + ts2.Hours.ToString() + "H " + ts2.Minutes.ToString() + "M ";
+                        this.uiMarkLabel19.Text = (recordSpan.Days > 0 ? recordSpan.Days.ToString() + "D " : "") + recordSpan.Hours.ToString() + "H " + recordSpan.Minutes.ToString() + "M ";
                         this.uiMarkLabel22.Text = $"{FMain.newGroup.MaxTemperature.GetStrValue()}{tempUnit}";
                         this.uiMarkLabel23.Text = $"{FMain.newGroup.MinTemperature.GetStrValue()}{tempUnit}";
                         this.uiMarkLabel24.Text = $"{FMain.newGroup.AvgTemperature.GetStrValue()}{tempUnit}";
@@ -162,7 +162,7 @@ namespace Sunny.UI.Demo
                         this.uiMarkLabel21.Text = endTime.ToString(currDateFormat);
 
                         // PackageRecordModel must be a reference type, since its Temperature is
-                        // set through the list indexer. recordList and relRecelList share these
+                        // set through the list indexer. recordList and humidityRecordList share these
                         // objects, so the threshold checks below see Fahrenheit values when the
                         // unit is 1.
                         if (baseModel.TemperatureUnit == 1)
@@ -239,17 +239,17 @@ namespace Sunny.UI.Demo
                             if (hlList.Count > 0) hlVal = hlList.OrderBy(th => th.ThresholdValue).LastOrDefault().ThresholdValue;
                             if (hhList.Count > 0 && hlList.Count > 0)
                             {
-                                hoverrunRecordList = relRecelList.FindAll(r => r.Humidity >= hhVal || r.Humidity <= hlVal).OrderBy(r => r.ID).ToList();
+                                hoverrunRecordList = humidityRecordList.FindAll(r => r.Humidity >= hhVal || r.Humidity <= hlVal).OrderBy(r => r.ID).ToList();
                                 type = 0;
                             }
                             else if (hhList.Count > 0 && hlList.Count == 0)
                             {
-                                hoverrunRecordList = relRecelList.FindAll(r => r.Humidity >= hhVal).OrderBy(r => r.ID).ToList();
+                                hoverrunRecordList = humidityRecordList.FindAll(r => r.Humidity >= hhVal).OrderBy(r => r.ID).ToList();
                                 type = 1;
                             }
                             else if (hhList.Count == 0 && hlList.Count > 0)
                             {
-                                hoverrunRecordList = relRecelList.FindAll(r => r.Humidity <= hlVal).OrderBy(r => r.ID).ToList();
+                                hoverrunRecordList = humidityRecordList.FindAll(r => r.Humidity <= hlVal).OrderBy(r => r.ID).ToList();
                                 type = -1;
                             }
                             FMain.newGroup.MaxHumiIsNormal = CheckValueIsNormal(FMain.newGroup.MaxHumidity, hhVal, hlVal, type);
@@ -511,7 +511,7 @@ namespace Sunny.UI.Demo
         {
             int duration = 0;
             int count = 0;
-            int maxContinuou = 0;
+            int maxContinuous = 0;
             OverrunModel overrun = new OverrunModel();
 
             // With no over-limit records, the result keeps its default duration, count and
@@ -523,7 +523,7 @@ namespace Sunny.UI.Demo
             if (wModel.AlarmType == 16)
             {
                 //计算最大连续记录段数
-                maxContinuou = MaxContinuousSegment(overrunList);
+                maxContinuous = MaxContinuousSegment(overrunList);
             }
             // The record with the lowest ID in the whole recording is removed only after the count
             // and the longest run are taken, so those still include it. Ten over-limit records
@@ -544,9 +544,9 @@ namespace Sunny.UI.Demo
             }
             else
             {
-                // For any AlarmType other than 16 or 32, maxContinuou stays 0, so this comparison
+                // For any AlarmType other than 16 or 32, maxContinuous stays 0, so this comparison
                 // is never true and Warning stays false.
-                if (maxContinuou * FMain.newGroup.RecordInterval > wModel.AlarmDelay * 60)
+                if (maxContinuous * FMain.newGroup.RecordInterval > wModel.AlarmDelay * 60)
                     overrun.Warning = true;
             }
             return overrun;
