@@ -15,11 +15,11 @@ namespace Sunny.UI.Demo
             string Len = "";
             string Ck = "";//校验
             string End = "EE";//帧尾
-            string DateAll = "";
-            var len1 = 0;
-            DateAll = string.Empty;//初始化数据内容
+            string frame = "";
+            var sum = 0;
+            frame = string.Empty;//初始化数据内容
             int DataSizeTotal = 46;//总字节数
-            byte[] DataAll = new byte[46];//初始化数据内容字节数组
+            byte[] DataAll = new byte[DataSizeTotal];//初始化数据内容字节数组
             for (int i = 0; i < DataAll.Length; i++)
                 DataAll[i] = 0xFF;//内容先初始完成ff
 
@@ -100,21 +100,21 @@ namespace Sunny.UI.Demo
 
             // 46 gives "2E".
             Len = DataSizeTotal.ToString("X2");
-            DateAll = Head + CmdId + Len;//帧头+命令字+数据长度     
-            len1 = Convert.ToByte(Head, 16) + Convert.ToByte(CmdId, 16) + Convert.ToByte(Len, 16);//帧头+命令字+数据长度的和
+            frame = Head + CmdId + Len;//帧头+命令字+数据长度     
+            sum = Convert.ToByte(Head, 16) + Convert.ToByte(CmdId, 16) + Convert.ToByte(Len, 16);//帧头+命令字+数据长度的和
             for (int i = 0; i < DataSizeTotal; i++)
             {
-                len1 += DataAll[i];//循环求和
-                DateAll += DataAll[i].ToString("X2");//累加字符串
+                sum += DataAll[i];//循环求和
+                frame += DataAll[i].ToString("X2");//累加字符串
             }
             // Checksum is the low byte of head + command + length + data, and the tail is
             // excluded. Example: AA+D2+2E = 0x1AA, so these three bytes contribute 0xAA.
-            Ck = (len1 & 0xFF).ToString("X2");
-            DateAll = DateAll + Ck + End;
+            Ck = (sum & 0xFF).ToString("X2");
+            frame = frame + Ck + End;
 
-            WriteLog("=>设备  " + DateAll);
+            WriteLog("=>设备  " + frame);
 
-            byte[] arr = Common.StringHelper.strToHexBytes(DateAll);//转字符数组
+            byte[] arr = Common.StringHelper.strToHexBytes(frame);//转字符数组
             device.write(arr);
         }
         /// <summary>
@@ -127,34 +127,34 @@ namespace Sunny.UI.Demo
             string Len = "";//固定50个字节
             string Ck = "";//校验
             string End = "EE";//帧尾
-            string DateAll = "";
-            var len1 = 0;
-            DateAll = string.Empty;//初始化数据内容
+            string frame = "";
+            var sum = 0;
+            frame = string.Empty;//初始化数据内容
 
             // Hex 0x32 = 50 data bytes.
             Len = "32";//数据长度约定的是50个字节的长度
-            DateAll = Head + CmdId + Len;//帧头+命令字+数据长度     
-            len1 = Convert.ToByte(Head, 16) + Convert.ToByte(CmdId, 16) + Convert.ToByte(Len, 16);//帧头+命令字+数据长度的和
+            frame = Head + CmdId + Len;//帧头+命令字+数据长度     
+            sum = Convert.ToByte(Head, 16) + Convert.ToByte(CmdId, 16) + Convert.ToByte(Len, 16);//帧头+命令字+数据长度的和
 
             // Encoding.Default uses the machine's ANSI code page, so the byte count depends on the
             // system.
-            byte[] srcDate = System.Text.Encoding.Default.GetBytes(uiRichTextBox1.Text.Trim());
-            for (int i = 0; i < srcDate.Length; i++)
+            byte[] descBytes = System.Text.Encoding.Default.GetBytes(uiRichTextBox1.Text.Trim());
+            for (int i = 0; i < descBytes.Length; i++)
             {
-                len1 += srcDate[i];//循环求和
-                DateAll += srcDate[i].ToString("X2");//累加字符串
+                sum += descBytes[i];//循环求和
+                frame += descBytes[i].ToString("X2");//累加字符串
             }
             // Zero padding adds nothing to the checksum sum.
-            for (int i = srcDate.Length; i < 50; i++)
+            for (int i = descBytes.Length; i < 50; i++)
             {
-                DateAll += "00";//累加字符串
+                frame += "00";//累加字符串
             }
-            Ck = (len1 & 0xFF).ToString("X2");
-            DateAll = DateAll + Ck + End;
+            Ck = (sum & 0xFF).ToString("X2");
+            frame = frame + Ck + End;
 
-            WriteLog("=>设备  " + DateAll);
+            WriteLog("=>设备  " + frame);
 
-            byte[] arr = Common.StringHelper.strToHexBytes(DateAll);//转字符数组
+            byte[] arr = Common.StringHelper.strToHexBytes(frame);//转字符数组
             device.write(arr);
         }
 
