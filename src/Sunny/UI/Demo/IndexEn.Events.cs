@@ -19,7 +19,7 @@ namespace Sunny.UI.Demo
         private void uiTextBox_Leave(object sender, EventArgs e)
         {
             UITextBox txt = (UITextBox)sender;
-            bool isContinue = false;
+            bool hasEmptyBox = false;
             // Any enabled empty uiTextBox is marked red, and the order check below is skipped
             // until all are filled. This handler never resets the red style.
             List<Control> lstControl = ControlEx.GetAllControls(uiTableLayoutPanel1);
@@ -32,16 +32,16 @@ namespace Sunny.UI.Demo
                         if (string.IsNullOrEmpty(item.Text))
                         {
                             ((UITextBox)item).Style = UIStyle.Red;
-                            if (!isContinue)
+                            if (!hasEmptyBox)
                             {
-                                isContinue = true;
+                                hasEmptyBox = true;
                             }
                         }
                     }
                 }
             }
 
-            if (isContinue)
+            if (hasEmptyBox)
             {
                 return;
             }
@@ -78,7 +78,7 @@ namespace Sunny.UI.Demo
             var lst = GetCurrWarningSet();
             var lstFilter = lst.FindAll(w => w.RecordType == rType).OrderBy(w => w.Index).ToList();
 
-            int selectValueChanged = -1;
+            int unorderedIndex = -1;
             // Sorted by Index, thresholds must strictly decrease. With fewer than two entries
             // there is nothing to compare.
             if (lstFilter.Count > 1)
@@ -93,22 +93,22 @@ namespace Sunny.UI.Demo
                     // For example, 50, 40, 45 at indexes 1, 2, 3 clears index 2 (uiTextBox8).
                     if (firAlarmValue <= secAlarmValue)
                     {
-                        selectValueChanged = lstFilter[i].Index;
+                        unorderedIndex = lstFilter[i].Index;
                         break;
                     }
                 }
 
-                if (selectValueChanged > -1)
+                if (unorderedIndex > -1)
                 {
-                    if (selectValueChanged == 1)
+                    if (unorderedIndex == 1)
                         uiTextBox14.Text = "";
-                    else if (selectValueChanged == 2)
+                    else if (unorderedIndex == 2)
                         uiTextBox8.Text = "";
-                    else if (selectValueChanged == 3)
+                    else if (unorderedIndex == 3)
                         uiTextBox17.Text = "";
-                    else if (selectValueChanged == 4)
+                    else if (unorderedIndex == 4)
                         uiTextBox18.Text = "";
-                    else if (selectValueChanged == 5)
+                    else if (unorderedIndex == 5)
                         uiTextBox19.Text = "";
                     else
                         uiTextBox20.Text = "";
@@ -118,7 +118,7 @@ namespace Sunny.UI.Demo
         private void uiTextBox_Leave2(object sender, EventArgs e)
         {
             UITextBox txt = (UITextBox)sender;
-            bool isContinue = false;
+            bool hasEmptyBox = false;
             List<Control> lstControl = ControlEx.GetAllControls(uiTableLayoutPanel1);
             foreach (Control item in lstControl)
             {
@@ -129,16 +129,16 @@ namespace Sunny.UI.Demo
                         if (string.IsNullOrEmpty(item.Text))
                         {
                             ((UITextBox)item).Style = UIStyle.Red;
-                            if (!isContinue)
+                            if (!hasEmptyBox)
                             {
-                                isContinue = true;
+                                hasEmptyBox = true;
                             }
                         }
                     }
                 }
             }
 
-            if (isContinue)
+            if (hasEmptyBox)
             {
                 return;
             }
@@ -250,7 +250,7 @@ namespace Sunny.UI.Demo
                     byte[] crcByteArray;
                     string pkgNo = "";
                     string tail = "EE";
-                    string packageNo = "";
+                    string frame = "";
                     int headInt = Convert.ToByte(head, 16);
                     int orderInt = Convert.ToByte(order, 16);
                     int cmdLenInt = Convert.ToByte(cmdLen, 16);
@@ -270,8 +270,8 @@ namespace Sunny.UI.Demo
                             crcByteArray = BitConverter.GetBytes(i);
                             cumulativeAdditionResult = cumulativeAdditionResult + crcByteArray[1] + crcByteArray[0];
                             crc = (cumulativeAdditionResult & 0xFF).ToString("X2");
-                            packageNo = head + order + cmdLen + pkgNo + crc + tail;
-                            byte[] bCommand = Common.StringHelper.strToHexBytes(packageNo);
+                            frame = head + order + cmdLen + pkgNo + crc + tail;
+                            byte[] bCommand = Common.StringHelper.strToHexBytes(frame);
                             device.write(bCommand);
                             System.Threading.Thread.Sleep(30);
                         }
@@ -299,30 +299,30 @@ namespace Sunny.UI.Demo
             string strTimeZoneValue = uiComboBox2.SelectedValue.ToString();
             int intTimeZone = Convert.ToByte(strTimeZoneValue, 16);//new selected time zone
 
-            float hourMinuteInt = 0;
+            float hours = 0;
             // Codes below 30 are positive offsets: the high nibble gives half hours and the low
             // nibble whole hours. For example, 0x15 is 0.5 + 5 = 5.5 h.
             if (intTimeZone < 30)
-                hourMinuteInt = Convert.ToSingle(((intTimeZone & 0xF0) / 16 * 0.5)) + (intTimeZone & 0x0F);
+                hours = Convert.ToSingle(((intTimeZone & 0xF0) / 16 * 0.5)) + (intTimeZone & 0x0F);
             else
-                hourMinuteInt = Convert.ToSingle((((intTimeZone & 0xF0) / 16) % 2 * 0.5 * -1)) - (intTimeZone & 0x0F);
+                hours = Convert.ToSingle((((intTimeZone & 0xF0) / 16) % 2 * 0.5 * -1)) - (intTimeZone & 0x0F);
 
-            float oldHourMinuteInt = 0;
+            float oldHours = 0;
             if (oldIntTimeZone < 30)
-                oldHourMinuteInt = Convert.ToSingle(((oldIntTimeZone & 0xF0) / 16 * 0.5)) + (oldIntTimeZone & 0x0F);
+                oldHours = Convert.ToSingle(((oldIntTimeZone & 0xF0) / 16 * 0.5)) + (oldIntTimeZone & 0x0F);
             else
-                oldHourMinuteInt = Convert.ToSingle((((oldIntTimeZone & 0xF0) / 16) % 2 * 0.5 * -1)) - (oldIntTimeZone & 0x0F);
+                oldHours = Convert.ToSingle((((oldIntTimeZone & 0xF0) / 16) % 2 * 0.5 * -1)) - (oldIntTimeZone & 0x0F);
 
-            DateTime minDt = DateTime.MinValue;
+            DateTime pickerTime = DateTime.MinValue;
             // Switches to the standard format so the text parses with it, then switches back
             // before the shifted time is written.
             uiDatetimePicker1.DateFormat = FMain.standardDateTimeFormat;
-            // If parsing fails, minDt is DateTime.MinValue.
-            DateTime.TryParseExact(uiDatetimePicker1.Text, FMain.standardDateTimeFormat, null, System.Globalization.DateTimeStyles.None, out minDt);
+            // If parsing fails, pickerTime is DateTime.MinValue.
+            DateTime.TryParseExact(uiDatetimePicker1.Text, FMain.standardDateTimeFormat, null, System.Globalization.DateTimeStyles.None, out pickerTime);
             uiDatetimePicker1.DateFormat = currDateFormat;
             // Moves the start time by the zone difference. Going from 8 h to 5.5 h adds -2.5
             // hours.
-            uiDatetimePicker1.Text = minDt.AddHours(-1 * (oldHourMinuteInt - hourMinuteInt)).ToString(currDateFormat);
+            uiDatetimePicker1.Text = pickerTime.AddHours(-1 * (oldHours - hours)).ToString(currDateFormat);
             // Stored last so the next change shifts from this zone.
             oldIntTimeZone = intTimeZone;
         }
