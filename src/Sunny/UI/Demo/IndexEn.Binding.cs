@@ -428,8 +428,8 @@ namespace Sunny.UI.Demo
                 uiComboBox2.SelectedValue = baseModel.TimeZone.ToString("X").PadLeft(2, '0');
             else
                 uiComboBox2.SelectedIndex = 0;
-            var dateFormat = ControlsHelper.GetAllTimeFormat().FindAll(c => c.Value == baseModel.TimeFormat.ToString()).Count();
-            if (dateFormat > 0)
+            var timeFormatCount = ControlsHelper.GetAllTimeFormat().FindAll(c => c.Value == baseModel.TimeFormat.ToString()).Count();
+            if (timeFormatCount > 0)
                 uiComboBox1.SelectedValue = baseModel.TimeFormat.ToString();
             else
                 uiComboBox1.SelectedIndex = 0;
@@ -508,8 +508,8 @@ namespace Sunny.UI.Demo
             DateTime.TryParseExact(baseModel.DeviceTime, standardDateTimeFormat.Replace("yyyy", "yy"), null, System.Globalization.DateTimeStyles.None, out standardDate);
             uiDatetimePicker1.Text = standardDate.ToString(currDateFormat);
             timer3.Enabled = true;
-            var StartUpTypeCount = ControlsHelper.GetControlItems(CurrLanguage, "StartUpType").FindAll(c => c.Value == baseModel.StartUpType.ToString()).Count();
-            if (StartUpTypeCount > 0)
+            var startUpTypeCount = ControlsHelper.GetControlItems(CurrLanguage, "StartUpType").FindAll(c => c.Value == baseModel.StartUpType.ToString()).Count();
+            if (startUpTypeCount > 0)
                 uiComboBox10.SelectedValue = baseModel.StartUpType.ToString();
             else
                 uiComboBox10.SelectedIndex = 0;
