@@ -247,7 +247,7 @@ namespace Sunny.UI.Demo
                     string order = "D4";
                     string cmdLen = "02";
                     string crc = "";
-                    byte[] crcByteArray;
+                    byte[] packageNoBytes;
                     string pkgNo = "";
                     string tail = "EE";
                     string frame = "";
@@ -267,8 +267,8 @@ namespace Sunny.UI.Demo
                             pkgNo = i.ToString("X").PadLeft(4, '0');
                             // BitConverter gives the bytes low first on little-endian machines, so
                             // [1] is the high byte and [0] the low byte of the number.
-                            crcByteArray = BitConverter.GetBytes(i);
-                            cumulativeAdditionResult = cumulativeAdditionResult + crcByteArray[1] + crcByteArray[0];
+                            packageNoBytes = BitConverter.GetBytes(i);
+                            cumulativeAdditionResult = cumulativeAdditionResult + packageNoBytes[1] + packageNoBytes[0];
                             crc = (cumulativeAdditionResult & 0xFF).ToString("X2");
                             frame = head + order + cmdLen + pkgNo + crc + tail;
                             byte[] bCommand = Common.StringHelper.strToHexBytes(frame);
