@@ -50,11 +50,5 @@ namespace Sunny.UI.Demo
         public static bool pageIsLoaded = false;
         private static int tempDownLoadSuccessCount = 0;
         public static int oldIntTimeZone = 13;
-
-        /// <summary>
-        /// Inside Index this nested delegate hides System.Action&lt;T&gt;, so a bare one-argument
-        /// Action here means this type, not the framework one.
-        /// </summary>
-        public delegate void Action<in T>(T t);
     }
 }
