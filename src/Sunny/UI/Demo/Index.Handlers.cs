@@ -529,7 +529,7 @@ namespace Sunny.UI.Demo
             }
         }
 
-        public void SendDownloadCommmand()
+        public void SendDownloadCommand()
         {
             if (FMain.deviceConnected)
             {

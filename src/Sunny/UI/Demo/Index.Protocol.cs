@@ -522,7 +522,7 @@ namespace Sunny.UI.Demo
 
             if (baseModel.RecordCount > 0)
             {
-                Action sendCommand = new Action(SendDownloadCommmand);
+                Action sendCommand = new Action(SendDownloadCommand);
                 this.Invoke(sendCommand);
             }
             else
