@@ -681,16 +681,16 @@ namespace Sunny.UI.Demo
             string frameLength = "";
             string packageCheckCode = "";
             string endFrame = "EE";
-            string statusCode = "";
+            string frame = "";
             int checksumOfUnSetValue = 0;
             string UnsignedWord = "FFFFFFFFFFFF";
 
-            int tempCaliValue = int.Parse(uiTextBox11.Text.Trim());
-            // Calibration values outside 1 to 400 are sent as 0x0190. 250 becomes "00FA".
-            string calibrationValue = (tempCaliValue > 400 || tempCaliValue < 1) ? "0190" : tempCaliValue.ToString("X").PadLeft(4, '0');
-            // On little-endian, tempArray[1] and tempArray[0] are the high and low bytes of the
+            int workDays = int.Parse(uiTextBox11.Text.Trim());
+            // Work days outside 1 to 400 are sent as 0x0190. 250 becomes "00FA".
+            string workDaysValue = (workDays > 400 || workDays < 1) ? "0190" : workDays.ToString("X").PadLeft(4, '0');
+            // On little-endian, workDaysArray[1] and workDaysArray[0] are the high and low bytes of the
             // value sent, used in the checksum.
-            byte[] tempArray = BitConverter.GetBytes(Convert.ToInt32(calibrationValue, 16));
+            byte[] workDaysArray = BitConverter.GetBytes(Convert.ToInt32(workDaysValue, 16));
 
             // 保留
             string humidityCompareValue = "FFFFFFFF";
@@ -790,29 +790,29 @@ namespace Sunny.UI.Demo
                 }
             }
 
-            // 启动方式
-            string startupType = uiCheckBox7.Checked ? "01" : "02";
-
-            // 启动立即
-            string startupMethod = uiRadioButton7.Checked ? "00" : "01";
-
-            // 单位
-            string temperatureUnit = uiComboBox1.SelectedValue.ToString().PadLeft(2, '0');
-
-            // 采集方式
-            string collectionType = uiComboBox3.SelectedValue.ToString().PadLeft(2, '0');
-
             // 关机方式
-            string shutDownMethod = uiRadioButton9.Checked ? "00" : "01";
+            string shutdownType = uiCheckBox7.Checked ? "01" : "02";
+
+            // 温度单位
+            string temperatureUnit = uiRadioButton7.Checked ? "00" : "01";
+
+            // 时间格式
+            string timeFormat = uiComboBox1.SelectedValue.ToString().PadLeft(2, '0');
+
+            // 报表格式
+            string reportFormat = uiComboBox3.SelectedValue.ToString().PadLeft(2, '0');
+
+            // 语言
+            string language = uiRadioButton9.Checked ? "00" : "01";
 
             // 保留
             string retain = "FFFF";
 
-            // 报表格式
-            string reportFormat = uiComboBox10.SelectedValue.ToString().PadLeft(2, '0');
+            // 启动方式
+            string startupType = uiComboBox10.SelectedValue.ToString().PadLeft(2, '0');
 
-            // 时间格式
-            string timeFormat = uiRadioButton6.Checked ? "00" : "01";
+            // 温度报告
+            string tempReport = uiRadioButton6.Checked ? "00" : "01";
 
             // 暂停功能
             string pauseFunction = uiRadioButton1.Checked ? "01" : "00";
@@ -824,11 +824,11 @@ namespace Sunny.UI.Demo
             string sensorType = uiComboBox14.SelectedItem == null ? "01" : uiComboBox14.SelectedValue.ToString().PadLeft(2, '0');
 
             // 采集模式 0-T+H  1-T; 2-H
-            string _collectionType = baseModel.CollectionType.ToString().PadLeft(2, '0');
+            string collectionType = baseModel.CollectionType.ToString().PadLeft(2, '0');
             // An enabled external sensor set to type "02", or an ExternalSensorEnable of 0x11,
             // forces the T+H sampling mode.
             if ((baseEnableModel.ExternalSensorEnable == 1 && sensorType == "02") || baseEnableModel.ExternalSensorEnable == 0x11)
-                _collectionType = "00";
+                collectionType = "00";
 
             // 是否使用密码
             string isUsePassword = "FF";
@@ -843,11 +843,11 @@ namespace Sunny.UI.Demo
             string _minute = currTime.Minute.ToString("X2");
             string _second = currTime.Second.ToString("X2");
 
-            string Content = UnsignedWord + calibrationValue + humidityCompareValue + intervalArray[1].ToString("X2")
+            string Content = UnsignedWord + workDaysValue + humidityCompareValue + intervalArray[1].ToString("X2")
                 + intervalArray[0].ToString("X2") + _delayed[0].ToString("X2") + _delayed[1].ToString("X2")
-                + timeZone + warningType + warningHeighValue + warningLowerValue + startupType + startupMethod
-                + _collectionType + temperatureUnit + collectionType + shutDownMethod + retain + reportFormat
-                + timeFormat + pauseFunction + repeatUse + sensorType + isUsePassword + _year + _month + _day + _hour
+                + timeZone + warningType + warningHeighValue + warningLowerValue + shutdownType + temperatureUnit
+                + collectionType + timeFormat + reportFormat + language + retain + startupType
+                + tempReport + pauseFunction + repeatUse + sensorType + isUsePassword + _year + _month + _day + _hour
                 + _minute + _second + "FF";
 
             // The length byte counts content bytes, which is two hex characters per byte.
@@ -856,19 +856,19 @@ namespace Sunny.UI.Demo
             // to or reordered in Content must also be added here. The fixed FF fields appear as
             // 0xFF times their byte count. Only the low byte is sent.
             checksumOfUnSetValue = Convert.ToByte(headFrame, 16) + Convert.ToByte(functionCode, 16)
-                + Convert.ToByte(frameLength, 16) + 0xFF * 6 + tempArray[1] + tempArray[0] + 0xFF * 4
+                + Convert.ToByte(frameLength, 16) + 0xFF * 6 + workDaysArray[1] + workDaysArray[0] + 0xFF * 4
                 + intervalArray[1] + intervalArray[0] + _delayed[0] + _delayed[1] + Convert.ToByte(timeZone, 16)
                 + Convert.ToByte(warningType, 16) + Convert.ToByte(warningHeighValue, 16) + Convert.ToByte(warningLowerValue, 16)
-                + Convert.ToByte(startupType, 16) + Convert.ToByte(startupMethod, 16) + Convert.ToByte(_collectionType, 16)
-                + Convert.ToByte(temperatureUnit, 16) + Convert.ToByte(collectionType, 16) + Convert.ToByte(shutDownMethod, 16)
-                + 0xFF * 2 + Convert.ToByte(reportFormat, 16) + Convert.ToByte(timeFormat, 16)
+                + Convert.ToByte(shutdownType, 16) + Convert.ToByte(temperatureUnit, 16) + Convert.ToByte(collectionType, 16)
+                + Convert.ToByte(timeFormat, 16) + Convert.ToByte(reportFormat, 16) + Convert.ToByte(language, 16)
+                + 0xFF * 2 + Convert.ToByte(startupType, 16) + Convert.ToByte(tempReport, 16)
                 + Convert.ToByte(pauseFunction, 16) + Convert.ToByte(repeatUse, 16) + Convert.ToByte(sensorType, 16) + 0xFF
                 + Convert.ToByte(_year, 16) + Convert.ToByte(_month, 16) + Convert.ToByte(_day, 16) + Convert.ToByte(_hour, 16)
                 + Convert.ToByte(_minute, 16) + Convert.ToByte(_second, 16) + 0xFF;
             packageCheckCode = (checksumOfUnSetValue & 0xFF).ToString("X2");
-            statusCode = headFrame + functionCode + frameLength + Content + packageCheckCode + endFrame;
-            WriteLog("=>设备  " + statusCode);
-            byte[] data = StringHelper.strToHexBytes(statusCode);
+            frame = headFrame + functionCode + frameLength + Content + packageCheckCode + endFrame;
+            WriteLog("=>设备  " + frame);
+            byte[] data = StringHelper.strToHexBytes(frame);
             device.write(data);
         }
     }
