@@ -105,7 +105,7 @@ namespace Sunny.UI.Demo
                     {
                         case 0xE0:
                             byte[] deviceTypByte = new byte[20];
-                            Array.Copy(recData, 3, deviceTypByte, 0, (int)20);
+                            Array.Copy(recData, 3, deviceTypByte, 0, 20);
                             string deviceTyp = Encoding.ASCII.GetString(deviceTypByte);
                             int maxCapacity = (recData[23] << 24) + (recData[24] << 16) + (recData[25] << 8) + recData[26];
 
@@ -137,15 +137,15 @@ namespace Sunny.UI.Demo
 
                         case 0xE1:
                             // 设备序号
-                            string num1 = recData[3].ToString().PadLeft(2, '0');
-                            string num2 = recData[4].ToString().PadLeft(2, '0');
-                            string num3 = (recData[5] << 16 | recData[6] << 8 | recData[7]).ToString().PadLeft(5, '0');
-                            string num4 = Encoding.ASCII.GetString(new byte[1] { recData[8] });
-                            baseModel.DeviceNo = num1 + num2 + num3 + num4;
+                            string deviceNoPart1 = recData[3].ToString().PadLeft(2, '0');
+                            string deviceNoPart2 = recData[4].ToString().PadLeft(2, '0');
+                            string deviceNoNumber = (recData[5] << 16 | recData[6] << 8 | recData[7]).ToString().PadLeft(5, '0');
+                            string deviceNoLetter = Encoding.ASCII.GetString(new byte[1] { recData[8] });
+                            baseModel.DeviceNo = deviceNoPart1 + deviceNoPart2 + deviceNoNumber + deviceNoLetter;
                             // The head uses the decimal value of byte 8, not its character, so
                             // groupID stays numeric. With bytes 01 02 00 30 39 41 and tail "007",
                             // DeviceNo is "010212345A" and groupID is 1021234565007.
-                            groupIDHead = num1 + num2 + num3 + recData[8].ToString();
+                            groupIDHead = deviceNoPart1 + deviceNoPart2 + deviceNoNumber + recData[8].ToString();
                             // If the joined digits exceed the Int64 range, Convert throws and the
                             // frame is dropped by the catch.
                             groupID = Convert.ToInt64(groupIDHead + groupIDTail);
@@ -362,11 +362,11 @@ namespace Sunny.UI.Demo
                                 WarningSetList = warningList;
 
                             byte[] soft = new byte[8];
-                            Array.Copy(recData, 33, soft, 0, (int)8);
+                            Array.Copy(recData, 33, soft, 0, 8);
                             GetPasswordByByte(soft);
 
                             byte[] docu = new byte[8];
-                            Array.Copy(recData, 41, docu, 0, (int)8);
+                            Array.Copy(recData, 41, docu, 0, 8);
                             GetPasswordByByte(docu);
 
                             executeCommandArray[2] = commandArray[2];
@@ -375,7 +375,7 @@ namespace Sunny.UI.Demo
 
                         case 0xE3:
                             byte[] descriptionArray = new byte[50];
-                            Array.Copy(recData, 3, descriptionArray, 0, (int)50);
+                            Array.Copy(recData, 3, descriptionArray, 0, 50);
                             // Encoding.Default is the machine's ANSI code page, so the decoded
                             // note depends on the PC's regional settings. Trailing NUL padding is
                             // trimmed.
@@ -535,7 +535,7 @@ namespace Sunny.UI.Demo
         private void PageReset()
         {
             timer3.Enabled = false;
-            int i;
+            int labelNo;
             // Controls are matched by name prefix and then cast. Any control named with one of
             // these prefixes must be of the matching type, or the cast throws.
             List<Control> allControls = ControlEx.GetAllControls(this);
@@ -559,10 +559,10 @@ namespace Sunny.UI.Demo
                     // 7 is the length of "uiLabel". Every control whose name starts with it must
                     // end in an integer, or int.Parse throws. Labels 61 to 66 and 68 to 85 are
                     // cleared.
-                    i = int.Parse(control.Name.Substring(7));
-                    if (i > 67 && i < 86)
+                    labelNo = int.Parse(control.Name.Substring(7));
+                    if (labelNo > 67 && labelNo < 86)
                         ((UILabel)control).Text = "";
-                    if (i > 60 && i < 67)
+                    if (labelNo > 60 && labelNo < 67)
                         ((UILabel)control).Text = "";
                 }
             }
@@ -616,21 +616,21 @@ namespace Sunny.UI.Demo
         /// </summary>
         private void device_dataReceived(byte[] message)
         {
-            string text = string.Empty;
-            string empty = string.Empty;
-            byte[] array = new byte[128];
-            int num = message.Length - 1;
-            Array.Copy(message, 1, array, 0, message.Length - 1);
-            for (int i = 0; i < num; i++)
+            string hexText = string.Empty;
+            string byteHex = string.Empty;
+            byte[] payload = new byte[128];
+            int payloadLength = message.Length - 1;
+            Array.Copy(message, 1, payload, 0, message.Length - 1);
+            for (int i = 0; i < payloadLength; i++)
             {
-                empty = Convert.ToString(array[i], 16);
-                empty = empty.PadLeft(2, '0');
-                text += empty.ToUpper();
+                byteHex = Convert.ToString(payload[i], 16);
+                byteHex = byteHex.PadLeft(2, '0');
+                hexText += byteHex.ToUpper();
             }
             Action<string> action = ResultHandleAction;
             // Invoke runs the parser on the UI thread and blocks the receiving thread until it
             // finishes.
-            this.Invoke(action, text.Trim());
+            this.Invoke(action, hexText.Trim());
         }
 
         private void uiButton1_Click(object sender, EventArgs e)
@@ -648,11 +648,11 @@ namespace Sunny.UI.Demo
                 uiRichTextBox2.Text = "";
                 if (FMain.FDASwitch)
                 {
-                    List<UserAuthority> Authoritys = (List<UserAuthority>)DataCache.GetCache("AllMyAuthority");
-                    UserAuthority Ast = Authoritys.Find(a => a.AuthorityCode == 1);
-                    User User = (User)DataCache.GetCache("CurrUser");
+                    List<UserAuthority> authorities = (List<UserAuthority>)DataCache.GetCache("AllMyAuthority");
+                    UserAuthority configAuthority = authorities.Find(a => a.AuthorityCode == 1);
+                    User currUser = (User)DataCache.GetCache("CurrUser");
                     // In audit mode, writing needs authority code 1 or an admin user.
-                    if (Ast == null && User.IsAdmin == 0)
+                    if (configAuthority == null && currUser.IsAdmin == 0)
                     {
                         UIMessageBox.ShowWarning(TipsHelper.GetTips("msg1", Name), true);
                         return;
