@@ -458,7 +458,7 @@ namespace Sunny.UI.Demo
                     // Under audit mode, the CurrUserID cache entry must be set, or ToString
                     // throws.
                     string userKey = App_Code.DataCache.GetCache("CurrUserID").ToString();
-                    UserOperate oneOperate = App_Code.LogHelper.GetAOperate(24, FMain.CurrLanguage);
+                    UserOperate oneOperate = App_Code.LogHelper.GetAOperate((int)SType.OperateLogType.StopDevices, FMain.CurrLanguage);
                     // The {dmodel} and {dno} placeholders in the operation text are replaced with
                     // the device type and device number.
                     string detail = oneOperate.detail.Replace("{dmodel}", baseEnableModel.DeviceType).Replace("{dno}", baseModel.DeviceNo);
@@ -692,7 +692,7 @@ namespace Sunny.UI.Demo
                 {
                     string userKey = App_Code.DataCache.GetCache("CurrUserID").ToString();
                     // Records the load as audit operation 26; stopping the logger uses 24.
-                    UserOperate oneOperate = App_Code.LogHelper.GetAOperate(26, FMain.CurrLanguage);
+                    UserOperate oneOperate = App_Code.LogHelper.GetAOperate((int)SType.OperateLogType.ImportConfiguration, FMain.CurrLanguage);
                     string detail = oneOperate.detail.Replace("{dmodel}", baseEnableModel.DeviceType).Replace("{dno}", baseModel.DeviceNo);
                     Log log = new Log()
                     {

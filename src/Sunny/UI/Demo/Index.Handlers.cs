@@ -100,7 +100,7 @@ namespace Sunny.UI.Demo
                 {
                     string userid = DataCache.GetCache("CurrUserID").ToString();
                     //uioperate操作
-                    UserOperate operate = LogHelper.GetAOperate(25, FMain.CurrLanguage);
+                    UserOperate operate = LogHelper.GetAOperate((int)SType.OperateLogType.ExportConfiguration, FMain.CurrLanguage);
                     string detail1 = operate.detail.Replace("{dmodel}", baseEnableModel.DeviceType).Replace("{dno}", baseModel.DeviceNo);
                     Log log = new Log() { UserID = userid, Operate = operate.type, Detail = detail1, Level = 1 };
                     LogHelper.AddALog(log);
@@ -537,7 +537,7 @@ namespace Sunny.UI.Demo
                 {
                     string userid = DataCache.GetCache("CurrUserID").ToString();
                     //uioperate操作
-                    UserOperate operate = LogHelper.GetAOperate(5, FMain.CurrLanguage);
+                    UserOperate operate = LogHelper.GetAOperate((int)SType.OperateLogType.DownloadData, FMain.CurrLanguage);
                     string detail1 = operate.detail.Replace("{dmodel}", baseEnableModel.DeviceType);
                     Log log = new Log() { UserID = userid, Operate = operate.type, Detail = detail1, Level = 1 };
                     LogHelper.AddALog(log);

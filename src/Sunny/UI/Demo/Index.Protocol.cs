@@ -306,7 +306,7 @@ namespace Sunny.UI.Demo
                             if (FMain.FDASwitch)
                             {
                                 string UserID = DataCache.GetCache("CurrUserID").ToString();
-                                UserOperate UOpeate = LogHelper.GetAOperate(4, FMain.CurrLanguage);
+                                UserOperate UOpeate = LogHelper.GetAOperate((int)SType.OperateLogType.DeviceConnected, FMain.CurrLanguage);
                                 string Detail = UOpeate.detail.Replace("{dmodel}", baseEnableModel.DeviceType).Replace("{dno}", baseModel.DeviceNo);
                                 Log log = new Log()
                                 {
