@@ -36,8 +36,8 @@ namespace Sunny.UI.Demo
                     // The picker text gets a seconds field appended before parsing against
                     // currDateFormat. ParseExact throws FormatException if the result still does
                     // not match.
-                    string inputDateFormat = uiDatetimePicker2.Text + ":00";
-                    DateTime startTime = DateTime.ParseExact(inputDateFormat, currDateFormat, null);
+                    string inputDateText = uiDatetimePicker2.Text + ":00";
+                    DateTime startTime = DateTime.ParseExact(inputDateText, currDateFormat, null);
                     DateTime currentTime = DateTime.UtcNow;
                     if (uiComboBox2.SelectedItem == null)
                     {
@@ -120,21 +120,21 @@ namespace Sunny.UI.Demo
                 {
                     // Capacity value "0" uses the device's MaxCapacity; any other selection is
                     // fixed at 20000.
-                    long maxBytes = uiComboBox3.SelectedValue.ToString() == "0" ? baseEnableModel.MaxCapacity : 20000;
-                    int maxNum1 = 0;
+                    long capacity = uiComboBox3.SelectedValue.ToString() == "0" ? baseEnableModel.MaxCapacity : 20000;
+                    int days = 0;
                     // Empty or non-numeric day counts fail here. Zero and negative counts parse
                     // and always pass the capacity check.
-                    if (!int.TryParse(uiTextBox11.Text.Trim(), out maxNum1))
+                    if (!int.TryParse(uiTextBox11.Text.Trim(), out days))
                     {
                         return GetTips("msg47");
                     }
                     else
                     {
                         // The capacity times the interval in seconds must cover the requested
-                        // number of days. maxBytes is a long, so the product is computed in 64
+                        // number of days. capacity is a long, so the product is computed in 64
                         // bits. For example, 20000 × 5400 s = 108,000,000 s, which covers 30 days
                         // (2,592,000 s).
-                        if ((maxBytes * sectionTime) < TimeSpan.FromDays(maxNum1).TotalSeconds)
+                        if ((capacity * sectionTime) < TimeSpan.FromDays(days).TotalSeconds)
                         {
                             return GetTips("msg21");
                         }
@@ -211,14 +211,14 @@ namespace Sunny.UI.Demo
                     // decrease. 40, 35, 30 passes, while 40, 40 fails because equal neighbours are
                     // rejected. A failure only sets result, so the RecordType 1 check below still
                     // runs.
-                    List<AlarmConfigBase> highList = list.FindAll(w => w.RecordType == 0).OrderBy(w => w.Index).ToList();
-                    if (highList.Count > 1)
+                    List<AlarmConfigBase> tempAlarmList = list.FindAll(w => w.RecordType == 0).OrderBy(w => w.Index).ToList();
+                    if (tempAlarmList.Count > 1)
                     {
                         int prev = 0, next = 0;
-                        for (int i = 0; i < highList.Count - 1; i++)
+                        for (int i = 0; i < tempAlarmList.Count - 1; i++)
                         {
-                            prev = highList[i].ThresholdValue;
-                            next = highList[i + 1].ThresholdValue;
+                            prev = tempAlarmList[i].ThresholdValue;
+                            next = tempAlarmList[i + 1].ThresholdValue;
                             if (prev <= next)
                             {
                                 result = GetTips("msg17");
@@ -229,14 +229,14 @@ namespace Sunny.UI.Demo
 
                     // Same strict-decrease rule for RecordType 1. If both groups fail, msg18
                     // replaces msg17.
-                    List<AlarmConfigBase> lowList = list.FindAll(w => w.RecordType == 1).OrderBy(w => w.Index).ToList();
-                    if (lowList.Count > 1)
+                    List<AlarmConfigBase> humiAlarmList = list.FindAll(w => w.RecordType == 1).OrderBy(w => w.Index).ToList();
+                    if (humiAlarmList.Count > 1)
                     {
                         int prev = 0, next = 0;
-                        for (int i = 0; i < lowList.Count - 1; i++)
+                        for (int i = 0; i < humiAlarmList.Count - 1; i++)
                         {
-                            prev = lowList[i].ThresholdValue;
-                            next = lowList[i + 1].ThresholdValue;
+                            prev = humiAlarmList[i].ThresholdValue;
+                            next = humiAlarmList[i + 1].ThresholdValue;
                             if (prev <= next)
                             {
                                 result = GetTips("msg18");
@@ -427,13 +427,13 @@ namespace Sunny.UI.Demo
             // Only type "h" is handled; any other type leaves the box untouched. Text that is not
             // an integer, or is outside 0 to 100, is cleared. "101" becomes empty while "50"
             // stays. An enabled empty box is later flagged red by CheckData.
-            int count = 0;
+            int value = 0;
             UITextBox textbox = (UITextBox)ControlEx.GetControl(this, controlName);
             if (type == "h")
             {
-                if (int.TryParse(textbox.Text, out count))
+                if (int.TryParse(textbox.Text, out value))
                 {
-                    if (count < 0 || count > 100)
+                    if (value < 0 || value > 100)
                         textbox.Text = "";
                 }
                 else
