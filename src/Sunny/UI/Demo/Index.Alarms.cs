@@ -27,10 +27,10 @@ namespace Sunny.UI.Demo
         {
             OverrunModel result = new OverrunModel();
 
-            var temperatureOverList = FMain.newRecordList.OrderBy(r => r.ID).ToList();
+            var sortedRecords = FMain.newRecordList.OrderBy(r => r.ID).ToList();
             // Null when no records exist. The filtered list is then empty too, so GetOverrunModel
             // returns an empty model before it uses this value.
-            var firstModel = temperatureOverList.FirstOrDefault();
+            var firstModel = sortedRecords.FirstOrDefault();
 
             var subList = new List<PackageRecordModel>();
 
@@ -42,12 +42,12 @@ namespace Sunny.UI.Demo
                 {
                     // Readings whose temperature equals pauseVal or wrongVal are marker values and
                     // are never counted as over the limit.
-                    subList = temperatureOverList.FindAll(r => r.Temperature >= wModel.ThresholdValue && r.Temperature != pauseVal && r.Temperature != wrongVal);
+                    subList = sortedRecords.FindAll(r => r.Temperature >= wModel.ThresholdValue && r.Temperature != pauseVal && r.Temperature != wrongVal);
                     result = GetOverrunModel(firstModel, wModel, subList);
                 }
                 else
                 {
-                    subList = temperatureOverList.FindAll(r => r.Humidity >= wModel.ThresholdValue && r.Humidity != pauseVal && r.Humidity != wrongVal);
+                    subList = sortedRecords.FindAll(r => r.Humidity >= wModel.ThresholdValue && r.Humidity != pauseVal && r.Humidity != wrongVal);
                     result = GetOverrunModel(firstModel, wModel, subList);
                 }
             }
@@ -55,12 +55,12 @@ namespace Sunny.UI.Demo
             {
                 if (wModel.RecordType == 0)
                 {
-                    subList = temperatureOverList.FindAll(r => r.Temperature <= wModel.ThresholdValue && r.Temperature != pauseVal && r.Temperature != wrongVal);
+                    subList = sortedRecords.FindAll(r => r.Temperature <= wModel.ThresholdValue && r.Temperature != pauseVal && r.Temperature != wrongVal);
                     result = GetOverrunModel(firstModel, wModel, subList);
                 }
                 else
                 {
-                    subList = temperatureOverList.FindAll(r => r.Humidity <= wModel.ThresholdValue && r.Humidity != pauseVal && r.Humidity != wrongVal);
+                    subList = sortedRecords.FindAll(r => r.Humidity <= wModel.ThresholdValue && r.Humidity != pauseVal && r.Humidity != wrongVal);
                     result = GetOverrunModel(firstModel, wModel, subList);
                 }
             }
@@ -172,19 +172,19 @@ namespace Sunny.UI.Demo
             return maxContinuous;
         }
 
-        private void GetPasswordByByte(byte[] array)
+        private void GetPasswordByByte(byte[] passwordField)
         {
-            var type = array[0];
+            var type = passwordField[0];
             // 0xFF in the first byte means no password is stored. Otherwise byte 1 holds the
             // length, and only 1 to 6 is accepted; the text starts at byte 2, so the array needs
             // at least 2 + length bytes.
             if (type != 0xFF)
             {
-                int length = array[1];
+                int length = passwordField[1];
                 if (length > 0 && length < 7)
                 {
                     var passwordArray = new byte[length];
-                    Array.Copy(array, 2, passwordArray, 0, length);
+                    Array.Copy(passwordField, 2, passwordArray, 0, length);
                     var value = System.Text.Encoding.Default.GetString(passwordArray);
                     // Type 1 sets the software password and every other type sets the document
                     // password. Encoding.Default is the system ANSI code page.
@@ -233,43 +233,43 @@ namespace Sunny.UI.Demo
         /// <returns></returns>
         private byte[] GetAWarningSet(string type, string thresholdValue, int recordType, string hour, string minute)
         {
-            var array = new byte[5] { 0, 0, 0, 0, 0 };
+            var warningSet = new byte[5] { 0, 0, 0, 0, 0 };
 
             // 第一个
-            array[0] = Convert.ToByte(Convert.ToInt16(type) + recordType);
+            warningSet[0] = Convert.ToByte(Convert.ToInt16(type) + recordType);
 
             // 第二、三个
-            var thresholdValueBtye = BitConverter.GetBytes(short.Parse((Convert.ToInt32(thresholdValue) * 10).ToString()));
+            var thresholdValueBytes = BitConverter.GetBytes(short.Parse((Convert.ToInt32(thresholdValue) * 10).ToString()));
 
             // BitConverter gives the low byte first on a little-endian host, so the bytes are
-            // swapped into high-then-low order in array[1] and array[2].
-            for (int i = 0; i < thresholdValueBtye.Length; i++)
+            // swapped into high-then-low order in warningSet[1] and warningSet[2].
+            for (int i = 0; i < thresholdValueBytes.Length; i++)
             {
                 if (i == 0)
                 {
-                    array[2] = thresholdValueBtye[i];
+                    warningSet[2] = thresholdValueBytes[i];
                 }
                 else
                 {
-                    array[1] = thresholdValueBtye[i];
+                    warningSet[1] = thresholdValueBytes[i];
                 }
             }
 
             // 第四、五个
-            var delayBtye = BitConverter.GetBytes(Convert.ToInt32(hour) * 60 + Convert.ToInt32(minute));
+            var delayBytes = BitConverter.GetBytes(Convert.ToInt32(hour) * 60 + Convert.ToInt32(minute));
 
             for (int i = 0; i < 2; i++)
             {
                 if (i == 0)
                 {
-                    array[4] = delayBtye[i];
+                    warningSet[4] = delayBytes[i];
                 }
                 else
                 {
-                    array[3] = delayBtye[i];
+                    warningSet[3] = delayBytes[i];
                 }
             }
-            return array;
+            return warningSet;
         }
 
         private List<AlarmConfigBase> GetCurrWarningSet()
