@@ -469,9 +469,9 @@ namespace Sunny.UI.Demo
             }
 
             List<AlarmConfigBase> alarmConfigLst = GetCurrWarningSet();
-            List<AlarmConfigBase> alarmConfigLstBy6 = alarmConfigLst.FindAll(w => w.RecordType == rType).OrderBy(w => w.Index).ToList();
+            List<AlarmConfigBase> sameTypeAlarms = alarmConfigLst.FindAll(w => w.RecordType == rType).OrderBy(w => w.Index).ToList();
             int errorIndex = -1;
-            if (alarmConfigLstBy6.Count > 1)
+            if (sameTypeAlarms.Count > 1)
             {
                 int tempI = 0;
                 int tempJ = 0;
@@ -479,13 +479,13 @@ namespace Sunny.UI.Demo
                 // Thresholds of one record type, taken in Index order, must strictly decrease. The
                 // first entry that is not greater than the next one is treated as the error, e.g.
                 // indexes 1, 2, 3 holding 30, 20, 25 flag index 2.
-                for (int i = 0; i < alarmConfigLstBy6.Count - 1; i++)//遍历前count-1项
+                for (int i = 0; i < sameTypeAlarms.Count - 1; i++)//遍历前count-1项
                 {
-                    tempI = alarmConfigLstBy6[i].ThresholdValue;
-                    tempJ = alarmConfigLstBy6[i + 1].ThresholdValue;
+                    tempI = sameTypeAlarms[i].ThresholdValue;
+                    tempJ = sameTypeAlarms[i + 1].ThresholdValue;
                     if (tempI <= tempJ)
                     {
-                        errorIndex = alarmConfigLstBy6[i].Index;
+                        errorIndex = sameTypeAlarms[i].Index;
                         break;
                     }
                 }
@@ -722,7 +722,6 @@ namespace Sunny.UI.Demo
         {
             if (uiComboBox14.SelectedItem == null) return;
             var v = uiComboBox14.SelectedValue.ToString();
-            BaseEnableModel baseEnableModel = Index.baseEnableModel;
             // "1" takes the collection type from the device. Otherwise external sensor values 2 or
             // 18 mean type "2" and all others mean type "0".
             if (v == "1")
