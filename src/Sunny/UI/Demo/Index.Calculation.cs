@@ -394,9 +394,9 @@ namespace Sunny.UI.Demo
 
                 // 2 marks a group whose every reading is the wrong value, and 3 one whose every
                 // reading is a pause. These override whatever CheckValueIsNormal set.
-                long testCount = FMain.newRecordList.Count(r => r.Temperature == wrongVal);
+                long wrongCount = FMain.newRecordList.Count(r => r.Temperature == wrongVal);
                 long pauseCount = FMain.newRecordList.Count(r => r.Temperature == pauseVal);
-                if (testCount == FMain.newRecordList.Count)
+                if (wrongCount == FMain.newRecordList.Count)
                 {
                     FMain.newGroup.MaxTempIsNormal = 2;
                     FMain.newGroup.MinTempIsNormal = 2;

@@ -177,14 +177,14 @@ namespace Sunny.UI.Demo
                                 FMain.newGroup.AvgTemperature = newavgTemp;
                                 FMain.newGroup.AvgKinticTemperature = newAvgKinticTemperature;
                             }
-                            string currDS = baseModel.TemperatureUnit == 0 ? uiRadioButton7.Text : uiRadioButton8.Text;
+                            string tempUnitTxt = baseModel.TemperatureUnit == 0 ? uiRadioButton7.Text : uiRadioButton8.Text;
 
                             //UI展示
                             uiMarkLabel19.Text = (recordPeriods.Days > 0 ? recordPeriods.Days + "D " : "") + recordPeriods.Hours + "H " + recordPeriods.Minutes + "M ";
-                            uiMarkLabel22.Text = StringHelper.GetStrValue(FMain.newGroup.MaxTemperature) + currDS;
-                            uiMarkLabel23.Text = StringHelper.GetStrValue(FMain.newGroup.MinTemperature) + currDS;
-                            uiMarkLabel24.Text = StringHelper.GetStrValue(FMain.newGroup.AvgTemperature) + currDS;
-                            uiMarkLabel25.Text = StringHelper.GetStrValue(FMain.newGroup.AvgKinticTemperature) + currDS;
+                            uiMarkLabel22.Text = StringHelper.GetStrValue(FMain.newGroup.MaxTemperature) + tempUnitTxt;
+                            uiMarkLabel23.Text = StringHelper.GetStrValue(FMain.newGroup.MinTemperature) + tempUnitTxt;
+                            uiMarkLabel24.Text = StringHelper.GetStrValue(FMain.newGroup.AvgTemperature) + tempUnitTxt;
+                            uiMarkLabel25.Text = StringHelper.GetStrValue(FMain.newGroup.AvgKinticTemperature) + tempUnitTxt;
                             if (FMain.newGroup.CollectionType > 0)
                             {
                                 uiMarkLabel3.Text = StringHelper.GetStrValue(FMain.newGroup.MaxHumidity) + "%";
@@ -319,91 +319,91 @@ namespace Sunny.UI.Demo
                                 if (uiCheckBox1.Checked) //A前温度
                                 {
                                     AlarmConfig ac1 = GetAWarningSet((int)EnumWarningSetType.BackwardOverrun, uiRadioButton11, uiTextBox14, uiComboBox4, uiTextBox15, uiTextBox16);
-                                    OverrunModel ttw1 = GetOverrun(ac1);
-                                    uiLabel68.Text = StringHelper.GetString4Second(ttw1.Duration, 0);
-                                    uiLabel69.Text = ttw1.Times > 0 ? ttw1.Times.ToString() : "";
-                                    uiLabel70.Text = ttw1.Warning ? yesOrNO[0] : yesOrNO[1];
-                                    if (ttw1.Warning)
+                                    OverrunModel overrun1 = GetOverrun(ac1);
+                                    uiLabel68.Text = StringHelper.GetString4Second(overrun1.Duration, 0);
+                                    uiLabel69.Text = overrun1.Times > 0 ? overrun1.Times.ToString() : "";
+                                    uiLabel70.Text = overrun1.Warning ? yesOrNO[0] : yesOrNO[1];
+                                    if (overrun1.Warning)
                                         FMain.newGroup.IsAlarm = 1;
 
-                                    ac1.OverLimitDuration = ttw1.Duration;
-                                    ac1.OverLimitTimes = ttw1.Times;
-                                    ac1.AlarmStatus = ttw1.Warning ? 1 : 0;
+                                    ac1.OverLimitDuration = overrun1.Duration;
+                                    ac1.OverLimitTimes = overrun1.Times;
+                                    ac1.AlarmStatus = overrun1.Warning ? 1 : 0;
                                     finalAlarmConfigList.Add(ac1);
                                 }
                                 if (uiCheckBox2.Checked)
                                 {
                                     AlarmConfig ac2 = GetAWarningSet((int)EnumWarningSetType.TemperatureOverrun, uiRadioButton14, uiTextBox8, uiComboBox5, uiTextBox22, uiTextBox21);
-                                    OverrunModel ttw2 = GetOverrun(ac2);
-                                    uiLabel71.Text = StringHelper.GetString4Second(ttw2.Duration, 0);
-                                    uiLabel72.Text = ttw2.Times > 0 ? ttw2.Times.ToString() : "";
-                                    uiLabel73.Text = ttw2.Warning ? yesOrNO[0] : yesOrNO[1];
-                                    if (ttw2.Warning)
+                                    OverrunModel overrun2 = GetOverrun(ac2);
+                                    uiLabel71.Text = StringHelper.GetString4Second(overrun2.Duration, 0);
+                                    uiLabel72.Text = overrun2.Times > 0 ? overrun2.Times.ToString() : "";
+                                    uiLabel73.Text = overrun2.Warning ? yesOrNO[0] : yesOrNO[1];
+                                    if (overrun2.Warning)
                                         FMain.newGroup.IsAlarm = 1;
 
-                                    ac2.OverLimitDuration = ttw2.Duration;
-                                    ac2.OverLimitTimes = ttw2.Times;
-                                    ac2.AlarmStatus = ttw2.Warning ? 1 : 0;
+                                    ac2.OverLimitDuration = overrun2.Duration;
+                                    ac2.OverLimitTimes = overrun2.Times;
+                                    ac2.AlarmStatus = overrun2.Warning ? 1 : 0;
                                     finalAlarmConfigList.Add(ac2);
                                 }
                                 if (uiCheckBox3.Checked)
                                 {
                                     AlarmConfig ac3 = GetAWarningSet((int)EnumWarningSetType.CumulativeTimes, uiRadioButton16, uiTextBox17, uiComboBox6, uiTextBox24, uiTextBox23);
-                                    OverrunModel ttw3 = GetOverrun(ac3);
-                                    uiLabel74.Text = StringHelper.GetString4Second(ttw3.Duration, 0);
-                                    uiLabel75.Text = ttw3.Times > 0 ? ttw3.Times.ToString() : "";
-                                    uiLabel76.Text = ttw3.Warning ? yesOrNO[0] : yesOrNO[1];
-                                    if (ttw3.Warning)
+                                    OverrunModel overrun3 = GetOverrun(ac3);
+                                    uiLabel74.Text = StringHelper.GetString4Second(overrun3.Duration, 0);
+                                    uiLabel75.Text = overrun3.Times > 0 ? overrun3.Times.ToString() : "";
+                                    uiLabel76.Text = overrun3.Warning ? yesOrNO[0] : yesOrNO[1];
+                                    if (overrun3.Warning)
                                         FMain.newGroup.IsAlarm = 1;
 
-                                    ac3.OverLimitDuration = ttw3.Duration;
-                                    ac3.OverLimitTimes = ttw3.Times;
-                                    ac3.AlarmStatus = ttw3.Warning ? 1 : 0;
+                                    ac3.OverLimitDuration = overrun3.Duration;
+                                    ac3.OverLimitTimes = overrun3.Times;
+                                    ac3.AlarmStatus = overrun3.Warning ? 1 : 0;
                                     finalAlarmConfigList.Add(ac3);
                                 }
                                 if (uiCheckBox4.Checked)
                                 {
                                     AlarmConfig ac4 = GetAWarningSet((int)EnumWarningSetType.CumulativeEndTime, uiRadioButton18, uiTextBox18, uiComboBox7, uiTextBox26, uiTextBox25);
-                                    OverrunModel ttw4 = GetOverrun(ac4);
-                                    uiLabel77.Text = StringHelper.GetString4Second(ttw4.Duration, 0);
-                                    uiLabel78.Text = ttw4.Times > 0 ? ttw4.Times.ToString() : "";
-                                    uiLabel79.Text = ttw4.Warning ? yesOrNO[0] : yesOrNO[1];
-                                    if (ttw4.Warning)
+                                    OverrunModel overrun4 = GetOverrun(ac4);
+                                    uiLabel77.Text = StringHelper.GetString4Second(overrun4.Duration, 0);
+                                    uiLabel78.Text = overrun4.Times > 0 ? overrun4.Times.ToString() : "";
+                                    uiLabel79.Text = overrun4.Warning ? yesOrNO[0] : yesOrNO[1];
+                                    if (overrun4.Warning)
                                         FMain.newGroup.IsAlarm = 1;
 
-                                    ac4.OverLimitDuration = ttw4.Duration;
-                                    ac4.OverLimitTimes = ttw4.Times;
-                                    ac4.AlarmStatus = ttw4.Warning ? 1 : 0;
+                                    ac4.OverLimitDuration = overrun4.Duration;
+                                    ac4.OverLimitTimes = overrun4.Times;
+                                    ac4.AlarmStatus = overrun4.Warning ? 1 : 0;
                                     finalAlarmConfigList.Add(ac4);
                                 }
                                 if (uiCheckBox5.Checked)
                                 {
                                     AlarmConfig ac5 = GetAWarningSet((int)EnumWarningSetType.AvgTKinetic, uiRadioButton20, uiTextBox19, uiComboBox8, uiTextBox28, uiTextBox27);
-                                    OverrunModel ttw5 = GetOverrun(ac5);
-                                    uiLabel80.Text = StringHelper.GetString4Second(ttw5.Duration, 0);
-                                    uiLabel81.Text = ttw5.Times > 0 ? ttw5.Times.ToString() : "";
-                                    uiLabel82.Text = ttw5.Warning ? yesOrNO[0] : yesOrNO[1];
-                                    if (ttw5.Warning)
+                                    OverrunModel overrun5 = GetOverrun(ac5);
+                                    uiLabel80.Text = StringHelper.GetString4Second(overrun5.Duration, 0);
+                                    uiLabel81.Text = overrun5.Times > 0 ? overrun5.Times.ToString() : "";
+                                    uiLabel82.Text = overrun5.Warning ? yesOrNO[0] : yesOrNO[1];
+                                    if (overrun5.Warning)
                                         FMain.newGroup.IsAlarm = 1;
 
-                                    ac5.OverLimitDuration = ttw5.Duration;
-                                    ac5.OverLimitTimes = ttw5.Times;
-                                    ac5.AlarmStatus = ttw5.Warning ? 1 : 0;
+                                    ac5.OverLimitDuration = overrun5.Duration;
+                                    ac5.OverLimitTimes = overrun5.Times;
+                                    ac5.AlarmStatus = overrun5.Warning ? 1 : 0;
                                     finalAlarmConfigList.Add(ac5);
                                 }
                                 if (uiCheckBox6.Checked)
                                 {
                                     AlarmConfig ac6 = GetAWarningSet((int)EnumWarningSetType.AvgT, uiRadioButton22, uiTextBox20, uiComboBox9, uiTextBox30, uiTextBox29);
-                                    OverrunModel ttw6 = GetOverrun(ac6);
-                                    uiLabel83.Text = StringHelper.GetString4Second(ttw6.Duration, 0);
-                                    uiLabel84.Text = ttw6.Times > 0 ? ttw6.Times.ToString() : "";
-                                    uiLabel85.Text = ttw6.Warning ? yesOrNO[0] : yesOrNO[1];
-                                    if (ttw6.Warning)
+                                    OverrunModel overrun6 = GetOverrun(ac6);
+                                    uiLabel83.Text = StringHelper.GetString4Second(overrun6.Duration, 0);
+                                    uiLabel84.Text = overrun6.Times > 0 ? overrun6.Times.ToString() : "";
+                                    uiLabel85.Text = overrun6.Warning ? yesOrNO[0] : yesOrNO[1];
+                                    if (overrun6.Warning)
                                         FMain.newGroup.IsAlarm = 1;
 
-                                    ac6.OverLimitDuration = ttw6.Duration;
-                                    ac6.OverLimitTimes = ttw6.Times;
-                                    ac6.AlarmStatus = ttw6.Warning ? 1 : 0;
+                                    ac6.OverLimitDuration = overrun6.Duration;
+                                    ac6.OverLimitTimes = overrun6.Times;
+                                    ac6.AlarmStatus = overrun6.Warning ? 1 : 0;
                                     finalAlarmConfigList.Add(ac6);
                                 }
                                 // The shared alarm list is replaced only if every checked config
@@ -474,12 +474,12 @@ namespace Sunny.UI.Demo
                             string currUserID = DataCache.GetCache("CurrUserID").ToString();
                             // An audit entry is written only when FDASwitch is on. The {dmodel}
                             // placeholder is replaced with the device type.
-                            UserOperate uqUm = LogHelper.GetAOperate((int)SType.OperateLogType.DownloadedSaved, FMain.CurrLanguage);
-                            string detailStr = uqUm.detail.Replace("{dmodel}", baseEnableModel.DeviceType);
+                            UserOperate operate = LogHelper.GetAOperate((int)SType.OperateLogType.DownloadedSaved, FMain.CurrLanguage);
+                            string detailStr = operate.detail.Replace("{dmodel}", baseEnableModel.DeviceType);
                             Log log = new Log()
                             {
                                 UserID = currUserID,
-                                Operate = uqUm.type,
+                                Operate = operate.type,
                                 Detail = detailStr,
                                 Level = 1
                             };
