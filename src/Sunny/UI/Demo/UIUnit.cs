@@ -15,7 +15,7 @@ namespace Sunny.UI.Demo
         /// 设置界面字体
         /// </summary>
         /// <returns></returns>
-        public static void setMultiLanguageLable(IndexEn indexEn, System.Windows.Forms.Form form, int languageNo = 0)
+        public static void setMultiLanguageLabel(IndexEn indexEn, System.Windows.Forms.Form form, int languageNo = 0)
         {
             // Translates only top-level controls and their direct children, plus the direct
             // children of named tab pages; deeper controls are untouched. Every lookup reads
@@ -146,8 +146,8 @@ namespace Sunny.UI.Demo
                             var splitStr = (p2 as UILabel).Text.Split(':');
                             if (splitStr.Length > 1)
                             {
-                                var text1 = splitStr[1].Substring(0, splitStr[1].Length - 1);
-                                (p2 as UILabel).Text = splitStr[0] + ":" + LanguageHelper.GetTips(text1);
+                                var messageKey = splitStr[1].Substring(0, splitStr[1].Length - 1);
+                                (p2 as UILabel).Text = splitStr[0] + ":" + LanguageHelper.GetTips(messageKey);
                             }
                             break;
                         // The label's current text is itself the message key.
