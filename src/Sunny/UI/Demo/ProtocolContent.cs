@@ -171,14 +171,14 @@ namespace Sunny.UI.Demo
             int m2 = m + 0xA9 + flagint;
             return new byte[] { 0x7A, 0x12, 0x34, 0x00, 0x03, 0xC3, 0x18, (byte)flagint, 0x00, (byte)(m2 & 255) };
         }
-        /**继续传输数据包信号*flag 包ID*/
-        public static byte[] protocol_write_21(int flag)
+        /**继续传输数据包信号*packageId 包ID*/
+        public static byte[] protocol_write_21(int packageId)
         {
             // This checksum also adds 0x7A, so package 1 gives 0x248 and a checksum of 0x48.
             // Package IDs above 255 wrap in the single byte.
             int m = 0x7A + 0x12 + 0x34 + 0xC3 + 0x1b;
-            int m2 = m + 0xA9 + flag;
-            return new byte[] { 0x7A, 0x12, 0x34, 0x00, 0x03, 0xC3, 0x1B, (byte)flag, 0x00, (byte)(m2 & 255) };
+            int m2 = m + 0xA9 + packageId;
+            return new byte[] { 0x7A, 0x12, 0x34, 0x00, 0x03, 0xC3, 0x1B, (byte)packageId, 0x00, (byte)(m2 & 255) };
         }
         /** 倒计时启动  uint8 延时时间 uint16 时间差  */
         public static byte[] protocol_write_19(string time, string day, int month, int year, string hour, string minute, string second, string delayMinute, string differMinue)
