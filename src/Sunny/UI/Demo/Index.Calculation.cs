@@ -192,10 +192,10 @@ namespace Sunny.UI.Demo
                     // normal.
                     int status = -2;
                     List<Models.PackageRecordModel> allOverLimitRecords = new List<Models.PackageRecordModel>();
-                    var allHighAlarmListTrue = WarningSetList.FindAll(ws => ws.IsHeighAlarm == 1 && ws.RecordType == 0);
+                    var allHighAlarmListTrue = WarningSetList.FindAll(ws => ws.IsHeighAlarm == 1 && ws.RecordType == (int)Models.EnumWarningSetRecordType.Temperature);
                     if (allHighAlarmListTrue.Count > 0)
                         thVal = allHighAlarmListTrue.OrderBy(th => th.ThresholdValue).FirstOrDefault().ThresholdValue;
-                    var allLowAlarmListTrue = WarningSetList.FindAll(ws => ws.IsHeighAlarm == 0 && ws.RecordType == 0);
+                    var allLowAlarmListTrue = WarningSetList.FindAll(ws => ws.IsHeighAlarm == 0 && ws.RecordType == (int)Models.EnumWarningSetRecordType.Temperature);
                     if (allLowAlarmListTrue.Count > 0)
                         tlVal = allLowAlarmListTrue.OrderBy(th => th.ThresholdValue).LastOrDefault().ThresholdValue;
 
@@ -239,10 +239,10 @@ namespace Sunny.UI.Demo
                         //湿度
                         status = -2;
                         List<Models.PackageRecordModel> humiOverLimitRecords = new List<Models.PackageRecordModel>();
-                        var allHighAlarmListTrue2 = WarningSetList.FindAll(ws => ws.IsHeighAlarm == 1 && ws.RecordType == 1);
+                        var allHighAlarmListTrue2 = WarningSetList.FindAll(ws => ws.IsHeighAlarm == 1 && ws.RecordType == (int)Models.EnumWarningSetRecordType.RelativeHumidity);
                         if (allHighAlarmListTrue2.Count > 0)
                             hhVal = allHighAlarmListTrue2.OrderBy(th => th.ThresholdValue).FirstOrDefault().ThresholdValue;
-                        var allLowAlarmListTrue2 = WarningSetList.FindAll(ws => ws.IsHeighAlarm == 0 && ws.RecordType == 1);
+                        var allLowAlarmListTrue2 = WarningSetList.FindAll(ws => ws.IsHeighAlarm == 0 && ws.RecordType == (int)Models.EnumWarningSetRecordType.RelativeHumidity);
                         if (allLowAlarmListTrue2.Count > 0)
                             hlVal = allLowAlarmListTrue2.OrderBy(th => th.ThresholdValue).LastOrDefault().ThresholdValue;
 
@@ -288,7 +288,7 @@ namespace Sunny.UI.Demo
                         {
                             // Slots 1 to 4 are temperature alarms and slots 5 and 6 are humidity
                             // alarms. Each slot reads its own set of controls.
-                            Models.AlarmConfig ac1 = GetAWarningSet(1, uiRadioButton11, uiTextBox14, uiComboBox4, uiTextBox15, uiTextBox16);
+                            Models.AlarmConfig ac1 = GetAWarningSet((int)Models.EnumWarningSetType.BackwardOverrun, uiRadioButton11, uiTextBox14, uiComboBox4, uiTextBox15, uiTextBox16);
                             Models.OverrunModel ac1_model = GetOverrun(ac1);
                             uiLabel68.Text = StringHelper.GetString4Second(ac1_model.Duration, 0);
                             uiLabel69.Text = ac1_model.Times > 0 ? ac1_model.Times.ToString() : "";
@@ -303,7 +303,7 @@ namespace Sunny.UI.Demo
                         }
                         if (uiCheckBox2.Checked)
                         {
-                            Models.AlarmConfig ac2 = GetAWarningSet(2, uiRadioButton14, uiTextBox8, uiComboBox5, uiTextBox22, uiTextBox21);
+                            Models.AlarmConfig ac2 = GetAWarningSet((int)Models.EnumWarningSetType.TemperatureOverrun, uiRadioButton14, uiTextBox8, uiComboBox5, uiTextBox22, uiTextBox21);
                             Models.OverrunModel ac2_model = GetOverrun(ac2);
                             uiLabel71.Text = StringHelper.GetString4Second(ac2_model.Duration, 0);
                             uiLabel72.Text = ac2_model.Times > 0 ? ac2_model.Times.ToString() : "";
@@ -317,7 +317,7 @@ namespace Sunny.UI.Demo
                         }
                         if (uiCheckBox3.Checked)
                         {
-                            Models.AlarmConfig ac3 = GetAWarningSet(3, uiRadioButton16, uiTextBox17, uiComboBox6, uiTextBox24, uiTextBox23);
+                            Models.AlarmConfig ac3 = GetAWarningSet((int)Models.EnumWarningSetType.CumulativeTimes, uiRadioButton16, uiTextBox17, uiComboBox6, uiTextBox24, uiTextBox23);
                             Models.OverrunModel ac3_model = GetOverrun(ac3);
                             uiLabel74.Text = StringHelper.GetString4Second(ac3_model.Duration, 0);
                             uiLabel75.Text = ac3_model.Times > 0 ? ac3_model.Times.ToString() : "";
@@ -331,7 +331,7 @@ namespace Sunny.UI.Demo
                         }
                         if (uiCheckBox4.Checked)
                         {
-                            Models.AlarmConfig ac4 = GetAWarningSet(4, uiRadioButton18, uiTextBox18, uiComboBox7, uiTextBox26, uiTextBox25);
+                            Models.AlarmConfig ac4 = GetAWarningSet((int)Models.EnumWarningSetType.CumulativeEndTime, uiRadioButton18, uiTextBox18, uiComboBox7, uiTextBox26, uiTextBox25);
                             Models.OverrunModel ac4_model = GetOverrun(ac4);
                             uiLabel77.Text = StringHelper.GetString4Second(ac4_model.Duration, 0);
                             uiLabel78.Text = ac4_model.Times > 0 ? ac4_model.Times.ToString() : "";
@@ -346,7 +346,7 @@ namespace Sunny.UI.Demo
                         //湿度
                         if (uiCheckBox5.Checked)
                         {
-                            Models.AlarmConfig ac5 = GetAWarningSet(5, uiRadioButton20, uiTextBox19, uiComboBox8, uiTextBox28, uiTextBox27);
+                            Models.AlarmConfig ac5 = GetAWarningSet((int)Models.EnumWarningSetType.AvgTKinetic, uiRadioButton20, uiTextBox19, uiComboBox8, uiTextBox28, uiTextBox27);
                             Models.OverrunModel ac5_model = GetOverrun(ac5);
                             uiLabel80.Text = StringHelper.GetString4Second(ac5_model.Duration, 0);
                             uiLabel81.Text = ac5_model.Times > 0 ? ac5_model.Times.ToString() : "";
@@ -361,7 +361,7 @@ namespace Sunny.UI.Demo
 
                         if (uiCheckBox6.Checked)
                         {
-                            Models.AlarmConfig ac6 = GetAWarningSet(6, uiRadioButton22, uiTextBox20, uiComboBox9, uiTextBox30, uiTextBox29);
+                            Models.AlarmConfig ac6 = GetAWarningSet((int)Models.EnumWarningSetType.AvgT, uiRadioButton22, uiTextBox20, uiComboBox9, uiTextBox30, uiTextBox29);
                             Models.OverrunModel ac6_model = GetOverrun(ac6);
                             uiLabel83.Text = StringHelper.GetString4Second(ac6_model.Duration, 0);
                             uiLabel84.Text = ac6_model.Times > 0 ? ac6_model.Times.ToString() : "";
