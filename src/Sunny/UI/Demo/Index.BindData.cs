@@ -392,92 +392,90 @@ namespace Sunny.UI.Demo
                 if (Index.WarningSetList != null && Index.WarningSetList.Count > 0)
                 {
 
-                    List<AlarmConfig> alarmConfigsHeigh = Index.WarningSetList;
                     // High alarms are ordered by Index, so the slots fill in the device's order.
                     // The slots are checkbox 3, 2, then 1. A list with more than three entries
                     // binds nothing.
-                    List<AlarmConfig> alarmConfigList1 = ((alarmConfigsHeigh.FindAll(w => w.IsHeighAlarm == 1)).OrderBy(w => w.Index)).ToList();
-                    if (alarmConfigList1.Count > 0)
+                    List<AlarmConfig> highAlarmList = ((Index.WarningSetList.FindAll(w => w.IsHeighAlarm == 1)).OrderBy(w => w.Index)).ToList();
+                    if (highAlarmList.Count > 0)
                     {
-                        if (alarmConfigList1.Count == 1)
+                        if (highAlarmList.Count == 1)
                         {
-                            this.BindWarningSet(alarmConfigList1[0], this.uiCheckBox3, this.uiRadioButton16, this.uiRadioButton15, this.uiLabel63, this.uiTextBox17, this.uiComboBox6, this.uiTextBox24, this.uiTextBox23);
+                            this.BindWarningSet(highAlarmList[0], this.uiCheckBox3, this.uiRadioButton16, this.uiRadioButton15, this.uiLabel63, this.uiTextBox17, this.uiComboBox6, this.uiTextBox24, this.uiTextBox23);
                         }
-                        else if (alarmConfigList1.Count == 2)
+                        else if (highAlarmList.Count == 2)
                         {
                             // WarningCount decides how many slots each side uses. A count of 2
                             // binds one high alarm, 4 binds two, and any other count binds all
                             // that are present.
                             if (Index.baseEnableModel.WarningCount == 2)
                             {
-                                this.BindWarningSet(alarmConfigList1[0], this.uiCheckBox3, this.uiRadioButton16, this.uiRadioButton15, this.uiLabel63, this.uiTextBox17, this.uiComboBox6, this.uiTextBox24, this.uiTextBox23);
+                                this.BindWarningSet(highAlarmList[0], this.uiCheckBox3, this.uiRadioButton16, this.uiRadioButton15, this.uiLabel63, this.uiTextBox17, this.uiComboBox6, this.uiTextBox24, this.uiTextBox23);
                             }
                             else
                             {
-                                this.BindWarningSet(alarmConfigList1[0], this.uiCheckBox3, this.uiRadioButton16, this.uiRadioButton15, this.uiLabel63, this.uiTextBox17, this.uiComboBox6, this.uiTextBox24, this.uiTextBox23);
-                                this.BindWarningSet(alarmConfigList1[1], this.uiCheckBox2, this.uiRadioButton14, this.uiRadioButton13, this.uiLabel62, this.uiTextBox8, this.uiComboBox5, this.uiTextBox22, this.uiTextBox21);
+                                this.BindWarningSet(highAlarmList[0], this.uiCheckBox3, this.uiRadioButton16, this.uiRadioButton15, this.uiLabel63, this.uiTextBox17, this.uiComboBox6, this.uiTextBox24, this.uiTextBox23);
+                                this.BindWarningSet(highAlarmList[1], this.uiCheckBox2, this.uiRadioButton14, this.uiRadioButton13, this.uiLabel62, this.uiTextBox8, this.uiComboBox5, this.uiTextBox22, this.uiTextBox21);
                             }
                         }
-                        else if (alarmConfigList1.Count == 3)
+                        else if (highAlarmList.Count == 3)
                         {
                             if (Index.baseEnableModel.WarningCount == 2)
                             {
-                                this.BindWarningSet(alarmConfigList1[0], this.uiCheckBox3, this.uiRadioButton16, this.uiRadioButton15, this.uiLabel63, this.uiTextBox17, this.uiComboBox6, this.uiTextBox24, this.uiTextBox23);
+                                this.BindWarningSet(highAlarmList[0], this.uiCheckBox3, this.uiRadioButton16, this.uiRadioButton15, this.uiLabel63, this.uiTextBox17, this.uiComboBox6, this.uiTextBox24, this.uiTextBox23);
                             }
                             else if (Index.baseEnableModel.WarningCount == 4)
                             {
-                                this.BindWarningSet(alarmConfigList1[0], this.uiCheckBox3, this.uiRadioButton16, this.uiRadioButton15, this.uiLabel63, this.uiTextBox17, this.uiComboBox6, this.uiTextBox24, this.uiTextBox23);
-                                this.BindWarningSet(alarmConfigList1[1], this.uiCheckBox2, this.uiRadioButton14, this.uiRadioButton13, this.uiLabel62, this.uiTextBox8, this.uiComboBox5, this.uiTextBox22, this.uiTextBox21);
+                                this.BindWarningSet(highAlarmList[0], this.uiCheckBox3, this.uiRadioButton16, this.uiRadioButton15, this.uiLabel63, this.uiTextBox17, this.uiComboBox6, this.uiTextBox24, this.uiTextBox23);
+                                this.BindWarningSet(highAlarmList[1], this.uiCheckBox2, this.uiRadioButton14, this.uiRadioButton13, this.uiLabel62, this.uiTextBox8, this.uiComboBox5, this.uiTextBox22, this.uiTextBox21);
                             }
                             else
                             {
-                                this.BindWarningSet(alarmConfigList1[0], this.uiCheckBox3, this.uiRadioButton16, this.uiRadioButton15, this.uiLabel63, this.uiTextBox17, this.uiComboBox6, this.uiTextBox24, this.uiTextBox23);
-                                this.BindWarningSet(alarmConfigList1[1], this.uiCheckBox2, this.uiRadioButton14, this.uiRadioButton13, this.uiLabel62, this.uiTextBox8, this.uiComboBox5, this.uiTextBox22, this.uiTextBox21);
-                                this.BindWarningSet(alarmConfigList1[2], this.uiCheckBox1, this.uiRadioButton11, this.uiRadioButton12, this.uiLabel61, this.uiTextBox14, this.uiComboBox4, this.uiTextBox15, this.uiTextBox16);
+                                this.BindWarningSet(highAlarmList[0], this.uiCheckBox3, this.uiRadioButton16, this.uiRadioButton15, this.uiLabel63, this.uiTextBox17, this.uiComboBox6, this.uiTextBox24, this.uiTextBox23);
+                                this.BindWarningSet(highAlarmList[1], this.uiCheckBox2, this.uiRadioButton14, this.uiRadioButton13, this.uiLabel62, this.uiTextBox8, this.uiComboBox5, this.uiTextBox22, this.uiTextBox21);
+                                this.BindWarningSet(highAlarmList[2], this.uiCheckBox1, this.uiRadioButton11, this.uiRadioButton12, this.uiLabel61, this.uiTextBox14, this.uiComboBox4, this.uiTextBox15, this.uiTextBox16);
                             }
                         }
 
 
                     }
 
-                    List<AlarmConfig> alarmConfigsLower = Index.WarningSetList;
                     // Low alarms fill checkbox 4, 5, then 6 and follow the same WarningCount rule
                     // as the high side.
-                    List<AlarmConfig> alarmConfigList2 = ((alarmConfigsLower.FindAll(w => w.IsHeighAlarm == 0)).OrderBy(w => w.Index)).ToList();
-                    if (alarmConfigList2.Count > 0)
+                    List<AlarmConfig> lowAlarmList = ((Index.WarningSetList.FindAll(w => w.IsHeighAlarm == 0)).OrderBy(w => w.Index)).ToList();
+                    if (lowAlarmList.Count > 0)
                     {
-                        if (alarmConfigList2.Count == 1)
+                        if (lowAlarmList.Count == 1)
                         {
-                            this.BindWarningSet(alarmConfigList2[0], this.uiCheckBox4, this.uiRadioButton18, this.uiRadioButton17, this.uiLabel64, this.uiTextBox18, this.uiComboBox7, this.uiTextBox26, this.uiTextBox25);
+                            this.BindWarningSet(lowAlarmList[0], this.uiCheckBox4, this.uiRadioButton18, this.uiRadioButton17, this.uiLabel64, this.uiTextBox18, this.uiComboBox7, this.uiTextBox26, this.uiTextBox25);
                         }
-                        else if (alarmConfigList2.Count == 2)
+                        else if (lowAlarmList.Count == 2)
                         {
                             if (Index.baseEnableModel.WarningCount == 2)
                             {
-                                this.BindWarningSet(alarmConfigList2[0], this.uiCheckBox4, this.uiRadioButton18, this.uiRadioButton17, this.uiLabel64, this.uiTextBox18, this.uiComboBox7, this.uiTextBox26, this.uiTextBox25);
+                                this.BindWarningSet(lowAlarmList[0], this.uiCheckBox4, this.uiRadioButton18, this.uiRadioButton17, this.uiLabel64, this.uiTextBox18, this.uiComboBox7, this.uiTextBox26, this.uiTextBox25);
                             }
                             else
                             {
-                                this.BindWarningSet(alarmConfigList2[0], this.uiCheckBox4, this.uiRadioButton18, this.uiRadioButton17, this.uiLabel64, this.uiTextBox18, this.uiComboBox7, this.uiTextBox26, this.uiTextBox25);
-                                this.BindWarningSet(alarmConfigList2[1], this.uiCheckBox5, this.uiRadioButton20, this.uiRadioButton19, this.uiLabel65, this.uiTextBox19, this.uiComboBox8, this.uiTextBox28, this.uiTextBox27);
+                                this.BindWarningSet(lowAlarmList[0], this.uiCheckBox4, this.uiRadioButton18, this.uiRadioButton17, this.uiLabel64, this.uiTextBox18, this.uiComboBox7, this.uiTextBox26, this.uiTextBox25);
+                                this.BindWarningSet(lowAlarmList[1], this.uiCheckBox5, this.uiRadioButton20, this.uiRadioButton19, this.uiLabel65, this.uiTextBox19, this.uiComboBox8, this.uiTextBox28, this.uiTextBox27);
                             }
                         }
-                        else if (alarmConfigList2.Count == 3)
+                        else if (lowAlarmList.Count == 3)
                         {
                             if (Index.baseEnableModel.WarningCount == 2)
                             {
-                                this.BindWarningSet(alarmConfigList2[0], this.uiCheckBox4, this.uiRadioButton18, this.uiRadioButton17, this.uiLabel64, this.uiTextBox18, this.uiComboBox7, this.uiTextBox26, this.uiTextBox25);
+                                this.BindWarningSet(lowAlarmList[0], this.uiCheckBox4, this.uiRadioButton18, this.uiRadioButton17, this.uiLabel64, this.uiTextBox18, this.uiComboBox7, this.uiTextBox26, this.uiTextBox25);
                             }
                             else if (Index.baseEnableModel.WarningCount == 4)
                             {
-                                this.BindWarningSet(alarmConfigList2[0], this.uiCheckBox4, this.uiRadioButton18, this.uiRadioButton17, this.uiLabel64, this.uiTextBox18, this.uiComboBox7, this.uiTextBox26, this.uiTextBox25);
-                                this.BindWarningSet(alarmConfigList2[1], this.uiCheckBox5, this.uiRadioButton20, this.uiRadioButton19, this.uiLabel65, this.uiTextBox19, this.uiComboBox8, this.uiTextBox28, this.uiTextBox27);
+                                this.BindWarningSet(lowAlarmList[0], this.uiCheckBox4, this.uiRadioButton18, this.uiRadioButton17, this.uiLabel64, this.uiTextBox18, this.uiComboBox7, this.uiTextBox26, this.uiTextBox25);
+                                this.BindWarningSet(lowAlarmList[1], this.uiCheckBox5, this.uiRadioButton20, this.uiRadioButton19, this.uiLabel65, this.uiTextBox19, this.uiComboBox8, this.uiTextBox28, this.uiTextBox27);
                             }
                             else
                             {
-                                this.BindWarningSet(alarmConfigList2[0], this.uiCheckBox4, this.uiRadioButton18, this.uiRadioButton17, this.uiLabel64, this.uiTextBox18, this.uiComboBox7, this.uiTextBox26, this.uiTextBox25);
-                                this.BindWarningSet(alarmConfigList2[1], this.uiCheckBox5, this.uiRadioButton20, this.uiRadioButton19, this.uiLabel65, this.uiTextBox19, this.uiComboBox8, this.uiTextBox28, this.uiTextBox27);
-                                this.BindWarningSet(alarmConfigList2[2], this.uiCheckBox6, this.uiRadioButton22, this.uiRadioButton21, this.uiLabel66, this.uiTextBox20, this.uiComboBox9, this.uiTextBox30, this.uiTextBox29);
+                                this.BindWarningSet(lowAlarmList[0], this.uiCheckBox4, this.uiRadioButton18, this.uiRadioButton17, this.uiLabel64, this.uiTextBox18, this.uiComboBox7, this.uiTextBox26, this.uiTextBox25);
+                                this.BindWarningSet(lowAlarmList[1], this.uiCheckBox5, this.uiRadioButton20, this.uiRadioButton19, this.uiLabel65, this.uiTextBox19, this.uiComboBox8, this.uiTextBox28, this.uiTextBox27);
+                                this.BindWarningSet(lowAlarmList[2], this.uiCheckBox6, this.uiRadioButton22, this.uiRadioButton21, this.uiLabel66, this.uiTextBox20, this.uiComboBox9, this.uiTextBox30, this.uiTextBox29);
                             }
                         }
 
