@@ -104,12 +104,12 @@ namespace Sunny.UI.Demo
                     switch (head2)
                     {
                         case 0xE0:
-                            byte[] deviceTypByte = new byte[20];
-                            Array.Copy(recData, 3, deviceTypByte, 0, 20);
-                            string deviceTyp = Encoding.ASCII.GetString(deviceTypByte);
+                            byte[] deviceTypeBytes = new byte[20];
+                            Array.Copy(recData, 3, deviceTypeBytes, 0, 20);
+                            string deviceType = Encoding.ASCII.GetString(deviceTypeBytes);
                             int maxCapacity = (recData[23] << 24) + (recData[24] << 16) + (recData[25] << 8) + recData[26];
 
-                            baseEnableModel.DeviceType = deviceTyp.Replace("\0", "").Trim();
+                            baseEnableModel.DeviceType = deviceType.Replace("\0", "").Trim();
                             baseEnableModel.MaxCapacity = maxCapacity;
                             baseEnableModel.ExternalSensorEnable = recData[27];
                             baseEnableModel.PauseFunEnable = recData[28];
@@ -338,7 +338,7 @@ namespace Sunny.UI.Demo
                                 // Going through Convert.ToInt16 keeps the sign. FF 38 gives -200,
                                 // which becomes -20, and integer division truncates toward zero.
                                 int valueConvert = Convert.ToInt16(recData[4 + i * 5].ToString("X2") + recData[5 + i * 5].ToString("X2"), 16);
-                                int tripDelay = (recData[6 + i * 5] << 8) + recData[7 + i * 5];
+                                int alarmDelay = (recData[6 + i * 5] << 8) + recData[7 + i * 5];
                                 // In the low nibble, an odd value marks a high alarm, and values 0
                                 // and 1 give RecordType 0.
                                 int isHeighAlarm = temHumType % 2 == 1 ? 1 : 0;
@@ -352,7 +352,7 @@ namespace Sunny.UI.Demo
                                     RecordType = recordType,
                                     ThresholdValue = valueConvert / 10,
                                     AlarmType = warningType,
-                                    AlarmDelay = tripDelay
+                                    AlarmDelay = alarmDelay
                                 }
                                 );
                             }

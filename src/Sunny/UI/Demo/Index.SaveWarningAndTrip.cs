@@ -82,24 +82,24 @@ namespace Sunny.UI.Demo
             save[30] = 1;
             if (!string.IsNullOrEmpty(uiTextBox7.Text.Trim()))
             {
-                byte[] bytesSecMes1 = System.Text.Encoding.Default.GetBytes(uiTextBox7.Text.Trim());
-                byte[] bytesSecMes2 = new byte[6];
+                byte[] passwordBytes = System.Text.Encoding.Default.GetBytes(uiTextBox7.Text.Trim());
+                byte[] paddedPassword = new byte[6];
                 // The label must encode to 6 bytes or fewer under the system code page, or
                 // Array.Copy throws. Shorter labels are padded with zeros.
-                System.Array.Copy(bytesSecMes1, 0, bytesSecMes2, 0, bytesSecMes1.Length);
+                System.Array.Copy(passwordBytes, 0, paddedPassword, 0, passwordBytes.Length);
                 // This byte holds the encoded byte count, not the character count.
-                save[31] = Convert.ToByte(bytesSecMes1.Length);
-                System.Array.Copy(bytesSecMes2, 0, save, 32, 6);
+                save[31] = Convert.ToByte(passwordBytes.Length);
+                System.Array.Copy(paddedPassword, 0, save, 32, 6);
             }
             //第39字节
             save[38] = 2;
             if (!string.IsNullOrEmpty(uiTextBox3.Text.Trim()))
             {
-                byte[] bytesSecMes1 = System.Text.Encoding.Default.GetBytes(uiTextBox3.Text.Trim());
-                byte[] bytesSecMes2 = new byte[6];
-                System.Array.Copy(bytesSecMes1, 0, bytesSecMes2, 0, bytesSecMes1.Length);
-                save[39] = Convert.ToByte(bytesSecMes1.Length);
-                System.Array.Copy(bytesSecMes2, 0, save, 40, 6);
+                byte[] passwordBytes = System.Text.Encoding.Default.GetBytes(uiTextBox3.Text.Trim());
+                byte[] paddedPassword = new byte[6];
+                System.Array.Copy(passwordBytes, 0, paddedPassword, 0, passwordBytes.Length);
+                save[39] = Convert.ToByte(passwordBytes.Length);
+                System.Array.Copy(paddedPassword, 0, save, 40, 6);
             }
             // 46 is written as "2E", so the frame is AA D2 2E, 46 data bytes, checksum, EE.
             length = count.ToString("X2");
