@@ -744,7 +744,7 @@ namespace Sunny.UI.Demo
 
             // 报警类型以及上下限值
             string warningType = "01";
-            string warningHeighValue = "FF";
+            string warningHighValue = "FF";
             string warningLowerValue = "FF";
             // Only RecordType 0 alarms are written. Indexes 0 to 3 are upper limits and 4 and up
             // are lower limits. The lowest upper limit and the highest lower limit are the ones
@@ -752,34 +752,34 @@ namespace Sunny.UI.Demo
             List<AlarmConfigBase> warningList = GetCurrWarningSet().FindAll(wts => wts.RecordType == 0);
             if (warningList.Count > 0)
             {
-                List<AlarmConfigBase> heighWarning = warningList.FindAll(h => h.Index < 4).OrderBy(h => h.ThresholdValue).ToList();
+                List<AlarmConfigBase> highWarning = warningList.FindAll(h => h.Index < 4).OrderBy(h => h.ThresholdValue).ToList();
                 List<AlarmConfigBase> lowerWarning = warningList.FindAll(l => l.Index > 3).OrderByDescending(l => l.ThresholdValue).ToList();
-                if (heighWarning.Count > 0 && lowerWarning.Count > 0)
+                if (highWarning.Count > 0 && lowerWarning.Count > 0)
                 {
-                    AlarmConfigBase heigh = heighWarning[0];
+                    AlarmConfigBase high = highWarning[0];
                     AlarmConfigBase lower = lowerWarning[0];
-                    if (heigh.ThresholdValue >= 0 && lower.ThresholdValue >= 0)
+                    if (high.ThresholdValue >= 0 && lower.ThresholdValue >= 0)
                         warningType = "00";
-                    else if (heigh.ThresholdValue >= 0 && lower.ThresholdValue < 0)
+                    else if (high.ThresholdValue >= 0 && lower.ThresholdValue < 0)
                         warningType = "01";
-                    else if (heigh.ThresholdValue < 0 && lower.ThresholdValue < 0)
+                    else if (high.ThresholdValue < 0 && lower.ThresholdValue < 0)
                         warningType = "03";
                     // Only the magnitude is sent, with the sign carried by warningType: -20 is
                     // sent as "14". A magnitude above 255 formats to three digits, and
                     // Convert.ToByte in the checksum then throws OverflowException.
-                    warningHeighValue = Math.Abs(heigh.ThresholdValue).ToString("X2");
+                    warningHighValue = Math.Abs(high.ThresholdValue).ToString("X2");
                     warningLowerValue = Math.Abs(lower.ThresholdValue).ToString("X2");
                 }
-                else if (heighWarning.Count > 0 && lowerWarning.Count == 0)
+                else if (highWarning.Count > 0 && lowerWarning.Count == 0)
                 {
-                    AlarmConfigBase heigh = heighWarning[0];
-                    if (heigh.ThresholdValue >= 0)
+                    AlarmConfigBase high = highWarning[0];
+                    if (high.ThresholdValue >= 0)
                         warningType = "01";
-                    else if (heigh.ThresholdValue < 0)
+                    else if (high.ThresholdValue < 0)
                         warningType = "03";
-                    warningHeighValue = Math.Abs(heigh.ThresholdValue).ToString("X2");
+                    warningHighValue = Math.Abs(high.ThresholdValue).ToString("X2");
                 }
-                else if (heighWarning.Count == 0 && lowerWarning.Count > 0)
+                else if (highWarning.Count == 0 && lowerWarning.Count > 0)
                 {
                     AlarmConfigBase lower = lowerWarning[0];
                     if (lower.ThresholdValue > 0)
@@ -845,7 +845,7 @@ namespace Sunny.UI.Demo
 
             string Content = UnsignedWord + workDaysValue + humidityCompareValue + intervalArray[1].ToString("X2")
                 + intervalArray[0].ToString("X2") + _delayed[0].ToString("X2") + _delayed[1].ToString("X2")
-                + timeZone + warningType + warningHeighValue + warningLowerValue + shutdownType + temperatureUnit
+                + timeZone + warningType + warningHighValue + warningLowerValue + shutdownType + temperatureUnit
                 + collectionType + timeFormat + reportFormat + language + retain + startupType
                 + tempReport + pauseFunction + repeatUse + sensorType + isUsePassword + _year + _month + _day + _hour
                 + _minute + _second + "FF";
@@ -858,7 +858,7 @@ namespace Sunny.UI.Demo
             checksumOfUnSetValue = Convert.ToByte(headFrame, 16) + Convert.ToByte(functionCode, 16)
                 + Convert.ToByte(frameLength, 16) + 0xFF * 6 + workDaysArray[1] + workDaysArray[0] + 0xFF * 4
                 + intervalArray[1] + intervalArray[0] + _delayed[0] + _delayed[1] + Convert.ToByte(timeZone, 16)
-                + Convert.ToByte(warningType, 16) + Convert.ToByte(warningHeighValue, 16) + Convert.ToByte(warningLowerValue, 16)
+                + Convert.ToByte(warningType, 16) + Convert.ToByte(warningHighValue, 16) + Convert.ToByte(warningLowerValue, 16)
                 + Convert.ToByte(shutdownType, 16) + Convert.ToByte(temperatureUnit, 16) + Convert.ToByte(collectionType, 16)
                 + Convert.ToByte(timeFormat, 16) + Convert.ToByte(reportFormat, 16) + Convert.ToByte(language, 16)
                 + 0xFF * 2 + Convert.ToByte(startupType, 16) + Convert.ToByte(tempReport, 16)

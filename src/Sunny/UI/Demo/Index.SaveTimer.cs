@@ -223,25 +223,25 @@ namespace Sunny.UI.Demo
                             // The strictest limits win. The high limit is the lowest configured
                             // high alarm, and the low limit is the highest configured low alarm.
                             // Highs of 8 and 10 give 8, and lows of 0 and 2 give 2.
-                            List<AlarmConfig> heightTh = WarningSetList.FindAll(ws => ws.IsHeighAlarm == 1 && ws.RecordType == (int)EnumWarningSetRecordType.Temperature);
-                            if (heightTh.Count > 0)
-                                thVal = heightTh.OrderBy(th => th.ThresholdValue).FirstOrDefault().ThresholdValue;
+                            List<AlarmConfig> highTh = WarningSetList.FindAll(ws => ws.IsHeighAlarm == 1 && ws.RecordType == (int)EnumWarningSetRecordType.Temperature);
+                            if (highTh.Count > 0)
+                                thVal = highTh.OrderBy(th => th.ThresholdValue).FirstOrDefault().ThresholdValue;
                             List<AlarmConfig> lowTh = WarningSetList.FindAll(ws => ws.IsHeighAlarm == 0 && ws.RecordType == (int)EnumWarningSetRecordType.Temperature);
                             if (lowTh.Count > 0)
                                 tlVal = lowTh.OrderBy(th => th.ThresholdValue).LastOrDefault().ThresholdValue;
-                            if (heightTh.Count > 0 && lowTh.Count > 0)
+                            if (highTh.Count > 0 && lowTh.Count > 0)
                             {
                                 // Comparisons are inclusive, so a reading equal to a limit counts
                                 // as out of range. Sorting by ID puts the earliest crossing first.
                                 firstOverRecords = newTempValList.FindAll(r => r.Temperature >= thVal || r.Temperature <= tlVal).OrderBy(r => r.ID).ToList();
                                 FirstOverType = 0;
                             }
-                            else if (heightTh.Count > 0 && lowTh.Count == 0)
+                            else if (highTh.Count > 0 && lowTh.Count == 0)
                             {
                                 firstOverRecords = newTempValList.FindAll(r => r.Temperature >= thVal).OrderBy(r => r.ID).ToList();
                                 FirstOverType = 1;//上限
                             }
-                            else if (heightTh.Count == 0 && lowTh.Count > 0)
+                            else if (highTh.Count == 0 && lowTh.Count > 0)
                             {
                                 firstOverRecords = newTempValList.FindAll(r => r.Temperature <= tlVal).OrderBy(r => r.ID).ToList();
                                 FirstOverType = -1;//下限
@@ -270,23 +270,23 @@ namespace Sunny.UI.Demo
                                 // case.
                                 FirstOverType = -2;
                                 List<PackageRecordModel> firstOverRecords2 = new List<PackageRecordModel>();
-                                List<AlarmConfig> heightTh2 = WarningSetList.FindAll(ws => ws.IsHeighAlarm == 1 && ws.RecordType == (int)EnumWarningSetRecordType.RelativeHumidity);
-                                if (heightTh2.Count > 0)
-                                    hhVal = heightTh2.OrderBy(th => th.ThresholdValue).FirstOrDefault().ThresholdValue;
+                                List<AlarmConfig> highTh2 = WarningSetList.FindAll(ws => ws.IsHeighAlarm == 1 && ws.RecordType == (int)EnumWarningSetRecordType.RelativeHumidity);
+                                if (highTh2.Count > 0)
+                                    hhVal = highTh2.OrderBy(th => th.ThresholdValue).FirstOrDefault().ThresholdValue;
                                 List<AlarmConfig> lowTh2 = WarningSetList.FindAll(ws => ws.IsHeighAlarm == 0 && ws.RecordType == (int)EnumWarningSetRecordType.RelativeHumidity);
                                 if (lowTh2.Count > 0)
                                     hlVal = lowTh2.OrderBy(th => th.ThresholdValue).LastOrDefault().ThresholdValue;
-                                if (heightTh2.Count > 0 && lowTh2.Count > 0)
+                                if (highTh2.Count > 0 && lowTh2.Count > 0)
                                 {
                                     firstOverRecords2 = newHumValList.FindAll(r => r.Humidity >= hhVal || r.Humidity <= hlVal).OrderBy(r => r.ID).ToList();
                                     FirstOverType = 0;
                                 }
-                                else if (heightTh2.Count > 0 && lowTh2.Count == 0)
+                                else if (highTh2.Count > 0 && lowTh2.Count == 0)
                                 {
                                     firstOverRecords2 = newHumValList.FindAll(r => r.Humidity >= hhVal).OrderBy(r => r.ID).ToList();
                                     FirstOverType = 1;
                                 }
-                                else if (heightTh2.Count == 0 && lowTh2.Count > 0)
+                                else if (highTh2.Count == 0 && lowTh2.Count > 0)
                                 {
                                     firstOverRecords2 = newHumValList.FindAll(r => r.Humidity <= hlVal).OrderBy(r => r.ID).ToList();
                                     FirstOverType = -1;
