@@ -306,12 +306,12 @@ namespace Sunny.UI.Demo
                             if (FMain.FDASwitch)
                             {
                                 string UserID = DataCache.GetCache("CurrUserID").ToString();
-                                UserOperate UOpeate = LogHelper.GetAOperate((int)SType.OperateLogType.DeviceConnected, FMain.CurrLanguage);
-                                string Detail = UOpeate.detail.Replace("{dmodel}", baseEnableModel.DeviceType).Replace("{dno}", baseModel.DeviceNo);
+                                UserOperate operate = LogHelper.GetAOperate((int)SType.OperateLogType.DeviceConnected, FMain.CurrLanguage);
+                                string Detail = operate.detail.Replace("{dmodel}", baseEnableModel.DeviceType).Replace("{dno}", baseModel.DeviceNo);
                                 Log log = new Log()
                                 {
                                     UserID = UserID,
-                                    Operate = UOpeate.type,
+                                    Operate = operate.type,
                                     Detail = Detail,
                                     Level = 1
                                 };
