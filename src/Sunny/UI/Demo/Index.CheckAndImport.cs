@@ -270,7 +270,7 @@ namespace Sunny.UI.Demo
             for (int i = 0; i < list.Count; i++)
             {
                 XmlNode node = list.Item(i);
-                if (node.Attributes["ID"].Value.ToString() == msgID)
+                if (node.Attributes["ID"].Value == msgID)
                     return node.InnerText;
             }
             return "MessageMissing";
@@ -492,7 +492,7 @@ namespace Sunny.UI.Demo
             OpenFileDialog1.RestoreDirectory = true;
             if (OpenFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                string fileName = OpenFileDialog1.FileName.ToString();
+                string fileName = OpenFileDialog1.FileName;
                 XmlDocument doc = new XmlDocument();
                 // With no resolver, the user-chosen file's DTDs and external entities are not
                 // fetched while loading.

@@ -29,7 +29,7 @@ namespace Sunny.UI.Demo
             saveFileDialog.RestoreDirectory = true;
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                string fileName = saveFileDialog.FileName.ToString();
+                string fileName = saveFileDialog.FileName;
                 XmlDocument doc = new XmlDocument();
 
                 XmlDeclaration dec = doc.CreateXmlDeclaration("1.0", "UTF-8", null);

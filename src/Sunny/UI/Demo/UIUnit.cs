@@ -220,7 +220,7 @@ namespace Sunny.UI.Demo
                 if (str == "0,23" || str == "0,59")
                     for (int k = 0; k < list.Count; k++)
                     {
-                        mylist.Add(list[k].PadLeft(2, '0').ToString());
+                        mylist.Add(list[k].PadLeft(2, '0'));
                     }
                 else mylist = list;
                 return mylist;
@@ -237,7 +237,7 @@ namespace Sunny.UI.Demo
             {
                 for (int i = 192; i <= 205; i++)
                 {
-                    list.Add(i.ToString("X").PadLeft(fillCount, '0').ToString());
+                    list.Add(i.ToString("X").PadLeft(fillCount, '0'));
                 }
             }
             else
@@ -253,7 +253,7 @@ namespace Sunny.UI.Demo
                     {
                         for (int j = begin; j <= end; j++)
                         {
-                            list.Add(j.ToString().PadLeft(fillCount, '0').ToString());
+                            list.Add(j.ToString().PadLeft(fillCount, '0'));
                         }
                     }
                 }
