@@ -142,7 +142,7 @@ namespace Sunny.UI.Demo
                     // The readings are cut into runs that share one location code. Each run is
                     // painted as one series, styled by its code. A new run starts whenever the
                     // code changes.
-                    int locationStart = CheckLoaction(recordList[0].Temperature, upper.Value, lower.Value);
+                    int locationStart = CheckLocation(recordList[0].Temperature, upper.Value, lower.Value);
                     for (int i = 0; i < recordList.Count; i++)
                     {
                         RecordModel4Chart currR = recordList[i];
@@ -153,10 +153,10 @@ namespace Sunny.UI.Demo
                             recordListTmp.Add(currR);
                             continue;
                         }
-                        int locaitonEnd = CheckLoaction(currR.Temperature, upper.Value, lower.Value);
+                        int locationEnd = CheckLocation(currR.Temperature, upper.Value, lower.Value);
                         // A reading with the same code as the run extends the run. No extra points
                         // are added.
-                        if (locationStart == locaitonEnd)
+                        if (locationStart == locationEnd)
                         {
                             //结合
                             recordListTmp.Add(currR);
@@ -169,7 +169,7 @@ namespace Sunny.UI.Demo
                             // Here the reading moves between two of the codes 1, 0 and -1. Code 2
                             // is handled separately below and is never bridged at a threshold
                             // value.
-                            if ((locationStart != 2 && locaitonEnd != 2))//过渡
+                            if ((locationStart != 2 && locationEnd != 2))//过渡
                             {
                                 //拆开
                                 RecordModel4Chart insertTmp = null;
@@ -177,9 +177,9 @@ namespace Sunny.UI.Demo
                                 // between 0 and -1 at the lower one. The point sits half an
                                 // interval before the new reading. With an interval of 60 s it is
                                 // 30 s earlier; with 1 s, integer division makes it the same time.
-                                if (locationStart == 0 && locaitonEnd == 1 || locationStart == 1 && locaitonEnd == 0)
+                                if (locationStart == 0 && locationEnd == 1 || locationStart == 1 && locationEnd == 0)
                                     insertTmp = new RecordModel4Chart() { TheTime = currR.TheTime.AddSeconds(-1 * (group.RecordInterval / 2)), Temperature = upper.Value, IsTempNormal = currR.IsTempNormal };
-                                else if (locationStart == 0 && locaitonEnd == -1 || locationStart == -1 && locaitonEnd == 0)
+                                else if (locationStart == 0 && locationEnd == -1 || locationStart == -1 && locationEnd == 0)
                                     insertTmp = new RecordModel4Chart() { TheTime = currR.TheTime.AddSeconds(-1 * (group.RecordInterval / 2)), Temperature = lower.Value, IsTempNormal = currR.IsTempNormal };
                                 else
                                 {
@@ -190,12 +190,12 @@ namespace Sunny.UI.Demo
                                     // are placed at 2/3 and 1/3 of an interval before the new
                                     // reading. With 60 s these are 40 s and 20 s earlier; with 10
                                     // s, integer division gives 6 s and 3 s.
-                                    if (locationStart == -1 && locaitonEnd == 1)
+                                    if (locationStart == -1 && locationEnd == 1)
                                     {
                                         insertTmp2 = new RecordModel4Chart() { TheTime = currR.TheTime.AddSeconds(-1 * (group.RecordInterval / 3) * 2), Temperature = lower.Value, IsTempNormal = currR.IsTempNormal };
                                         insertMiddle = new RecordModel4Chart() { TheTime = currR.TheTime.AddSeconds(-1 * (group.RecordInterval / 3)), Temperature = upper.Value, IsTempNormal = currR.IsTempNormal };
                                     }
-                                    else if (locationStart == 1 && locaitonEnd == -1)
+                                    else if (locationStart == 1 && locationEnd == -1)
                                     {
                                         insertTmp2 = new RecordModel4Chart() { TheTime = currR.TheTime.AddSeconds(-1 * (group.RecordInterval / 3) * 2), Temperature = upper.Value, IsTempNormal = currR.IsTempNormal };
                                         insertMiddle = new RecordModel4Chart() { TheTime = currR.TheTime.AddSeconds(-1 * (group.RecordInterval / 3)), Temperature = lower.Value, IsTempNormal = currR.IsTempNormal };
@@ -217,10 +217,10 @@ namespace Sunny.UI.Demo
                             else
                             {
                                 //衔接过渡线
-                                if (locationStart != 2 && locaitonEnd == 2)
+                                if (locationStart != 2 && locationEnd == 2)
                                 {
                                 }
-                                else if (locationStart == 2 && locaitonEnd != 2)
+                                else if (locationStart == 2 && locationEnd != 2)
                                 {
                                     //插入前一值
                                     RecordModel4Chart tmp = recordListTmp.LastOrDefault();
@@ -247,7 +247,7 @@ namespace Sunny.UI.Demo
                             recordListTmp.Clear();
                             recordListTmp.Add(insertMiddle);                            
                             //衔接过渡线
-                            if (locaitonEnd == 2)
+                            if (locationEnd == 2)
                             {
                                 //插入空白段
                                 recordListTmp.Add(new RecordModel4Chart() { TheTime = insertMiddle.TheTime, Temperature = currR.Temperature, IsTempNormal = currR.IsTempNormal, Humidity = currR.Humidity, IsHumiNormal = currR.IsHumiNormal });
@@ -259,7 +259,7 @@ namespace Sunny.UI.Demo
                             recordListTmp.Add(currR);
                             // From here on, the run carries the new code. That code decides the
                             // style when this run is painted.
-                            locationStart = locaitonEnd;
+                            locationStart = locationEnd;
                         }
                     }
                     // The last run always holds at least the reading that started it. It is
@@ -276,7 +276,7 @@ namespace Sunny.UI.Demo
                     List<RecordModel4Chart> recordListTmp = new List<RecordModel4Chart>();
                     // With only a high limit, a single threshold separates the codes, so any
                     // change not involving code 2 is bridged at upper.
-                    int locationStart = CheckLoaction1(recordList[0].Temperature, upper.Value);
+                    int locationStart = CheckLocation1(recordList[0].Temperature, upper.Value);
                     for (int i = 0; i < recordList.Count; i++)
                     {
                         RecordModel4Chart currR = recordList[i];
@@ -285,8 +285,8 @@ namespace Sunny.UI.Demo
                             recordListTmp.Add(currR);
                             continue;
                         }
-                        int locaitonEnd = CheckLoaction1(currR.Temperature, upper.Value);
-                        if (locationStart == locaitonEnd)
+                        int locationEnd = CheckLocation1(currR.Temperature, upper.Value);
+                        if (locationStart == locationEnd)
                         {
                             //结合
                             recordListTmp.Add(currR);
@@ -295,7 +295,7 @@ namespace Sunny.UI.Demo
                         else
                         {
                             //插入过渡
-                            if (locationStart != 2 && locaitonEnd != 2)//过渡
+                            if (locationStart != 2 && locationEnd != 2)//过渡
                             {
                                 //插入空白段
                                 RecordModel4Chart tmp1 = new RecordModel4Chart() { TheTime = currR.TheTime.AddSeconds(-1 * (group.RecordInterval / 2)), Temperature = upper.Value, IsTempNormal = currR.IsTempNormal };
@@ -303,9 +303,9 @@ namespace Sunny.UI.Demo
                                 // reading and joins both runs at the threshold value.
                                 recordListTmp.Add(tmp1);
                             }
-                            else if (locationStart != 2 && locaitonEnd == 2)
+                            else if (locationStart != 2 && locationEnd == 2)
                             { }
-                            else if (locationStart == 2 && locaitonEnd != 2)
+                            else if (locationStart == 2 && locationEnd != 2)
                             {
                                 //插入前一值
                                 RecordModel4Chart tmp = recordListTmp.LastOrDefault();
@@ -323,13 +323,13 @@ namespace Sunny.UI.Demo
                             recordListTmp.Clear();
                             recordListTmp.Add(tmp2);
                             //衔接过渡线
-                            if (locaitonEnd == 2)
+                            if (locationEnd == 2)
                             {
                                 //插入空白段
                                 recordListTmp.Add(new RecordModel4Chart() { TheTime = tmp2.TheTime, Temperature = currR.Temperature, IsTempNormal = currR.IsTempNormal, Humidity = currR.Humidity, IsHumiNormal = currR.IsHumiNormal });
                             }
                             recordListTmp.Add(currR);
-                            locationStart = locaitonEnd;
+                            locationStart = locationEnd;
                         }
                     }
                     if (recordListTmp.Count > 0)
@@ -343,7 +343,7 @@ namespace Sunny.UI.Demo
                 {
                     List<RecordModel4Chart> recordListTmp = new List<RecordModel4Chart>();
                     // This mirrors the high-limit case, with lower as the only threshold.
-                    int locationStart = CheckLoaction2(recordList[0].Temperature, lower.Value);
+                    int locationStart = CheckLocation2(recordList[0].Temperature, lower.Value);
                     for (int i = 0; i < recordList.Count; i++)
                     {
                         RecordModel4Chart currR = recordList[i];
@@ -352,8 +352,8 @@ namespace Sunny.UI.Demo
                             recordListTmp.Add(currR);
                             continue;
                         }
-                        int locaitonEnd = CheckLoaction2(currR.Temperature, lower.Value);
-                        if (locationStart == locaitonEnd)
+                        int locationEnd = CheckLocation2(currR.Temperature, lower.Value);
+                        if (locationStart == locationEnd)
                         {
                             //结合
                             recordListTmp.Add(currR);
@@ -362,7 +362,7 @@ namespace Sunny.UI.Demo
                         else
                         {
                             //插入过渡
-                            if (locationStart != 2 && locaitonEnd != 2)//过渡
+                            if (locationStart != 2 && locationEnd != 2)//过渡
                             {
                                 //插入空白段
                                 RecordModel4Chart tmp1 = new RecordModel4Chart() { TheTime = currR.TheTime.AddSeconds(-1 * (group.RecordInterval / 2)), Temperature = lower.Value, IsTempNormal = currR.IsTempNormal };
@@ -370,9 +370,9 @@ namespace Sunny.UI.Demo
                                 // the new reading.
                                 recordListTmp.Add(tmp1);
                             }
-                            else if (locationStart != 2 && locaitonEnd == 2)
+                            else if (locationStart != 2 && locationEnd == 2)
                             { }
-                            else if (locationStart == 2 && locaitonEnd != 2)
+                            else if (locationStart == 2 && locationEnd != 2)
                             {
                                 RecordModel4Chart tmp = recordListTmp.LastOrDefault();
                                 recordListTmp.Add(new RecordModel4Chart() { TheTime = currR.TheTime, Temperature = tmp.Temperature, Humidity = tmp.Humidity, IsTempNormal = tmp.IsTempNormal, IsHumiNormal = tmp.IsHumiNormal });
@@ -387,13 +387,13 @@ namespace Sunny.UI.Demo
                             recordListTmp.Clear();
                             recordListTmp.Add(tmp2);
                             //衔接过渡线
-                            if (locaitonEnd == 2)
+                            if (locationEnd == 2)
                             {
                                 //插入空白段
                                 recordListTmp.Add(new RecordModel4Chart() { TheTime = tmp2.TheTime, Temperature = currR.Temperature, IsTempNormal = currR.IsTempNormal, Humidity = currR.Humidity, IsHumiNormal = currR.IsHumiNormal });
                             }
                             recordListTmp.Add(currR);
-                            locationStart = locaitonEnd;
+                            locationStart = locationEnd;
                         }
                     }
                     if (recordListTmp.Count > 0)
@@ -408,7 +408,7 @@ namespace Sunny.UI.Demo
                     List<RecordModel4Chart> recordListTmp = new List<RecordModel4Chart>();
                     // Without limits, only moves into or out of code 2 split the line. Such moves
                     // get no threshold points.
-                    int locationStart = CheckLoaction3(recordList[0].Temperature);
+                    int locationStart = CheckLocation3(recordList[0].Temperature);
                     for (int i = 0; i < recordList.Count; i++)
                     {
                         RecordModel4Chart currR = recordList[i];
@@ -417,8 +417,8 @@ namespace Sunny.UI.Demo
                             recordListTmp.Add(currR);
                             continue;
                         }
-                        int locaitonEnd = CheckLoaction3(currR.Temperature);
-                        if (locationStart == locaitonEnd)
+                        int locationEnd = CheckLocation3(currR.Temperature);
+                        if (locationStart == locationEnd)
                         {
                             //结合
                             recordListTmp.Add(currR);
@@ -428,9 +428,9 @@ namespace Sunny.UI.Demo
                         {
                             //插入过渡
 
-                            if (locationStart != 2 && locaitonEnd == 2)
+                            if (locationStart != 2 && locationEnd == 2)
                             { }
-                            else if (locationStart == 2 && locaitonEnd != 2)
+                            else if (locationStart == 2 && locationEnd != 2)
                             {
                                 //插入一个前值
 
@@ -448,13 +448,13 @@ namespace Sunny.UI.Demo
 
                             recordListTmp.Add(tmp2);
                             //衔接过渡线
-                            if (locaitonEnd == 2)
+                            if (locationEnd == 2)
                             {
                                 //插入空白段
                                 recordListTmp.Add(new RecordModel4Chart() { TheTime = tmp2.TheTime, Temperature = currR.Temperature, IsTempNormal = currR.IsTempNormal, Humidity = currR.Humidity, IsHumiNormal = currR.IsHumiNormal });
                             }
                             recordListTmp.Add(currR);
-                            locationStart = locaitonEnd;
+                            locationStart = locationEnd;
 
                         }
                     }
@@ -479,7 +479,7 @@ namespace Sunny.UI.Demo
                     if (upper1.HasValue && lower1.HasValue)
                     {
                         List<RecordModel4Chart> recordListTmp = new List<RecordModel4Chart>();
-                        int locationStart = CheckLoaction(recordList[0].Humidity, upper1.Value, lower1.Value);
+                        int locationStart = CheckLocation(recordList[0].Humidity, upper1.Value, lower1.Value);
                         for (int i = 0; i < recordList.Count; i++)
                         {
                             RecordModel4Chart currR = recordList[i];
@@ -488,8 +488,8 @@ namespace Sunny.UI.Demo
                                 recordListTmp.Add(currR);
                                 continue;
                             }
-                            int locaitonEnd = CheckLoaction(currR.Humidity, upper1.Value, lower1.Value);
-                            if (locationStart == locaitonEnd)
+                            int locationEnd = CheckLocation(currR.Humidity, upper1.Value, lower1.Value);
+                            if (locationStart == locationEnd)
                             {
                                 //结合
                                 recordListTmp.Add(currR);
@@ -499,27 +499,27 @@ namespace Sunny.UI.Demo
                             {
                                 RecordModel4Chart insertMiddle = null;
                                 //插入过渡
-                                if ((locationStart != 2 && locaitonEnd != 2))//过渡
+                                if ((locationStart != 2 && locationEnd != 2))//过渡
                                 {
                                     //拆开
                                     RecordModel4Chart insertTmp = null;
                                     // The inserted humidity points carry only time and Humidity.
                                     // Their other fields keep their defaults.
-                                    if (locationStart == 0 && locaitonEnd == 1 || locationStart == 1 && locaitonEnd == 0)
+                                    if (locationStart == 0 && locationEnd == 1 || locationStart == 1 && locationEnd == 0)
                                         insertTmp = new RecordModel4Chart() { TheTime = currR.TheTime.AddSeconds(-1 * (group.RecordInterval / 2)), Humidity = upper1.Value };
-                                    else if (locationStart == 0 && locaitonEnd == -1 || locationStart == -1 && locaitonEnd == 0)
+                                    else if (locationStart == 0 && locationEnd == -1 || locationStart == -1 && locationEnd == 0)
                                         insertTmp = new RecordModel4Chart() { TheTime = currR.TheTime.AddSeconds(-1 * (group.RecordInterval / 2)), Humidity = lower1.Value };
                                     else
                                     {
                                         //中间
                                         List<RecordModel4Chart> recordListTmp2 = new List<RecordModel4Chart>();
                                         RecordModel4Chart insertTmp2 = new RecordModel4Chart();
-                                        if (locationStart == -1 && locaitonEnd == 1)
+                                        if (locationStart == -1 && locationEnd == 1)
                                         {
                                             insertTmp2 = new RecordModel4Chart() { TheTime = currR.TheTime.AddSeconds(-1 * (group.RecordInterval / 3) * 2), Humidity = lower1.Value };
                                             insertMiddle = new RecordModel4Chart() { TheTime = currR.TheTime.AddSeconds(-1 * (group.RecordInterval / 3)), Humidity = upper1.Value };
                                         }
-                                        else if (locationStart == 1 && locaitonEnd == -1)
+                                        else if (locationStart == 1 && locationEnd == -1)
                                         {
                                             insertTmp2 = new RecordModel4Chart() { TheTime = currR.TheTime.AddSeconds(-1 * (group.RecordInterval / 3) * 2), Humidity = upper1.Value };
                                             insertMiddle = new RecordModel4Chart() { TheTime = currR.TheTime.AddSeconds(-1 * (group.RecordInterval / 3)), Humidity = lower1.Value };
@@ -538,10 +538,10 @@ namespace Sunny.UI.Demo
                                 else
                                 {
                                     //衔接过渡线
-                                    if (locationStart != 2 && locaitonEnd == 2)
+                                    if (locationStart != 2 && locationEnd == 2)
                                     {
                                     }
-                                    else if (locationStart == 2 && locaitonEnd != 2)
+                                    else if (locationStart == 2 && locationEnd != 2)
                                     {
                                         RecordModel4Chart tmp = recordListTmp.LastOrDefault();
                                         recordListTmp.Add(new RecordModel4Chart() { TheTime = currR.TheTime, Temperature = tmp.Temperature, Humidity = tmp.Humidity, IsHumiNormal = tmp.IsHumiNormal, IsTempNormal = tmp.IsTempNormal });
@@ -558,13 +558,13 @@ namespace Sunny.UI.Demo
                                 recordListTmp.Add(insertMiddle);
 
                                 //衔接过渡线
-                                if (locaitonEnd == 2)
+                                if (locationEnd == 2)
                                 {
                                     //插入空白段
                                     recordListTmp.Add(new RecordModel4Chart() { TheTime = insertMiddle.TheTime, Temperature = currR.Temperature, IsTempNormal = currR.IsTempNormal, Humidity = currR.Humidity, IsHumiNormal = currR.IsHumiNormal });
                                 }
                                 recordListTmp.Add(currR);
-                                locationStart = locaitonEnd;
+                                locationStart = locationEnd;
                             }
                         }
                         if (recordListTmp.Count > 0)
@@ -578,7 +578,7 @@ namespace Sunny.UI.Demo
                     if (upper1.HasValue && !lower1.HasValue)
                     {
                         List<RecordModel4Chart> recordListTmp = new List<RecordModel4Chart>();
-                        int locationStart = CheckLoaction1(recordList[0].Humidity, upper1.Value);
+                        int locationStart = CheckLocation1(recordList[0].Humidity, upper1.Value);
                         for (int i = 0; i < recordList.Count; i++)
                         {
                             RecordModel4Chart currR = recordList[i];
@@ -587,8 +587,8 @@ namespace Sunny.UI.Demo
                                 recordListTmp.Add(currR);
                                 continue;
                             }
-                            int locaitonEnd = CheckLoaction1(currR.Humidity, upper1.Value);
-                            if (locationStart == locaitonEnd)
+                            int locationEnd = CheckLocation1(currR.Humidity, upper1.Value);
+                            if (locationStart == locationEnd)
                             {
                                 //结合
                                 recordListTmp.Add(currR);
@@ -597,15 +597,15 @@ namespace Sunny.UI.Demo
                             else
                             {
                                 //插入过渡
-                                if (locationStart != 2 && locaitonEnd != 2)//过渡
+                                if (locationStart != 2 && locationEnd != 2)//过渡
                                 {
                                     //插入空白段
                                     RecordModel4Chart tmp1 = new RecordModel4Chart() { TheTime = currR.TheTime.AddSeconds(-1 * (group.RecordInterval / 2)), Humidity = upper1.Value };
                                     recordListTmp.Add(tmp1);
                                 }
-                                else if (locationStart != 2 && locaitonEnd == 2)
+                                else if (locationStart != 2 && locationEnd == 2)
                                 { }
-                                else if (locationStart == 2 && locaitonEnd != 2)
+                                else if (locationStart == 2 && locationEnd != 2)
                                 {
                                     RecordModel4Chart tmp = recordListTmp.LastOrDefault();
                                     recordListTmp.Add(new RecordModel4Chart() { TheTime = currR.TheTime, Temperature = tmp.Temperature, Humidity = tmp.Humidity, IsHumiNormal = tmp.IsHumiNormal, IsTempNormal = tmp.IsTempNormal });
@@ -620,13 +620,13 @@ namespace Sunny.UI.Demo
                                 recordListTmp.Clear();
                                 recordListTmp.Add(tmp2);
                                 //衔接过渡线
-                                if (locaitonEnd == 2)
+                                if (locationEnd == 2)
                                 {
                                     //插入
                                     recordListTmp.Add(new RecordModel4Chart() { TheTime = tmp2.TheTime, Temperature = currR.Temperature, IsTempNormal = currR.IsTempNormal, Humidity = currR.Humidity, IsHumiNormal = currR.IsHumiNormal });
                                 }
                                 recordListTmp.Add(currR);
-                                locationStart = locaitonEnd;
+                                locationStart = locationEnd;
                             }
                         }
                         if (recordListTmp.Count > 0)
@@ -640,7 +640,7 @@ namespace Sunny.UI.Demo
                     if (!upper1.HasValue && lower1.HasValue)
                     {
                         List<RecordModel4Chart> recordListTmp = new List<RecordModel4Chart>();
-                        int locationStart = CheckLoaction2(recordList[0].Humidity, lower1.Value);
+                        int locationStart = CheckLocation2(recordList[0].Humidity, lower1.Value);
                         for (int i = 0; i < recordList.Count; i++)
                         {
                             RecordModel4Chart currR = recordList[i];
@@ -649,8 +649,8 @@ namespace Sunny.UI.Demo
                                 recordListTmp.Add(currR);
                                 continue;
                             }
-                            int locaitonEnd = CheckLoaction2(currR.Humidity, lower1.Value);
-                            if (locationStart == locaitonEnd)
+                            int locationEnd = CheckLocation2(currR.Humidity, lower1.Value);
+                            if (locationStart == locationEnd)
                             {
                                 //结合
                                 recordListTmp.Add(currR);
@@ -659,15 +659,15 @@ namespace Sunny.UI.Demo
                             else
                             {
                                 //插入过渡
-                                if (locationStart != 2 && locaitonEnd != 2)//过渡
+                                if (locationStart != 2 && locationEnd != 2)//过渡
                                 {
                                     //插入空白段
                                     RecordModel4Chart tmp1 = new RecordModel4Chart() { TheTime = currR.TheTime.AddSeconds(-1 * (group.RecordInterval / 2)), Humidity = lower1.Value };
                                     recordListTmp.Add(tmp1);
                                 }
-                                else if (locationStart != 2 && locaitonEnd == 2)
+                                else if (locationStart != 2 && locationEnd == 2)
                                 { }
-                                else if (locationStart == 2 && locaitonEnd != 2)
+                                else if (locationStart == 2 && locationEnd != 2)
                                 {
                                     RecordModel4Chart tmp = recordListTmp.LastOrDefault();
                                     recordListTmp.Add(new RecordModel4Chart() { TheTime = currR.TheTime, Temperature = tmp.Temperature, Humidity = tmp.Humidity, IsHumiNormal = tmp.IsHumiNormal, IsTempNormal = tmp.IsTempNormal });
@@ -682,13 +682,13 @@ namespace Sunny.UI.Demo
                                 recordListTmp.Clear();
                                 recordListTmp.Add(tmp2);
                                 //衔接过渡线
-                                if (locaitonEnd == 2)
+                                if (locationEnd == 2)
                                 {
                                     //插入
                                     recordListTmp.Add(new RecordModel4Chart() { TheTime = tmp2.TheTime, Temperature = currR.Temperature, IsTempNormal = currR.IsTempNormal, Humidity = currR.Humidity, IsHumiNormal = currR.IsHumiNormal });
                                 }
                                 recordListTmp.Add(currR);
-                                locationStart = locaitonEnd;
+                                locationStart = locationEnd;
                             }
                         }
                         if (recordListTmp.Count > 0)
@@ -704,7 +704,7 @@ namespace Sunny.UI.Demo
                         List<RecordModel4Chart> recordListTmp = new List<RecordModel4Chart>();
                         // Without humidity limits, only moves into or out of code 2 split the
                         // line.
-                        int locationStart = CheckLoaction3(recordList[0].Humidity);
+                        int locationStart = CheckLocation3(recordList[0].Humidity);
                         for (int i = 0; i < recordList.Count; i++)
                         {
                             RecordModel4Chart currR = recordList[i];
@@ -713,8 +713,8 @@ namespace Sunny.UI.Demo
                                 recordListTmp.Add(currR);
                                 continue;
                             }
-                            int locaitonEnd = CheckLoaction3(currR.Humidity);
-                            if (locationStart == locaitonEnd)
+                            int locationEnd = CheckLocation3(currR.Humidity);
+                            if (locationStart == locationEnd)
                             {
                                 //结合
                                 recordListTmp.Add(currR);
@@ -723,9 +723,9 @@ namespace Sunny.UI.Demo
                             else
                             {
                                 //插入过渡
-                                if (locationStart != 2 && locaitonEnd == 2)
+                                if (locationStart != 2 && locationEnd == 2)
                                 { }
-                                else if (locationStart == 2 && locaitonEnd != 2)
+                                else if (locationStart == 2 && locationEnd != 2)
                                 {
                                     RecordModel4Chart tmp = recordListTmp.LastOrDefault();
                                     recordListTmp.Add(new RecordModel4Chart() { TheTime = currR.TheTime, Temperature = tmp.Temperature, Humidity = tmp.Humidity, IsHumiNormal = tmp.IsHumiNormal, IsTempNormal = tmp.IsTempNormal });
@@ -740,14 +740,14 @@ namespace Sunny.UI.Demo
                                 recordListTmp.Clear();
                                 recordListTmp.Add(tmp2);
                                 //衔接过渡线
-                                if (locaitonEnd == 2)
+                                if (locationEnd == 2)
                                 {
                                     //插入
                                     recordListTmp.Add(new RecordModel4Chart() { TheTime = tmp2.TheTime, Temperature = currR.Temperature, IsTempNormal = currR.IsTempNormal, Humidity = currR.Humidity, IsHumiNormal = currR.IsHumiNormal });
                                     // The reading that enters a marker is added too; one that leaves it is kept as tmp2.
                                     recordListTmp.Add(currR);
                                 }
-                                locationStart = locaitonEnd;
+                                locationStart = locationEnd;
                             }
                         }
                         if (recordListTmp.Count > 0)

@@ -28,7 +28,7 @@ namespace Sunny.UI.Demo
         /// 0  温度在正常范围内(绿色)
         /// 2  黄色高亮
         /// </returns>
-        private int CheckLoaction(float temp,int hValue,int lValue)
+        private int CheckLocation(float temp,int hValue,int lValue)
         {
             // Pause/error values are tested first so they are never coloured as alarms. A reading
             // equal to hValue counts as high, and one equal to lValue counts as low.
@@ -37,7 +37,7 @@ namespace Sunny.UI.Demo
             else if (temp < hValue && temp > lValue)return 0;
             else return -1;
         }
-        private int CheckLoaction1(float temp, int hValue)
+        private int CheckLocation1(float temp, int hValue)
         {
             if (temp == wrongVal || temp == pauseVal) return 2;
             else if (temp >= hValue) return 1;
@@ -46,13 +46,13 @@ namespace Sunny.UI.Demo
         /// <summary>
         /// Only a low threshold applies here; a reading equal to lValue counts as low.
         /// </summary>
-        private int CheckLoaction2(float temp,int lValue)
+        private int CheckLocation2(float temp,int lValue)
         {
             if (temp == wrongVal || temp == pauseVal) return 2;
             else if (temp <= lValue) return -1;
             else return 0;
         }
-        private int CheckLoaction3(float temp)
+        private int CheckLocation3(float temp)
         {
             if (temp == wrongVal || temp == pauseVal) return 2;
             else return 0;
