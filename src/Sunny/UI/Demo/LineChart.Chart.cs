@@ -54,10 +54,10 @@ namespace Sunny.UI.Demo
                 // Every temperature threshold gets a dashed red line and widens max/min so the
                 // line stays inside the visible axis. High and low thresholds widen the range in
                 // the same way.
-                List<AlarmConfig> heightList = alarmConfigList.FindAll(a => a.RecordType == 0).ToList();
-                if (heightList.Count > 0)
+                List<AlarmConfig> tempAlarmList = alarmConfigList.FindAll(a => a.RecordType == 0).ToList();
+                if (tempAlarmList.Count > 0)
                 {
-                    foreach (AlarmConfig a in heightList)
+                    foreach (AlarmConfig a in tempAlarmList)
                     {
                         string txt = a.ThresholdValue.ToString() + tempUnit;
                         option.YAxisScaleLines.Add(new UIScaleLine() { Color = Color.Red, Name = txt, Value = a.ThresholdValue, DashDot = true });
@@ -82,10 +82,10 @@ namespace Sunny.UI.Demo
                 }
                 // Humidity thresholds are only drawn on Y2. They do not widen any range, because
                 // Y2 is fixed to 0..100 further down.
-                List<AlarmConfig> heightList4Y2 = alarmConfigList.FindAll(a => a.RecordType == 1).ToList();
-                if (heightList4Y2.Count > 0)
+                List<AlarmConfig> humiAlarmList = alarmConfigList.FindAll(a => a.RecordType == 1).ToList();
+                if (humiAlarmList.Count > 0)
                 {
-                    foreach (AlarmConfig a in heightList4Y2)
+                    foreach (AlarmConfig a in humiAlarmList)
                     {
                         string txt = a.ThresholdValue.ToString() + "%";
                         option.Y2AxisScaleLines.Add(new UIScaleLine() { Color = Color.Blue, Name = txt, Value = a.ThresholdValue, DashDot = true });
@@ -107,21 +107,21 @@ namespace Sunny.UI.Demo
                 int? upper1 = null;//高于报警阈值Y2
                 int? lower1 = null;//低于报警阈值Y2
                 //高
-                List<AlarmConfig> heightList1 = alarmConfigList.FindAll(a => a.IsHeighAlarm == 1 && a.RecordType == 0).OrderBy(a => a.Index).ToList();
+                List<AlarmConfig> highList1 = alarmConfigList.FindAll(a => a.IsHeighAlarm == 1 && a.RecordType == 0).OrderBy(a => a.Index).ToList();
                 // upper comes from the high-alarm entry with the largest Index, not the largest
                 // ThresholdValue. lower below comes from the low-alarm entry with the smallest
                 // Index.
-                if (heightList1.Count > 0)
-                    upper = heightList1.LastOrDefault().ThresholdValue;
+                if (highList1.Count > 0)
+                    upper = highList1.LastOrDefault().ThresholdValue;
                 //低
                 List<AlarmConfig> lowerList1 = alarmConfigList.FindAll(a => a.IsHeighAlarm == 0 && a.RecordType == 0).OrderBy(a => a.Index).ToList();
                 if (lowerList1.Count > 0)
                     lower = lowerList1.FirstOrDefault().ThresholdValue;
                 //高
-                List<AlarmConfig> heightList2 = alarmConfigList.FindAll(a => a.IsHeighAlarm == 1 && a.RecordType == 1).OrderBy(a => a.Index).ToList();
+                List<AlarmConfig> highList2 = alarmConfigList.FindAll(a => a.IsHeighAlarm == 1 && a.RecordType == 1).OrderBy(a => a.Index).ToList();
                 // The same Index rule picks the humidity limits upper1 and lower1.
-                if (heightList2.Count > 0)
-                    upper1 = heightList2.LastOrDefault().ThresholdValue;
+                if (highList2.Count > 0)
+                    upper1 = highList2.LastOrDefault().ThresholdValue;
                 //低
                 List<AlarmConfig> lowerList2 = alarmConfigList.FindAll(a => a.IsHeighAlarm == 0 && a.RecordType == 1).OrderBy(a => a.Index).ToList();
                 if (lowerList2.Count > 0)
