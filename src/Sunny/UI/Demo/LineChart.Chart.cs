@@ -25,7 +25,6 @@ namespace Sunny.UI.Demo
 
             if (recordList.Count > 0)
             {
-                int interval = group.RecordInterval;
                 //去除tmpPause和tmpWrong
                 List<RecordModel4Chart> normalList = recordList.FindAll(delegate (RecordModel4Chart r)
                 {
@@ -128,8 +127,6 @@ namespace Sunny.UI.Demo
                     lower1 = lowerList2.FirstOrDefault().ThresholdValue;
 
 
-                Color tempcolor = Color.Black;
-                UILineSeries uiLs = new UILineSeries("", false);
                 // Series names are this localized prefix plus a running counter, so every split
                 // segment becomes its own series.
                 string YAxisName = LanguageHelper.GetPageTxt(FMain.CurrLanguage, "LineChartTxt", "YAxisName");
@@ -473,8 +470,6 @@ namespace Sunny.UI.Demo
                 {
                     // Humidity is only drawn when CollectionType is above 0. Otherwise only
                     // temperature series are added.
-                    tempcolor = Color.Blue;
-                    uiLs = new UILineSeries("", false);
                     //高低限都有
                     if (upper1.HasValue && lower1.HasValue)
                     {

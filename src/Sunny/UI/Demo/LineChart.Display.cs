@@ -637,7 +637,6 @@ namespace Sunny.UI.Demo
             alarmConfigList = FMain.alarmConfigList;
             //摄氏还是华氏
             tempUnit = group.TemperatureUnit == 0 ? " °C" : " °F";
-            int interval = group.RecordInterval;
             if (group.GroupID > 0)
             {
                 //最近从仪器读取的原始数据
