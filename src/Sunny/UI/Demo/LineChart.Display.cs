@@ -297,10 +297,10 @@ namespace Sunny.UI.Demo
             uiDataGridView2.Columns[5].DefaultCellStyle.Format = DateTimeFormat;
             // groupID is a long, so the text placed in the clause is digits only. Sign-off entries
             // are listed oldest first.
-            List<SignLog> list1 = SqLiteExt.GetByWhere<SignLog>(" where GroupID='" + groupID + "';", null, null, null, null).OrderBy(l => l.AddTime).ToList();
-            if (list1.Count > 0)
+            List<SignLog> signLogs = SqLiteExt.GetByWhere<SignLog>(" where GroupID='" + groupID + "';", null, null, null, null).OrderBy(l => l.AddTime).ToList();
+            if (signLogs.Count > 0)
             {
-                uiDataGridView2.DataSource = list1;
+                uiDataGridView2.DataSource = signLogs;
                 // The box is only made visible here, never hidden, when sign-off records exist.
                 uiGroupBox2.Visible = true;
             }
@@ -364,16 +364,16 @@ namespace Sunny.UI.Demo
             // Every record equal to wrongVal sets flag 2, which the labels show as "ERR". Every
             // record equal to pauseVal sets flag 3, which no label turns into "ERR". The 3 check
             // runs second, so it wins if both match.
-            var pauseC = recordList.Count(r => r.Temperature == wrongVal);
-            if (pauseC == recordList.Count)
+            var wrongC = recordList.Count(r => r.Temperature == wrongVal);
+            if (wrongC == recordList.Count)
             {
                 part.MaxTempIsNormal = 2;
                 part.MinTempIsNormal = 2;
                 part.AvgTempIsNormal = 2;
                 part.AvgKTempIsNormal = 2;
             }
-            var wrongC = recordList.Count(r => r.Temperature == pauseVal);
-            if (wrongC == recordList.Count)
+            var pauseC = recordList.Count(r => r.Temperature == pauseVal);
+            if (pauseC == recordList.Count)
             {
                 part.MaxTempIsNormal = 3;
                 part.MinTempIsNormal = 3;
