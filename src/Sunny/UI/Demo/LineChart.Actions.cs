@@ -313,7 +313,7 @@ namespace Sunny.UI.Demo
         //判断超限
         private OverrunModel GetOverrun(List<RecordModel> recordList, AlarmConfig wModel)
         {
-            var ovModel = new OverrunModel(); ;
+            var ovModel = new OverrunModel();
             var firstModel = recordList.FirstOrDefault();
             List<RecordModel> overrunList = new List<RecordModel>();
             //报警条件：上限和下限

@@ -393,14 +393,13 @@ namespace Sunny.UI.Demo
             List<AlarmConfig> alarmConfigListR = new List<AlarmConfig>();
             foreach (var item in alarmConfigList)
             {
-                // ac is the same object as item, so the overrun figures are also written into
-                // alarmConfigList itself.
-                var ac = item;
+                // item is the entry of alarmConfigList itself, so the overrun figures are also
+                // written into alarmConfigList.
                 var om = GetOverrun(recordList, item);
-                ac.OverLimitDuration = om.Duration;
-                ac.OverLimitTimes = om.Times;
-                ac.AlarmStatus = om.Warning ? 1 : 0;
-                alarmConfigListR.Add(ac);
+                item.OverLimitDuration = om.Duration;
+                item.OverLimitTimes = om.Times;
+                item.AlarmStatus = om.Warning ? 1 : 0;
+                alarmConfigListR.Add(item);
             }
             return alarmConfigListR;
         }
@@ -802,8 +801,7 @@ namespace Sunny.UI.Demo
         private int GetCurrPCTimeZone()
         {
             // Only whole hours are kept, so a +5:30 offset returns 5.
-            int systemTimeZone = TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now).Hours;
-            return systemTimeZone;
+            return TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now).Hours;
         }
 
         private void uiLineChart1_PointValue(object sender, UILineSelectPoint[] points)
@@ -845,7 +843,7 @@ namespace Sunny.UI.Demo
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 //保存路径
-                string path = saveFileDialog.FileName.ToString();
+                string path = saveFileDialog.FileName;
 
                 ControlEx.SaveToImage(uiLineChart1, path, ImageFormat.Png);
             }
