@@ -398,16 +398,16 @@ namespace Sunny.UI.Demo
 
         public int ContinuousTimes(List<RecordModel> overrunList)
         {
-            int dutans = 1;
+            int runCount = 1;
             // This counts runs of consecutive IDs and relies on the list being in ascending ID
             // order. For example, IDs 3,4,5,9,10 give 2. An empty list still returns 1, so the
             // caller checks for empty first.
             for (int i = 0; i < overrunList.Count() - 1; i++)
             {
                 if ((overrunList[i + 1].ID - overrunList[i].ID) == 1) continue;
-                else dutans++;
+                else runCount++;
             }
-            return dutans;
+            return runCount;
         }
         public int MaxContinuousSegment(List<RecordModel> overrunList)
         {
