@@ -85,8 +85,8 @@ namespace Sunny.UI.Demo
                 // Reads list[1], so the list needs at least two points. Substring(2) needs a name
                 // of two or more characters. The "PauseT"/"ErrorT" prefixes are what the
                 // mouse-move tooltip matches on.
-                if (list[1].IsTempNormal == 2) lineName = "PauseT"+ lineName.Substring(2);
-                if (list[1].IsTempNormal == 3) lineName = "ErrorT" + lineName.Substring(2);
+                if (list[1].IsTempNormal == (int)EnumStatus.InterruptNormal) lineName = "PauseT"+ lineName.Substring(2);
+                if (list[1].IsTempNormal == (int)EnumStatus.ErrorNormal) lineName = "ErrorT" + lineName.Substring(2);
             }
             var lineSeries = option.AddSeries(new UILineSeries(lineName, color, activity, false));
             foreach (var item in list)
@@ -127,8 +127,8 @@ namespace Sunny.UI.Demo
             {
                 // Same prefix rule as the temperature line; "PauseH"/"ErrorH" drive the tooltip
                 // text.
-                if (list[1].IsHumiNormal == 2) y2Name = "PauseH" + y2Name.Substring(2);
-                if (list[1].IsHumiNormal == 3) y2Name = "ErrorH" + y2Name.Substring(2);
+                if (list[1].IsHumiNormal == (int)EnumStatus.InterruptNormal) y2Name = "PauseH" + y2Name.Substring(2);
+                if (list[1].IsHumiNormal == (int)EnumStatus.ErrorNormal) y2Name = "ErrorH" + y2Name.Substring(2);
             }
             var lineSeries = option.AddSeries(new UILineSeries(y2Name, color, activity, true));
             foreach (var item in list)
