@@ -515,7 +515,7 @@ namespace Sunny.UI.Demo
                         cb.SetTextMatrix(265, 500 - seq * 10);
                         // An AlarmType of 16 is shown as a single-time alarm. Every other value is
                         // shown as cumulative.
-                        cb.ShowText(alarm.AlarmType == 16 ? "Single Time" : "Cumulative");
+                        cb.ShowText(alarm.AlarmType == (int)EnumStatus.BeyondTemp ? "Single Time" : "Cumulative");
 
                         if (alarm.AlarmStatus == 1)  // 有报警
                         {
@@ -553,7 +553,7 @@ namespace Sunny.UI.Demo
                         cb.SetTextMatrix(195, 500 - seq * 10);
                         cb.ShowText(alarm.AlarmDelay.ToString() + "min");
                         cb.SetTextMatrix(265, 500 - seq * 10);
-                        cb.ShowText(alarm.AlarmType == 16 ? "Single Time" : "Cumulative");
+                        cb.ShowText(alarm.AlarmType == (int)EnumStatus.BeyondTemp ? "Single Time" : "Cumulative");
 
                         if (alarm.AlarmStatus == 1)  // 有报警
                         {
@@ -586,7 +586,7 @@ namespace Sunny.UI.Demo
                     cb.SetTextMatrix(195, 500 - seq * 10);
                     cb.ShowText(alarm.AlarmDelay.ToString() + "min");
                     cb.SetTextMatrix(265, 500 - seq * 10);
-                    cb.ShowText(alarm.AlarmType == 16 ? "Single Time" : "Cumulative");
+                    cb.ShowText(alarm.AlarmType == (int)EnumStatus.BeyondTemp ? "Single Time" : "Cumulative");
 
                     if (alarm.AlarmStatus == 1)  // 有报警
                     {
@@ -623,7 +623,7 @@ namespace Sunny.UI.Demo
                         cb.SetTextMatrix(195, 500 - seq * 10);
                         cb.ShowText(alarm.AlarmDelay.ToString() + "min");
                         cb.SetTextMatrix(265, 500 - seq * 10);
-                        cb.ShowText(alarm.AlarmType == 16 ? "Single Time" : "Cumulative");
+                        cb.ShowText(alarm.AlarmType == (int)EnumStatus.BeyondTemp ? "Single Time" : "Cumulative");
 
                         if (alarm.AlarmStatus == 1)  // 有报警
                         {
@@ -658,7 +658,7 @@ namespace Sunny.UI.Demo
                         cb.SetTextMatrix(195, 500 - seq * 10);
                         cb.ShowText(alarm.AlarmDelay.ToString() + "min");
                         cb.SetTextMatrix(265, 500 - seq * 10);
-                        cb.ShowText(alarm.AlarmType == 16 ? "Single Time" : "Cumulative");
+                        cb.ShowText(alarm.AlarmType == (int)EnumStatus.BeyondTemp ? "Single Time" : "Cumulative");
 
                         if (alarm.AlarmStatus == 1)  // 有报警
                         {
@@ -690,7 +690,7 @@ namespace Sunny.UI.Demo
                     cb.SetTextMatrix(195, 500 - seq * 10);
                     cb.ShowText(alarm.AlarmDelay.ToString() + "min");
                     cb.SetTextMatrix(265, 500 - seq * 10);
-                    cb.ShowText(alarm.AlarmType == 16 ? "Single Time" : "Cumulative");
+                    cb.ShowText(alarm.AlarmType == (int)EnumStatus.BeyondTemp ? "Single Time" : "Cumulative");
 
                     if (alarm.AlarmStatus == 1)  // 有报警
                     {
