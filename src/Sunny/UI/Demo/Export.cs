@@ -15,6 +15,7 @@ using Sunny.UI;
 using DBHelper;
 using System.Xml;
 using App_Code;
+using SType;
 
 namespace Sunny.UI.Demo
 {
@@ -860,7 +861,7 @@ namespace Sunny.UI.Demo
                 if (FDASwitch)
                 {
                     // PDF 数据表生成 记录额外操作日志
-                    AddALog(22, "PDF");
+                    AddALog((int)OperateLogType.ExportFile, "PDF");
                 }
                 UIMessageBox.ShowSuccess(LanguageHelper.GetPageTxt(FMain.CurrLanguage, "ExportTxt", "ExportResult"), false, false);
             }
@@ -1593,7 +1594,7 @@ namespace Sunny.UI.Demo
                 if (FDASwitch)
                 {
                     // CSV 数据表生成 记录额外操作日志
-                    AddALog(22, "CSV");
+                    AddALog((int)OperateLogType.ExportFile, "CSV");
                 }
                 UIMessageBox.ShowSuccess(LanguageHelper.GetPageTxt(FMain.CurrLanguage, "ExportTxt", "ExportResult"), false, false);
             }
@@ -1769,7 +1770,7 @@ namespace Sunny.UI.Demo
                 if (FDASwitch)
                 {
                     // TXT文本 数据表生成 记录额外操作日志
-                    AddALog(22, "TXT");
+                    AddALog((int)OperateLogType.ExportFile, "TXT");
                 }
                 UIMessageBox.ShowSuccess(LanguageHelper.GetPageTxt(FMain.CurrLanguage, "ExportTxt", "ExportResult"), false, false);
             }
