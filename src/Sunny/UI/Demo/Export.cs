@@ -1879,7 +1879,7 @@ namespace Sunny.UI.Demo
                 Level = 1
             };
 
-            long rtnV = LogHelper.AddALog(model);
+            LogHelper.AddALog(model);
         }
         #endregion
     }
