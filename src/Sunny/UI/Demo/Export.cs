@@ -93,16 +93,16 @@ namespace Sunny.UI.Demo
             try
             {
                 // 活动键
-                string Button = "Button";
+                string startMode = "Button";
                 // StartUpMode 2 means software start and 4 means timed start. Every other mode is
                 // shown as a button start.
                 if (group.StartUpMode == 2)
                 {
-                    Button = "Software";
+                    startMode = "Software";
                 }
                 if (group.StartUpMode == 4)
                 {
-                    Button = "Timed Start";
+                    startMode = "Timed Start";
                 }
 
                 // 启动延迟
@@ -315,7 +315,7 @@ namespace Sunny.UI.Demo
                 cb.ShowText("Elapsed Time");
 
                 cb.SetTextMatrix(115, 605);
-                cb.ShowText(Button);
+                cb.ShowText(startMode);
                 cb.SetTextMatrix(115, 595);
                 cb.ShowText(StartUpDelayed);
                 cb.SetTextMatrix(115, 585);
@@ -1408,8 +1408,8 @@ namespace Sunny.UI.Demo
             //create a bitmap 90*6
             System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(90, 6);
             System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bitmap);
-            System.Drawing.Color clor = System.Drawing.Color.FromArgb(0xCCCCCC);
-            System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(clor);
+            System.Drawing.Color color = System.Drawing.Color.FromArgb(0xCCCCCC);
+            System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(color);
             g.FillRectangle(brush, 0, 0, 90, 8);
             System.Drawing.Image image = bitmap;
             MemoryStream imgStream = new MemoryStream();
