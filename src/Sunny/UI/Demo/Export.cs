@@ -1344,7 +1344,7 @@ namespace Sunny.UI.Demo
                 sfd.FileName = group.DeviceNo;
             if (sfd.ShowDialog() == DialogResult.OK)
             {
-                string fileName = sfd.FileName.ToString();
+                string fileName = sfd.FileName;
                 if (File.Exists(fileName)) File.Delete(fileName);
                 ExportPDF(fileName, fileName);
             }

@@ -52,7 +52,7 @@ namespace Sunny.UI.Demo
         public void BindData(string sqlWhere)
         {
             //根据设定的时间格式动态刷新grid中时间列表的显示格式
-            var format = ((ComboboxItem)uiComboBox1.SelectedItem).Text.ToString()
+            var format = ((ComboboxItem)uiComboBox1.SelectedItem).Text
                 .Replace("YY", "yyyy").Replace("DD", "dd").Replace(":MM:", ":mm:").Replace("SS", "ss");
             // Indexes 4, 5 and 7 are StartTime, EndTime and CreateTime in the AddRange order, so
             // reordering the columns changes which ones get this format.
