@@ -9,6 +9,7 @@ using App_Code;
 using Common;
 using DBHelper;
 using Models;
+using SType;
 
 #endregion
 
@@ -105,7 +106,7 @@ namespace Sunny.UI.Demo
             {
                 var MyAuthority = (List<UserAuthority>)DataCache.GetCache("AllMyAuthority");
                 var currAuth =
-                    MyAuthority.Find(a => a.AuthorityCode == 4);
+                    MyAuthority.Find(a => a.AuthorityCode == (int)Authority.DeleteData);
                 var currUser = (User)DataCache.GetCache("CurrUser");
                 if ((currAuth == null) && (currUser.IsAdmin == 0))
                 {
@@ -140,7 +141,7 @@ namespace Sunny.UI.Demo
                     if (FMain.FDASwitch)
                     {
                         var currUser = DataCache.GetCache("CurrUserID").ToString();
-                        var optInfo = LogHelper.GetAOperate(27, FMain.CurrLanguage);
+                        var optInfo = LogHelper.GetAOperate((int)OperateLogType.DeleteGroup, FMain.CurrLanguage);
                         var optType = optInfo.type;
                         var detail = optInfo.detail;
                         var log = new Log
