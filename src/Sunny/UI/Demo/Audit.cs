@@ -160,9 +160,9 @@ namespace Sunny.UI.Demo
                 // column name.
                 if (node.Attributes["NodeType"].Value == "control")
                 {
-                    Control parameters = ControlEx.GetControl(this, node.Name);
-                    if (parameters != null)
-                        parameters.Text = node.InnerText;
+                    Control control = ControlEx.GetControl(this, node.Name);
+                    if (control != null)
+                        control.Text = node.InnerText;
                 }
                 else if (node.Attributes["NodeType"].Value == "title")
                     Text = node.InnerText;

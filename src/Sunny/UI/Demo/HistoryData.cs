@@ -140,13 +140,13 @@ namespace Sunny.UI.Demo
                     // is on.
                     if (FMain.FDASwitch)
                     {
-                        var currUser = DataCache.GetCache("CurrUserID").ToString();
+                        var currUserID = DataCache.GetCache("CurrUserID").ToString();
                         var optInfo = LogHelper.GetAOperate((int)OperateLogType.DeleteGroup, FMain.CurrLanguage);
                         var optType = optInfo.type;
                         var detail = optInfo.detail;
                         var log = new Log
                         {
-                            UserID = currUser,
+                            UserID = currUserID,
                             Operate = optType,
                             Detail = detail,
                             Level = 1
