@@ -441,8 +441,8 @@ namespace Sunny.UI.Demo
                 // When FDASwitch is on, signing needs the ExportAu authority or an admin user.
                 // Both cache entries must be present, or the casts and lookups fail.
                 var hasAu = mAuList.Find(a => a.AuthorityCode == (int)EnumStatus.ExportAu);
-                var hasAdmin = (User)App_Code.DataCache.GetCache("CurrUser");
-                if (hasAu == null && hasAdmin.IsAdmin == 0)
+                var currUser = (User)App_Code.DataCache.GetCache("CurrUser");
+                if (hasAu == null && currUser.IsAdmin == 0)
                 {
                     UIMessageBox.ShowWarning(TipsHelper.GetTips("msg1", Name));
                     return;

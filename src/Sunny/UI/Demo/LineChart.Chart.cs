@@ -756,17 +756,17 @@ namespace Sunny.UI.Demo
 
                 // The X axis is pinned to the requested span, not to the first and last reading.
                 // Gaps at either end stay visible.
-                double max1 = (double)new DateTimeInt64(endDateTime);
-                double min1 = (double)new DateTimeInt64(startDateTime);
+                double xMax = (double)new DateTimeInt64(endDateTime);
+                double xMin = (double)new DateTimeInt64(startDateTime);
                 option.XAxis = new UIAxis(UIAxisType.Time) { Name = "" };
                 option.XAxis.AxisLabel.AutoFormat = false;
                   // Axis labels use a two-digit year to save space. The mark list below keeps the
                   // full DateTimeFormat.
                   option.XAxis.AxisLabel.DateTimeFormat = DateTimeFormat.Replace("yyyy","yy");  
                 option.XAxis.MinAuto = false;
-                option.XAxis.Min = min1;
+                option.XAxis.Min = xMin;
                 option.XAxis.MaxAuto = false;
-                option.XAxis.Max = max1;
+                option.XAxis.Max = xMax;
 
                 option.YAxis.Name = "[" + tempUnit + "]";
                 option.YAxis.MaxAuto = false;
