@@ -455,59 +455,59 @@ namespace Sunny.UI.Demo
             // High alarms are right-aligned to rows 1-3: one high alarm lands in row 3, two fill
             // rows 2-3. Low alarms fill rows 4-6 from the top. More than three high alarms leave
             // rows 1-3 all "N/A"; extra low alarms beyond three are not shown.
-            List<AlarmConfig> hList = alarmConfigList.FindAll(a => a.IsHeighAlarm == 1).OrderBy(a => a.Index).ToList();
-            if (index > 3) hList = alarmConfigList.FindAll(a => a.IsHeighAlarm == 0).OrderBy(a => a.Index).ToList();
+            List<AlarmConfig> alarmList = alarmConfigList.FindAll(a => a.IsHeighAlarm == 1).OrderBy(a => a.Index).ToList();
+            if (index > 3) alarmList = alarmConfigList.FindAll(a => a.IsHeighAlarm == 0).OrderBy(a => a.Index).ToList();
             AlarmConfig rstH = new AlarmConfig();
             switch (index)
             {
                 case 1:
-                    if (hList.Count == 3)
+                    if (alarmList.Count == 3)
                     {
-                        rstH = hList[0];
+                        rstH = alarmList[0];
                     }
                     else rstH = null;
                     break;
                 case 2:
-                    if (hList.Count == 3)
+                    if (alarmList.Count == 3)
                     {
-                        rstH = hList[1];
-                    }else if (hList.Count == 2)
+                        rstH = alarmList[1];
+                    }else if (alarmList.Count == 2)
                     {
-                        rstH = hList[0];
+                        rstH = alarmList[0];
                     }
                     else rstH = null;
                     break;
                 case 3:
-                    if (hList.Count == 3)
+                    if (alarmList.Count == 3)
                     {
-                        rstH = hList[2];
+                        rstH = alarmList[2];
                     }
-                    else if (hList.Count == 2)
+                    else if (alarmList.Count == 2)
                     {
-                        rstH = hList[1];
+                        rstH = alarmList[1];
                     }
-                    else if (hList.Count == 1)
+                    else if (alarmList.Count == 1)
                     {
-                        rstH = hList[0];
+                        rstH = alarmList[0];
                     }
                     else rstH = null;
                     break;
                 case 4:
-                    if (hList.Count > 0)
+                    if (alarmList.Count > 0)
                     {
-                        rstH = hList[0];
+                        rstH = alarmList[0];
                     }else rstH = null;
                     break;
                 case 5:
-                    if (hList.Count > 1)
+                    if (alarmList.Count > 1)
                     {
-                        rstH = hList[1];
+                        rstH = alarmList[1];
                     }else rstH = null;
                     break;
                 case 6:
-                    if (hList.Count > 2)
+                    if (alarmList.Count > 2)
                     {
-                        rstH = hList[2];
+                        rstH = alarmList[2];
                     }else rstH = null;
                     break;
                 default:
