@@ -522,12 +522,12 @@ namespace Sunny.UI.Demo
                         {
                             cb.SetColorFill(iTextSharp.text.BaseColor.Red);
                             cb.SetTextMatrix(335, 500 - seq * 10);
-                            TimeSpan timeSpan_max = TimeSpan.FromSeconds(alarm.OverLimitDuration);
+                            TimeSpan overLimitSpan = TimeSpan.FromSeconds(alarm.OverLimitDuration);
                             // Days are padded to two digits only when below 10. For example, 93784
                             // s gives 01d02h03m04s, and 12 days keeps "12".
-                            string maxTimeS = (timeSpan_max.Days < 10 ? timeSpan_max.Days.ToString().PadLeft(2, '0') : timeSpan_max.Days.ToString())
-                            + "d" + timeSpan_max.Hours.ToString().PadLeft(2, '0') + "h" + timeSpan_max.Minutes.ToString().PadLeft(2, '0') + "m" + timeSpan_max.Seconds.ToString().PadLeft(2, '0') + "s";
-                            cb.ShowText(maxTimeS);
+                            string overLimitText = (overLimitSpan.Days < 10 ? overLimitSpan.Days.ToString().PadLeft(2, '0') : overLimitSpan.Days.ToString())
+                            + "d" + overLimitSpan.Hours.ToString().PadLeft(2, '0') + "h" + overLimitSpan.Minutes.ToString().PadLeft(2, '0') + "m" + overLimitSpan.Seconds.ToString().PadLeft(2, '0') + "s";
+                            cb.ShowText(overLimitText);
                             cb.SetTextMatrix(405, 500 - seq * 10);
                             cb.ShowText(alarm.OverLimitTimes.ToString());
                         }
@@ -560,10 +560,10 @@ namespace Sunny.UI.Demo
                         {
                             cb.SetColorFill(iTextSharp.text.BaseColor.Red);
                             cb.SetTextMatrix(335, 500 - seq * 10);
-                            TimeSpan timeSpan_max = TimeSpan.FromSeconds(alarm.OverLimitDuration);
-                            string maxTimeS = (timeSpan_max.Days < 10 ? timeSpan_max.Days.ToString().PadLeft(2, '0') : timeSpan_max.Days.ToString())
-                            + "d" + timeSpan_max.Hours.ToString().PadLeft(2, '0') + "h" + timeSpan_max.Minutes.ToString().PadLeft(2, '0') + "m" + timeSpan_max.Seconds.ToString().PadLeft(2, '0') + "s";
-                            cb.ShowText(maxTimeS);
+                            TimeSpan overLimitSpan = TimeSpan.FromSeconds(alarm.OverLimitDuration);
+                            string overLimitText = (overLimitSpan.Days < 10 ? overLimitSpan.Days.ToString().PadLeft(2, '0') : overLimitSpan.Days.ToString())
+                            + "d" + overLimitSpan.Hours.ToString().PadLeft(2, '0') + "h" + overLimitSpan.Minutes.ToString().PadLeft(2, '0') + "m" + overLimitSpan.Seconds.ToString().PadLeft(2, '0') + "s";
+                            cb.ShowText(overLimitText);
                             cb.SetTextMatrix(405, 500 - seq * 10);
                             cb.ShowText(alarm.OverLimitTimes.ToString());
                         }
@@ -593,10 +593,10 @@ namespace Sunny.UI.Demo
                     {
                         cb.SetColorFill(iTextSharp.text.BaseColor.Red);
                         cb.SetTextMatrix(335, 500 - seq * 10);
-                        TimeSpan timeSpan_max = TimeSpan.FromSeconds(alarm.OverLimitDuration);
-                        string maxTimeS = (timeSpan_max.Days < 10 ? timeSpan_max.Days.ToString().PadLeft(2, '0') : timeSpan_max.Days.ToString())
-                        + "d" + timeSpan_max.Hours.ToString().PadLeft(2, '0') + "h" + timeSpan_max.Minutes.ToString().PadLeft(2, '0') + "m" + timeSpan_max.Seconds.ToString().PadLeft(2, '0') + "s";
-                        cb.ShowText(maxTimeS);
+                        TimeSpan overLimitSpan = TimeSpan.FromSeconds(alarm.OverLimitDuration);
+                        string overLimitText = (overLimitSpan.Days < 10 ? overLimitSpan.Days.ToString().PadLeft(2, '0') : overLimitSpan.Days.ToString())
+                        + "d" + overLimitSpan.Hours.ToString().PadLeft(2, '0') + "h" + overLimitSpan.Minutes.ToString().PadLeft(2, '0') + "m" + overLimitSpan.Seconds.ToString().PadLeft(2, '0') + "s";
+                        cb.ShowText(overLimitText);
                         cb.SetTextMatrix(405, 500 - seq * 10);
                         cb.ShowText(alarm.OverLimitTimes.ToString());
                     }
@@ -630,10 +630,10 @@ namespace Sunny.UI.Demo
                         {
                             cb.SetColorFill(iTextSharp.text.BaseColor.Red);
                             cb.SetTextMatrix(335, 500 - seq * 10);
-                            TimeSpan timeSpan_max = TimeSpan.FromSeconds(alarm.OverLimitDuration);
-                            string maxTimeS = (timeSpan_max.Days < 10 ? timeSpan_max.Days.ToString().PadLeft(2, '0') : timeSpan_max.Days.ToString())
-                            + "d" + timeSpan_max.Hours.ToString().PadLeft(2, '0') + "h" + timeSpan_max.Minutes.ToString().PadLeft(2, '0') + "m" + timeSpan_max.Seconds.ToString().PadLeft(2, '0') + "s";
-                            cb.ShowText(maxTimeS);
+                            TimeSpan overLimitSpan = TimeSpan.FromSeconds(alarm.OverLimitDuration);
+                            string overLimitText = (overLimitSpan.Days < 10 ? overLimitSpan.Days.ToString().PadLeft(2, '0') : overLimitSpan.Days.ToString())
+                            + "d" + overLimitSpan.Hours.ToString().PadLeft(2, '0') + "h" + overLimitSpan.Minutes.ToString().PadLeft(2, '0') + "m" + overLimitSpan.Seconds.ToString().PadLeft(2, '0') + "s";
+                            cb.ShowText(overLimitText);
                             cb.SetTextMatrix(405, 500 - seq * 10);
                             cb.ShowText(alarm.OverLimitTimes.ToString());
                         }
@@ -665,10 +665,10 @@ namespace Sunny.UI.Demo
                         {
                             cb.SetColorFill(iTextSharp.text.BaseColor.Red);
                             cb.SetTextMatrix(335, 500 - seq * 10);
-                            TimeSpan timeSpan_max = TimeSpan.FromSeconds(alarm.OverLimitDuration);
-                            string maxTimeS = (timeSpan_max.Days < 10 ? timeSpan_max.Days.ToString().PadLeft(2, '0') : timeSpan_max.Days.ToString())
-                            + "d" + timeSpan_max.Hours.ToString().PadLeft(2, '0') + "h" + timeSpan_max.Minutes.ToString().PadLeft(2, '0') + "m" + timeSpan_max.Seconds.ToString().PadLeft(2, '0') + "s";
-                            cb.ShowText(maxTimeS);
+                            TimeSpan overLimitSpan = TimeSpan.FromSeconds(alarm.OverLimitDuration);
+                            string overLimitText = (overLimitSpan.Days < 10 ? overLimitSpan.Days.ToString().PadLeft(2, '0') : overLimitSpan.Days.ToString())
+                            + "d" + overLimitSpan.Hours.ToString().PadLeft(2, '0') + "h" + overLimitSpan.Minutes.ToString().PadLeft(2, '0') + "m" + overLimitSpan.Seconds.ToString().PadLeft(2, '0') + "s";
+                            cb.ShowText(overLimitText);
                             cb.SetTextMatrix(405, 500 - seq * 10);
                             cb.ShowText(alarm.OverLimitTimes.ToString());
                         }
@@ -697,10 +697,10 @@ namespace Sunny.UI.Demo
                     {
                         cb.SetColorFill(iTextSharp.text.BaseColor.Red);
                         cb.SetTextMatrix(335, 500 - seq * 10);
-                        TimeSpan timeSpan_max = TimeSpan.FromSeconds(alarm.OverLimitDuration);
-                        string maxTimeS = (timeSpan_max.Days < 10 ? timeSpan_max.Days.ToString().PadLeft(2, '0') : timeSpan_max.Days.ToString())
-                        + "d" + timeSpan_max.Hours.ToString().PadLeft(2, '0') + "h" + timeSpan_max.Minutes.ToString().PadLeft(2, '0') + "m" + timeSpan_max.Seconds.ToString().PadLeft(2, '0') + "s";
-                        cb.ShowText(maxTimeS);
+                        TimeSpan overLimitSpan = TimeSpan.FromSeconds(alarm.OverLimitDuration);
+                        string overLimitText = (overLimitSpan.Days < 10 ? overLimitSpan.Days.ToString().PadLeft(2, '0') : overLimitSpan.Days.ToString())
+                        + "d" + overLimitSpan.Hours.ToString().PadLeft(2, '0') + "h" + overLimitSpan.Minutes.ToString().PadLeft(2, '0') + "m" + overLimitSpan.Seconds.ToString().PadLeft(2, '0') + "s";
+                        cb.ShowText(overLimitText);
                         cb.SetTextMatrix(405, 500 - seq * 10);
                         cb.ShowText(alarm.OverLimitTimes.ToString());
                     }
