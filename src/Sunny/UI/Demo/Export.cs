@@ -510,7 +510,7 @@ namespace Sunny.UI.Demo
                         AlarmConfig alarm = highAlarms[i - 1];
 
                         cb.SetTextMatrix(125, 500 - seq * 10);
-                        cb.ShowText(alarm.ThresholdValue.ToString() + (alarm.RecordType == 0 ? currTempUnit : HumiUnit));
+                        cb.ShowText(alarm.ThresholdValue.ToString() + (alarm.RecordType == (int)EnumWarningSetRecordType.Temperature ? currTempUnit : HumiUnit));
                         cb.SetTextMatrix(195, 500 - seq * 10);
                         cb.ShowText(alarm.AlarmDelay.ToString() + "min");
                         cb.SetTextMatrix(265, 500 - seq * 10);
@@ -550,7 +550,7 @@ namespace Sunny.UI.Demo
                         AlarmConfig alarm = highAlarms[i - 2];
 
                         cb.SetTextMatrix(125, 500 - seq * 10);
-                        cb.ShowText(alarm.ThresholdValue.ToString() + (alarm.RecordType == 0 ? currTempUnit : HumiUnit));
+                        cb.ShowText(alarm.ThresholdValue.ToString() + (alarm.RecordType == (int)EnumWarningSetRecordType.Temperature ? currTempUnit : HumiUnit));
                         cb.SetTextMatrix(195, 500 - seq * 10);
                         cb.ShowText(alarm.AlarmDelay.ToString() + "min");
                         cb.SetTextMatrix(265, 500 - seq * 10);
@@ -583,7 +583,7 @@ namespace Sunny.UI.Demo
                     AlarmConfig alarm = highAlarms[0];
 
                     cb.SetTextMatrix(125, 500 - seq * 10);
-                    cb.ShowText(alarm.ThresholdValue.ToString() + (alarm.RecordType == 0 ? currTempUnit : HumiUnit));
+                    cb.ShowText(alarm.ThresholdValue.ToString() + (alarm.RecordType == (int)EnumWarningSetRecordType.Temperature ? currTempUnit : HumiUnit));
                     cb.SetTextMatrix(195, 500 - seq * 10);
                     cb.ShowText(alarm.AlarmDelay.ToString() + "min");
                     cb.SetTextMatrix(265, 500 - seq * 10);
@@ -620,7 +620,7 @@ namespace Sunny.UI.Demo
 
 
                         cb.SetTextMatrix(125, 500 - seq * 10);
-                        cb.ShowText(alarm.ThresholdValue.ToString() + (alarm.RecordType == 0 ? currTempUnit : HumiUnit));
+                        cb.ShowText(alarm.ThresholdValue.ToString() + (alarm.RecordType == (int)EnumWarningSetRecordType.Temperature ? currTempUnit : HumiUnit));
                         cb.SetTextMatrix(195, 500 - seq * 10);
                         cb.ShowText(alarm.AlarmDelay.ToString() + "min");
                         cb.SetTextMatrix(265, 500 - seq * 10);
@@ -655,7 +655,7 @@ namespace Sunny.UI.Demo
                         AlarmConfig alarm = lowAlarms[i - 2];
 
                         cb.SetTextMatrix(125, 500 - seq * 10);
-                        cb.ShowText(alarm.ThresholdValue.ToString() + (alarm.RecordType == 0 ? currTempUnit : HumiUnit));
+                        cb.ShowText(alarm.ThresholdValue.ToString() + (alarm.RecordType == (int)EnumWarningSetRecordType.Temperature ? currTempUnit : HumiUnit));
                         cb.SetTextMatrix(195, 500 - seq * 10);
                         cb.ShowText(alarm.AlarmDelay.ToString() + "min");
                         cb.SetTextMatrix(265, 500 - seq * 10);
@@ -687,7 +687,7 @@ namespace Sunny.UI.Demo
                     AlarmConfig alarm = lowAlarms[0];
 
                     cb.SetTextMatrix(125, 500 - seq * 10);
-                    cb.ShowText(alarm.ThresholdValue.ToString() + (alarm.RecordType == 0 ? currTempUnit : HumiUnit));
+                    cb.ShowText(alarm.ThresholdValue.ToString() + (alarm.RecordType == (int)EnumWarningSetRecordType.Temperature ? currTempUnit : HumiUnit));
                     cb.SetTextMatrix(195, 500 - seq * 10);
                     cb.ShowText(alarm.AlarmDelay.ToString() + "min");
                     cb.SetTextMatrix(265, 500 - seq * 10);
@@ -1826,22 +1826,22 @@ namespace Sunny.UI.Demo
             // headers switch to Fahrenheit only for the value 1.
             currTempUnit = group.TemperatureUnit == 0 ? TempUnit1 : TempUnit2;
 
-            List<AlarmConfig> alarmT1 = alarmConfigList.FindAll(ws => ws.IsHeighAlarm == 1 && ws.RecordType == 0);
+            List<AlarmConfig> alarmT1 = alarmConfigList.FindAll(ws => ws.IsHeighAlarm == 1 && ws.RecordType == (int)EnumWarningSetRecordType.Temperature);
             // The high temperature limit is the lowest of all high thresholds, so a reading is
             // flagged as soon as it enters the innermost high zone. For example, high thresholds
             // of 30, 35 and 40 give thVal = 30.
             if (alarmT1.Count > 0)
                 thVal = alarmT1.OrderBy(th => th.ThresholdValue).FirstOrDefault().ThresholdValue;
-            List<AlarmConfig> alarmT2 = alarmConfigList.FindAll(ws => ws.IsHeighAlarm == 0 && ws.RecordType == 0);
+            List<AlarmConfig> alarmT2 = alarmConfigList.FindAll(ws => ws.IsHeighAlarm == 0 && ws.RecordType == (int)EnumWarningSetRecordType.Temperature);
             if (alarmT2.Count > 0)
                 tlVal = alarmT2.OrderBy(th => th.ThresholdValue).LastOrDefault().ThresholdValue;
 
             if (group.CollectionType > 0)
             {
-                List<AlarmConfig> alarmH1 = alarmConfigList.FindAll(ws => ws.IsHeighAlarm == 1 && ws.RecordType == 1);
+                List<AlarmConfig> alarmH1 = alarmConfigList.FindAll(ws => ws.IsHeighAlarm == 1 && ws.RecordType == (int)EnumWarningSetRecordType.RelativeHumidity);
                 if (alarmH1.Count > 0)
                     hhVal = alarmH1.OrderBy(th => th.ThresholdValue).FirstOrDefault().ThresholdValue;
-                List<AlarmConfig> alarmH2 = alarmConfigList.FindAll(ws => ws.IsHeighAlarm == 0 && ws.RecordType == 1);
+                List<AlarmConfig> alarmH2 = alarmConfigList.FindAll(ws => ws.IsHeighAlarm == 0 && ws.RecordType == (int)EnumWarningSetRecordType.RelativeHumidity);
                 if (alarmH2.Count > 0)
                     hlVal = alarmH2.OrderBy(th => th.ThresholdValue).LastOrDefault().ThresholdValue;
             }

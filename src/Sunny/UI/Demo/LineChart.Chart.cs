@@ -53,7 +53,7 @@ namespace Sunny.UI.Demo
                 // Every temperature threshold gets a dashed red line and widens max/min so the
                 // line stays inside the visible axis. High and low thresholds widen the range in
                 // the same way.
-                List<AlarmConfig> tempAlarmList = alarmConfigList.FindAll(a => a.RecordType == 0).ToList();
+                List<AlarmConfig> tempAlarmList = alarmConfigList.FindAll(a => a.RecordType == (int)EnumWarningSetRecordType.Temperature).ToList();
                 if (tempAlarmList.Count > 0)
                 {
                     foreach (AlarmConfig a in tempAlarmList)
@@ -81,7 +81,7 @@ namespace Sunny.UI.Demo
                 }
                 // Humidity thresholds are only drawn on Y2. They do not widen any range, because
                 // Y2 is fixed to 0..100 further down.
-                List<AlarmConfig> humiAlarmList = alarmConfigList.FindAll(a => a.RecordType == 1).ToList();
+                List<AlarmConfig> humiAlarmList = alarmConfigList.FindAll(a => a.RecordType == (int)EnumWarningSetRecordType.RelativeHumidity).ToList();
                 if (humiAlarmList.Count > 0)
                 {
                     foreach (AlarmConfig a in humiAlarmList)
@@ -106,23 +106,23 @@ namespace Sunny.UI.Demo
                 int? upper1 = null;//高于报警阈值Y2
                 int? lower1 = null;//低于报警阈值Y2
                 //高
-                List<AlarmConfig> highList1 = alarmConfigList.FindAll(a => a.IsHeighAlarm == 1 && a.RecordType == 0).OrderBy(a => a.Index).ToList();
+                List<AlarmConfig> highList1 = alarmConfigList.FindAll(a => a.IsHeighAlarm == 1 && a.RecordType == (int)EnumWarningSetRecordType.Temperature).OrderBy(a => a.Index).ToList();
                 // upper comes from the high-alarm entry with the largest Index, not the largest
                 // ThresholdValue. lower below comes from the low-alarm entry with the smallest
                 // Index.
                 if (highList1.Count > 0)
                     upper = highList1.LastOrDefault().ThresholdValue;
                 //低
-                List<AlarmConfig> lowerList1 = alarmConfigList.FindAll(a => a.IsHeighAlarm == 0 && a.RecordType == 0).OrderBy(a => a.Index).ToList();
+                List<AlarmConfig> lowerList1 = alarmConfigList.FindAll(a => a.IsHeighAlarm == 0 && a.RecordType == (int)EnumWarningSetRecordType.Temperature).OrderBy(a => a.Index).ToList();
                 if (lowerList1.Count > 0)
                     lower = lowerList1.FirstOrDefault().ThresholdValue;
                 //高
-                List<AlarmConfig> highList2 = alarmConfigList.FindAll(a => a.IsHeighAlarm == 1 && a.RecordType == 1).OrderBy(a => a.Index).ToList();
+                List<AlarmConfig> highList2 = alarmConfigList.FindAll(a => a.IsHeighAlarm == 1 && a.RecordType == (int)EnumWarningSetRecordType.RelativeHumidity).OrderBy(a => a.Index).ToList();
                 // The same Index rule picks the humidity limits upper1 and lower1.
                 if (highList2.Count > 0)
                     upper1 = highList2.LastOrDefault().ThresholdValue;
                 //低
-                List<AlarmConfig> lowerList2 = alarmConfigList.FindAll(a => a.IsHeighAlarm == 0 && a.RecordType == 1).OrderBy(a => a.Index).ToList();
+                List<AlarmConfig> lowerList2 = alarmConfigList.FindAll(a => a.IsHeighAlarm == 0 && a.RecordType == (int)EnumWarningSetRecordType.RelativeHumidity).OrderBy(a => a.Index).ToList();
                 if (lowerList2.Count > 0)
                     lower1 = lowerList2.FirstOrDefault().ThresholdValue;
 

@@ -520,7 +520,7 @@ namespace Sunny.UI.Demo
                 string rst = "";
                 // RecordType 0 is a temperature threshold and takes the page unit; any other type
                 // is shown as humidity with "%".
-                if (rstH.RecordType == 0) rst = Common.LanguageHelper.GetPageTxt(FMain.CurrLanguage, "LineChartTxt", "WarningSetTypeT") + rstH.ThresholdValue + unit;
+                if (rstH.RecordType == (int)EnumWarningSetRecordType.Temperature) rst = Common.LanguageHelper.GetPageTxt(FMain.CurrLanguage, "LineChartTxt", "WarningSetTypeT") + rstH.ThresholdValue + unit;
                 else rst = Common.LanguageHelper.GetPageTxt(FMain.CurrLanguage, "LineChartTxt", "WarningSetTypeH") + rstH.ThresholdValue + "%";
                 return rst;
             }
