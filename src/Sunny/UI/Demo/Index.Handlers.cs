@@ -673,8 +673,7 @@ namespace Sunny.UI.Demo
                 string temp = "";
                 foreach (var v in s)
                 {
-                    bool b = StringHelper.HasChinese(v.ToString());
-                    if (!b)
+                    if (!StringHelper.HasChinese(v.ToString()))
                     {
                         temp += v.ToString();
                     }
