@@ -517,8 +517,8 @@ namespace Sunny.UI.Demo
         /// </summary>
         private void BindConfig()
         {
-            Action binData = new Action(BindCurrData);
-            this.Invoke(binData);
+            Action bindData = new Action(BindCurrData);
+            this.Invoke(bindData);
 
             if (baseModel.RecordCount > 0)
             {
