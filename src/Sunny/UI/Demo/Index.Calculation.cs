@@ -446,13 +446,13 @@ namespace Sunny.UI.Demo
                     // The CurrUserID cache entry must be present while FDASwitch is on, because
                     // ToString is called on it directly.
                     string CurrUserID = App_Code.DataCache.GetCache("CurrUserID").ToString();
-                    Models.UserOperate userOpeate = App_Code.LogHelper.GetAOperate((int)SType.OperateLogType.DownloadedSaved, FMain.CurrLanguage);
+                    Models.UserOperate operate = App_Code.LogHelper.GetAOperate((int)SType.OperateLogType.DownloadedSaved, FMain.CurrLanguage);
                     // The {dmodel} placeholder in the operation text takes the device type.
-                    string downloadDetail = userOpeate.detail.Replace("{dmodel}", baseEnableModel.DeviceType);
+                    string downloadDetail = operate.detail.Replace("{dmodel}", baseEnableModel.DeviceType);
                     Models.Log log = new Models.Log
                     {
                         UserID = CurrUserID,
-                        Operate = userOpeate.type,
+                        Operate = operate.type,
                         Detail = downloadDetail,
                         Level = 1
                     };
