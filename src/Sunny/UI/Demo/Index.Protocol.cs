@@ -649,7 +649,7 @@ namespace Sunny.UI.Demo
                 if (FMain.FDASwitch)
                 {
                     List<UserAuthority> authorities = (List<UserAuthority>)DataCache.GetCache("AllMyAuthority");
-                    UserAuthority configAuthority = authorities.Find(a => a.AuthorityCode == 1);
+                    UserAuthority configAuthority = authorities.Find(a => a.AuthorityCode == (int)SType.Authority.ConfigureDeviceParameters);
                     User currUser = (User)DataCache.GetCache("CurrUser");
                     // In audit mode, writing needs authority code 1 or an admin user.
                     if (configAuthority == null && currUser.IsAdmin == 0)
