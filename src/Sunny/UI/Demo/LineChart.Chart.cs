@@ -32,10 +32,6 @@ namespace Sunny.UI.Demo
                     // so they cannot stretch the Y axis.
                     return r.Temperature != pauseVal && r.Temperature != wrongVal && r.Temperature != nullVal;
                 });
-                List<RecordModel4Chart> unnormalList = recordList.FindAll(delegate (RecordModel4Chart r)
-                {
-                    return r.Temperature == pauseVal || r.Temperature == wrongVal || r.Temperature == nullVal;
-                });
                 // These defaults are used only when every reading is a sentinel. The axis then
                 // spans 0 to 100 before thresholds widen it.
                 double max = 100;
