@@ -173,7 +173,6 @@ namespace Sunny.UI.Demo
                     // (UTC-5:00)", and zero shows " (UTC0:00)".
                     int offset = TimeZoneInfo.Local.BaseUtcOffset.Hours;
                     string strOffset = (offset > 0) ? " (UTC+" + offset + ":00)" : " (UTC" + offset + ":00)";
-                    var timezones = ControlsHelper.GetAllTimeZone();
                     if (node.Name == "Column1")
                         uiDataGridView1.Columns[node.Name].HeaderText = node.InnerText + strOffset;
                     else
