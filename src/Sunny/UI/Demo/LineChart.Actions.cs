@@ -438,9 +438,9 @@ namespace Sunny.UI.Demo
             {
                 //获取权限
                 List<UserAuthority> mAuList = (List<UserAuthority>)App_Code.DataCache.GetCache("AllMyAuthority");
-                // When FDASwitch is on, signing needs the ExportAu authority or an admin user.
+                // When FDASwitch is on, signing needs the SignatureAu authority or an admin user.
                 // Both cache entries must be present, or the casts and lookups fail.
-                var hasAu = mAuList.Find(a => a.AuthorityCode == (int)EnumStatus.ExportAu);
+                var hasAu = mAuList.Find(a => a.AuthorityCode == (int)EnumStatus.SignatureAu);
                 var currUser = (User)App_Code.DataCache.GetCache("CurrUser");
                 if (hasAu == null && currUser.IsAdmin == 0)
                 {

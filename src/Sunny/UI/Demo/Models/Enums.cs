@@ -49,6 +49,6 @@ namespace Models
         /// <summary>
         /// UserAuthority.AuthorityCode that allows signing.
         /// </summary>
-        ExportAu = (int)SType.Authority.SignatureData
+        SignatureAu = (int)SType.Authority.SignatureData
     }
 }
